@@ -1,0 +1,65 @@
+using UnityEngine;
+using System;
+using msg;
+
+/// <summary>
+/// Dialog built on View, so its lifecycle runs through the onInit, onShow, onHide and onDestroy
+/// overrides.
+/// </summary>
+public class AddFriendPanel : View
+{
+    /// <summary>
+    /// A long, so the role id can hold values beyond the int range.
+    /// </summary>
+    private long friendRoleId;
+    private GameObject btn_cancel;
+    private GameObject btn_ok;
+    private GameObject m_mask;
+    private GameObject m_Head;
+    private GameObject m_headFrame;
+    private GameObject txt_level;
+    private GameObject m_name;
+    private GameObject txt_zhanli;
+    private GameObject m_mask_frame;
+    private GameObject txt_msg;
+
+	protected override void onInit()
+	{
+	}
+
+    protected override void onShow(object param = null, Type childView = null)
+    {
+
+    }
+    protected override void onHide(Type childView = null)
+    {
+   
+    }
+
+    protected override void onDestroy()
+    {
+
+    }
+
+    #region 点击事件
+
+    /// <summary>
+    /// Click handlers take the clicked GameObject, matching the signature the UI event system
+    /// expects.
+    /// </summary>
+    private void OnClickCancel(GameObject go)
+    {
+      
+    }
+
+    private void OnClickOk(GameObject go)
+    {
+
+    }
+    #endregion
+
+    protected override void Awake()
+    {
+     
+    }
+}

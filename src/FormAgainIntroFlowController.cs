@@ -1,0 +1,42 @@
+/// <summary>
+/// 介绍，再次编队引导
+/// </summary>
+public class FormAgainIntroFlowController : IntroFlowController
+{
+    private readonly int ENTER_FORMATION_HOLE_ID = 26002;
+    private readonly int AUTO_FORMATION_HOLE_ID = 26003;
+
+    private readonly int BACK_HOLE_ID = 10002;
+    public FormAgainIntroFlowController()
+    {
+    }
+
+    protected override void onInit()
+    {
+    }
+
+    protected override void onShowView()
+    {
+    }
+
+    protected override void onViewClicked()
+    {
+    }
+
+    private void OnShowFormationPanel(System.Type type)
+    {
+        UnityUtils.DelayCall(() =>
+        {
+            SetHole(BACK_HOLE_ID);
+        }, 0.26f);
+        // Auto formation is called at once, ahead of the back hole, which follows 0.26 s later.
+        OnClickAutoFormAgain();
+    }
+
+    private void OnClickAutoFormAgain()
+    {
+    }
+    private void OnClickBackFormAgain()
+    {
+    }
+}

@@ -1,0 +1,31 @@
+using NUIDrive;
+using UnityEngine;
+
+/// <summary>
+/// VIP reward slot with its own container object m_reward.
+/// </summary>
+public class GVipReward : MonoBehaviour {	
+
+	public GameObject m_frag_mask;
+	
+	public GameObject m_reward;
+	
+	public GameObject m_reward_frame;
+	
+	public GameObject m_reward_icon;
+	
+	public GameObject txt_reward_amount;
+	
+	public GameObject txt_reward_desc;
+
+	
+	/// <summary>
+	/// Registers once per instance, in Awake.
+	/// </summary>
+	void Awake()
+	{
+		//添加自己的Delegate
+		NUIDelegateManager.RegisterNewView (this);
+	}
+	
+}

@@ -1,0 +1,28 @@
+using NUIDrive;
+using UnityEngine;
+
+/// <summary>
+/// Same field set as GXingyunJialinRewardCell, with a single GRewardGrid.
+/// </summary>
+public class GXiulianDashiRewardCell : MonoBehaviour {
+	
+	public GameObject btn_get_reward;
+	
+	public GameObject m_can_not_get;
+	
+	public GRewardGrid m_reward;
+	
+	public GameObject m_reward_received;
+	
+	public GameObject txt_reward_desc;
+
+	/// <summary>
+	/// Registers once per instance, in Awake.
+	/// </summary>
+	void Awake()
+	{
+		//添加自己的Delegate
+		NUIDelegateManager.RegisterNewView (this);
+	}
+	
+}

@@ -1,0 +1,62 @@
+using System;
+using protocol.juntuan;
+using juntuan.msg;
+using juntuan2.service;
+using UnityEngine;
+
+public class JunTuanCreatePanel : View {
+
+	// Constant
+	private const int NOT_ENOUGH_LEVEL = 1203;
+	/// <summary>
+	/// Tip ids 1201 to 1203 and 1225 belong to the creation checks. Keep them matching the table
+	/// they index.
+	/// </summary>
+	private const int NOT_ENOUGH_YUANBAO = 1202;
+	private const int EMPTY_NAME = 1201;
+	private const int EXCEED_JUN_TUAN_NAME_LENGTH_TIP = 1225; //军团名字不能超过4个文字
+
+	// UI
+	private UIInput uiInput;
+	private GameObject btn_create;
+	private GameObject txt_yuanbao;
+	private GameObject txt_level;
+	private GameObject m_mask;
+	private GameObject m_input;
+	private GameObject txt_tip;
+
+	public JunTuanCreatePanel ()
+	{
+	}
+
+	protected override void onInit ()
+	{
+	}
+
+	protected override void onDestroy ()
+	{
+	}
+
+	protected override void onShow (object param = null, Type childView = null)
+	{
+	}
+
+	protected override void onHide (Type childView = null)
+	{
+	}
+
+	private void OnClickMask (GameObject go)
+	{
+	}
+
+	private void OnClickCreate(GameObject go) {
+	}
+	
+	private void OnCreateJunTuan(string name) {
+	}
+
+	protected override void Awake ()
+	{
+	}
+	
+}

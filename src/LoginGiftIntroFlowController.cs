@@ -1,0 +1,64 @@
+/// <summary>
+/// 登陆引导
+/// </summary>
+public class LoginGiftIntroFlowController : IntroFlowController
+{
+    /// <summary>
+    /// Two main-panel holes, one for the layout with the campaign entry and one without it.
+    /// </summary>
+    private readonly int MAIN_PANEL_HOLE_WITH_ZHENGZHAN = 28002;
+
+    private readonly int MAIN_PANEL_HOLE_WITHOUT_ZHENGZHAN = 28003;
+
+    private readonly int GET_LOGIN_GIFT_HOLE_ID = 28004;
+
+    public LoginGiftIntroFlowController()
+    {
+    }
+
+    protected override void onInit()
+    {
+       
+    }
+
+    protected override void onShowView()
+    {
+    }
+
+    private void OnClickGetLoginGift()
+    {
+    }
+
+    protected override void onViewClicked()
+    {
+    }
+
+    private void OnClickMainPanelLoginGift()
+    {
+    }
+
+
+    /// <summary>
+    /// A one-shot chain: it drops its own listener and then waits for the general reward view to
+    /// close. The hole is hidden 0.2 s later so the closing view is not covered.
+    /// </summary>
+    private void OnHideLoginRewardPanel(System.Type type)
+    {
+        ReceiveEventDispatcher.removeEventListener(ReceiveEventDispatcher.ReceiveEventType.HIDE_LOGIN_REWARD_VIEW, OnHideLoginRewardPanel);
+        ReceiveEventDispatcher.addEventListener(ReceiveEventDispatcher.ReceiveEventType.HIDE_GENERAL_REWARD_VIEW, OnHideGeneralRewardPanel);
+        UnityUtils.DelayCall(() => { HideHole(); }, 0.2f);
+    }
+
+
+    private void OnHideGeneralRewardPanel(System.Type type)
+    {
+        // Removed first so that a later close of a reward view does not run the step again.
+        ReceiveEventDispatcher.removeEventListener(ReceiveEventDispatcher.ReceiveEventType.HIDE_GENERAL_REWARD_VIEW, OnHideGeneralRewardPanel);
+
+        OnClickGetLoginGift();
+    }
+
+    private void OnGetLoginGift()
+    {
+    }
+}

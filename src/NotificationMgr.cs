@@ -1,0 +1,57 @@
+using System;
+using CampaignActivity;
+using CampaignActivity.msg;
+using notification.msg;
+using UnityEngine;
+
+/// <summary>
+/// Singleton that schedules and clears local notifications on the device.
+/// </summary>
+public sealed class NotificationMgr : Singleton<NotificationMgr>
+{
+    #region Local Notification Type
+    /// <summary>
+    /// Text table id for the notification text of this type.
+    /// </summary>
+    private const int TXT_NOTIFICATION_KUANGCANG = 816;
+    private const int TXT_NOTIFICATION_TANSUI = 817;
+    #endregion
+
+    public NotificationMgr()
+    {
+       
+    }
+
+    public void Init()
+    {
+    
+    }
+
+    private void OnSNotification(SNotification msg)
+    {
+    
+    }
+
+    /// <summary>
+    /// Public entry point; the two private methods below each schedule one notification type.
+    /// </summary>
+    public void ScheduleLocalNotifications()
+    {
+    
+    }
+
+    private void ScheduleLocalNotification_Kuangcang()
+    {
+    
+    }
+
+    private void ScheduleLocalNotification_Tansui()
+    {
+    
+    }
+
+    private void ClearLocalNotifications()
+    {
+    
+    }
+}

@@ -1,0 +1,349 @@
+#region
+
+using System;
+using Global;
+using gate.msg;
+using gate.msg.client;
+using Net;
+using online;
+using online.msg;
+
+using Utils;
+
+using Share;
+using UnityEngine;
+
+#endregion
+
+/// <summary>
+/// Owns the game server session: connecting, login, reconnecting, timeouts and sending messages.
+/// </summary>
+public sealed class OnlineMgr : Manager
+{
+    #region OnlineStatus enum
+
+    /// <summary>
+    /// States of the network connection; only one is active at a time.
+    /// </summary>
+    public enum OnlineStatus
+    {
+        /// <summary>
+        /// 没有进行任何网络活动
+        /// </summary>
+        Idle,
+
+        /// <summary>
+        /// 正在连接游戏服务器
+        /// </summary>
+        Connecting,
+
+        /// <summary>
+        /// 正在创建角色
+        /// </summary>
+        Creating,
+
+        /// <summary>
+        /// 正在登录
+        /// </summary>
+        Logining,
+
+        /// <summary>
+        /// 正在重新连接
+        /// </summary>
+        Relogining,
+
+        /// <summary>
+        /// 在线
+        /// </summary>
+        Online
+    }
+
+    #endregion
+
+    /// <summary>
+    /// Seconds to wait after entering the waiting state before the waiting panel appears.
+    /// </summary>
+    private const float WaittingDelayTime = 0.1f; //进入等待状态后的延迟等待时间
+    /// <summary>
+    /// Longest time, in seconds, the waiting state may last before it is closed.
+    /// </summary>
+    private const float CloseWaittingDelayTime = 12f; //关闭等待状态后的最大延迟时间
+
+    /// <summary>
+    /// Seconds without traffic after which the connection counts as timed out.
+    /// </summary>
+    private const float TimeoutTime = 12f;
+
+    public static OnlineMgr Ins = null;
+
+    private readonly bool isDebug;
+    private OnlineStatus onlineStatus;
+    private bool hasLogined;
+    private float timeoutTime;
+    /// <summary>
+    /// Callbacks queued to run later on the main thread.
+    /// </summary>
+    private BetterList<VoidDelegate> funcs;
+
+    private string serverHost;
+    private int serverPort;
+
+    private Session session;
+
+    /// <summary>
+    /// Incoming messages are held here and handled later.
+    /// </summary>
+    private readonly MessageQueue<Message> queue = new MessageQueue<Message>();
+    private int keepAliveMsgId;
+    private float lastReceiveTime;
+    /// <summary>
+    /// Time the current wait began; 0 means no wait is pending.
+    /// </summary>
+    private float waitStartTime;
+    /// <summary>
+    /// Id of the reply that ends the current wait.
+    /// </summary>
+    private int _waittingMsgId;
+
+    private Message lastSendMsg;
+    private int mReconnectNum = 0;
+
+    private OnlineMgr()
+    {
+        // Read once when the object is built, so it stays fixed for the whole run.
+        isDebug = Debug.isDebugBuild;
+
+        onlineStatus = OnlineStatus.Idle;
+    }
+
+    public void Init()
+    {
+    
+    }
+
+    public bool IsNewUser { private set; get; }
+
+    public string UserId { protected set; get; }
+
+    public void SetServer(string host, int port)
+    {
+    }
+
+    public void Connect(string host, int port)
+    {
+    }
+
+    public void DoConnect()
+    {
+    }
+
+    public void DoLogin()
+    {
+    }
+
+    public void DoLogout()
+    {
+    }
+
+    /// <summary>
+    /// Whether the wait is delayed follows the debug flag ClientData.Is_Debug_Wait_Network.
+    /// </summary>
+    public void Send(Message msg, Type waittingMsg = null)
+    {
+        Send(msg, ClientData.Is_Debug_Wait_Network, waittingMsg);
+    }
+
+    /// <summary>
+    /// Sends a message and may mark a reply type to wait for; waittingMsg is a message Type turned
+    /// into a protocol id.
+    /// </summary>
+    public void Send(Message msg, bool delayWaitting, Type waittingMsg = null)
+    {
+        // While a delayed wait is pending and the debug flag is set, a new waiting send returns
+        // here and the message is never sent.
+        if (delayWaitting && waitStartTime > 0 && ClientData.Is_Debug_Wait_Network)
+        {
+            return;
+        }
+        // With no reply type given, the earlier _waittingMsgId is kept.
+        if (waittingMsg != null)
+        {
+            _waittingMsgId = Protocol.GetTypeId(waittingMsg);
+        }
+        // Starts the wait timer only when the waiting panel is not already showing, so an open
+        // wait keeps its start time.
+        if (delayWaitting && WaittingPanel.IsShowWaitting == false)
+        {
+            waitStartTime = UnityUtils.GetTime();
+        }
+        session.Send(msg);
+        // Builds a type name with "C" in front, for example "CBind" for Bind.
+        var msgName = msg.GetType().Name;
+        msgName = "C" + msgName;
+        // Type.GetType with a bare name only finds types in the global namespace of the calling
+        // assembly or mscorlib; otherwise it returns null and no panel is closed.
+        var cMsg = Type.GetType(msgName);
+        if (cMsg != null)
+        {
+            WaittingPanel.Close(cMsg);
+        }
+        // Kept so the most recent message is still known after it has been sent.
+        lastSendMsg = msg;
+    }
+
+    /// <summary>
+    /// Unlike the overload above, this one never skips a send and always overwrites the waiting id,
+    /// even with 0.
+    /// </summary>
+    public void Send(Message msg, bool delayWaitting, int waittingMsgId)
+    {
+        session.Send(msg);
+        _waittingMsgId = waittingMsgId;
+        if (delayWaitting)
+        {
+            // Restarts the wait timer even while a wait is already pending.
+            waitStartTime = UnityUtils.GetTime();
+        }
+        var msgName = msg.GetType().Name;
+        msgName = "C" + msgName;
+        var cMsg = Type.GetType(msgName);
+        if (cMsg != null)
+        {
+            WaittingPanel.Close(cMsg);
+        }
+        lastSendMsg = msg;
+    }
+
+    public void DoReconnect()
+    {
+    }
+
+    /// <summary>
+    /// Records whether a reconnect has already been made.
+    /// </summary>
+    private bool hasReconnected_bool;
+
+    public void Close()
+    {
+    }
+
+    public void Update()
+    {
+    }
+
+    protected override void OnAddSession(Session session)
+    {
+    }
+
+    protected override void OnDelSession(Session session)
+    {
+    }
+
+    private void HandleDisconnect()
+    {
+    }
+
+    private void AddMainThreadFunc(VoidDelegate func)
+    {
+    }
+
+    public override void dispatchMessage(Session session, Message msg)
+    {
+    }
+
+    private void onSLogin(SLogin msg)
+    {
+    }
+
+    private void onSCreateRole(SCreateRole msg)
+    {
+    }
+
+    private void onSLoginRole(SLoginRole msg)
+    {
+    }
+
+    private void onLoginFinished(SLoginFinished msg)
+    {
+    }
+
+    private void OnReloginFailed(SReLoginFailed msg)
+    {
+    }
+
+    //服务器接受重连成功
+    private void onReLoginFinished(SReLoginFinished msg)
+    {
+    }
+
+    //检查网络超时
+    private void CheckTimeout()
+    {
+    }
+
+    private void CheckKeepAlive()
+    {
+    }
+
+    private void CheckWaitingMessage()
+    {
+    }
+
+    private void OnKeepAlive(KeepAlive msg)
+    {
+    }
+
+    private void OnSDayChanged(SDayChanged msg)
+    {
+    }
+
+    //服务器通知回到登陆界面
+    private void OnSBackToLogin(SBackToLogin msg)
+    {
+    }
+
+    public override void onUnknownMessage(Session session, int type, int size, Octets buffer)
+    {
+    }
+
+    public static void SendScriptMessage(int type, string data, int waittingType, bool delayWaitting)
+    {
+    }
+
+    public static void SendScriptMessage2(int type, byte[] data, int waittingType, bool delayWaitting)
+    {
+    }
+
+    #region Nested type: ScriptMessage
+
+    /// <summary>
+    /// Wraps a raw type id and payload so scripts can send messages that have no generated class.
+    /// </summary>
+    private class ScriptMessage : Message
+    {
+        private readonly int _type;
+        private readonly byte[] _data;
+
+        /// <summary>
+        /// The byte array is stored as given and not copied, so later changes by the caller show up
+        /// in it.
+        /// </summary>
+        public ScriptMessage(int type, byte[] data)
+        {
+            _type = type;
+            _data = data;
+        }
+
+        public override void handle()
+        {
+        }
+    }
+
+    #endregion
+    private void ProcessExtra()
+    {
+        
+    }
+
+    private String extraInfo;
+}

@@ -1,0 +1,156 @@
+using System.Collections.Generic;
+using Global;
+using Share;
+using UnityEngine;
+
+#pragma warning disable 219
+
+// 负责与平台交互
+public class PlatformMgr : Singleton<PlatformMgr>
+{
+    /// <summary>
+    /// Name of the GameObject that receives native callbacks; it must match the receiver name used
+    /// by the native side.
+    /// </summary>
+    public const string MessagerName = "SdkMessager";
+
+    /// <summary>
+    /// Text table ids for product names shown on payment.
+    /// </summary>
+    private const int TXT_PRODUCT_GENERAL_NAME = 508;
+    private const int TXT_PRODUCT_NAME_PP_NORMAL = 541;
+    private const int TXT_PRODUCT_NAME_PP_YUEKA = 542;
+
+    /// <summary>
+    /// Placeholder keys that must be replaced before the platform SDK can start.
+    /// </summary>
+    private const string ANDROID_APPKEY = "YOUR_ANDROID_APPKEY";
+    private const string IOS_APPKEY = "YOUR_IOS_APPKEY";
+
+    /// <summary>
+    /// Id of the current platform.
+    /// </summary>
+    private int mPlatform;
+    private Octets mLoginData;
+
+    private bool mInited;
+    private bool mIsReady;
+
+    /// <summary>
+    /// Maps platform id to channel name.
+    /// </summary>
+    private Dictionary<int, string> platformId2Channel;
+    /// <summary>
+    /// Platform ids that count as iOS.
+    /// </summary>
+    private HashSet<int> iosPlatformIds;
+
+    public PlatformMgr()
+    {
+    }
+
+    public void Init()
+    {
+    }
+
+    public void ShowLoginPanel()
+    {
+    }
+
+    public void ShowUserCenter()
+    {
+    }
+
+    public void OnPlatformLogoff()
+    {
+    }
+
+    public void OnPlatformData(Octets data)
+    {
+    }
+
+    //显示支付界面
+    public void ShowPayView(string productDesc, int moneyInFen, int productId, string serverId)
+    {
+    }
+
+    public void SetLoginData(Octets data)
+    {
+    }
+
+    public void ShowPlatformToolbar()
+    {
+        
+    }
+
+    public void HidePlatformToolbar()
+    {
+        
+    }
+
+    public void ShowPausePage()
+    {
+    }
+
+    public void ShowExitPage()
+    {
+        
+    }
+
+    public void AntiAddiction()
+    {
+    }
+
+    public void RealNameRegist()
+    {
+    }
+
+    public void Logout()
+    {
+    }
+
+    public void SubmitExtraData()
+    {
+    }
+
+    public void ClickBack()
+    {
+        
+    }
+
+    public void Exit()
+    {
+    }
+
+    public void Log(string logStr)
+    {
+        
+    }
+
+    /// <summary>
+    /// Records whether the platform side is ready.
+    /// </summary>
+    public void SetReady(bool isReady)
+    {
+    }
+
+    private void OnLoginFinished()
+    {
+    }
+
+    #region SDK通知
+    public void OnLoginSuccess( string userId)
+    {
+        
+    }
+
+    public void OnRegisterSuccess( string userId)
+    {
+    }
+
+    //成功
+    public void OnPaySuccess(string userId, string orderId, int fen, string currency)
+    {
+    }
+    #endregion
+}

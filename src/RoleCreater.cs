@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Declares no members, so nothing can be called on an instance.
+/// </summary>
+public class RoleCreater
+{
+}

@@ -1,0 +1,117 @@
+using System;
+using cfg;
+using monarch.msg;
+using UnityEngine;
+
+/// <summary>
+/// Skill reset screen built around a single SSkillReset message kept in _skills.
+/// </summary>
+public class RoleSkillReset : View
+{
+	private SSkillReset _skills;
+
+	/// <summary>
+	/// The selected id and category describe one choice, so change them together.
+	/// </summary>
+	private int _selectedSkillId;
+
+	private int _selectedSkillcategory;
+
+	private GameObject _selectedSkill;
+
+	private GameObject txt_desc;
+
+	/// <summary>
+	/// The skill array and grp_skill1 to grp_skill3 both hold slots; if the slot count changes,
+	/// both need to change together.
+	/// </summary>
+	private GameObject[] m_skill;
+
+	private GameObject m_skillObj;
+
+	private GResetSkill grp_skill1;
+
+	private GResetSkill grp_skill2;
+
+	private GResetSkill grp_skill3;
+
+	private GameObject btn_exchange;
+
+	private GameObject btn_cancel;
+
+	private GameObject grp_skill1_0;
+
+	private GameObject m_skillIcon;
+
+	private GameObject ckb_skill;
+
+	private GameObject txt_level;
+
+	private GameObject txt_name;
+
+	private GameObject m_desc;
+
+	private GameObject btn_done;
+
+	private GameObject txt_miaoshu;
+
+	private GameObject grp_skill1_1;
+
+	private GameObject m_skillIcon_desc;
+
+	private GameObject ckb_skill_0;
+
+	private GameObject txt_level_desc;
+
+	private GameObject txt_name_desc;
+
+	private GameObject btn_back;
+
+	public RoleSkillReset()
+	{
+	}
+
+	protected override void onInit()
+	{
+	}
+
+	protected override void onDestroy()
+	{
+	}
+
+	protected override void onShow(object param = null, Type childView = null)
+	{
+	}
+
+	protected override void onHide(Type childView = null)
+	{
+	}
+
+	private void OnCancel(GameObject go)
+	{
+	}
+
+	private void FillPanel()
+	{
+	}
+
+	private void OnSelecteSkill(GameObject go)
+	{
+	}
+
+	private void ShowSkillDetail()
+	{
+	}
+
+	private void OnExchange(GameObject go)
+	{
+	}
+
+	private void OnConfirm(GameObject go)
+	{
+	}
+
+	protected override void Awake()
+	{
+	}
+}

@@ -1,0 +1,519 @@
+using cfg;
+using Logic.Core;
+using packages.msg;
+using UnityEngine;
+using System.Collections.Generic;
+using Common;
+using Logic.Page;
+using PlayerModule;
+using Logic.Utils;
+
+/// <summary>
+/// A. 结算界面有五个阶段(layout相关的)
+/// 第一阶段奖励
+/// 第二阶段奖励
+/// 第三阶段奖励
+/// 第四阶段奖励
+/// 第五阶段奖励
+/// 结算界面整体进入
+/// </summary>
+public class SaodangPanel : View
+{
+    /// <summary>
+    /// These multipliers are declared but not read; PackagingItem uses a literal 5 for exp and
+    /// money.
+    /// </summary>
+    private const int EXP_INCREASE_TIMES = 5;
+    private const int MONEY_INCREASE_TIMES = 5;
+    private const int HUNLI_INCREASE_TIMES = 5;
+    private const int WOOD_INCREASE_TIMES = 5;
+    private const int CellNUM = 7;
+    SweepReward sweepReward;
+
+    /// <summary>
+    /// 阶段(script相关的)
+    /// </summary>
+    private enum Phase
+    {
+        BattleEffect = 0,
+        UIAnimation = 1,
+        WaittingClick = 2
+    }
+    #region 提示相关
+
+    /// <summary>
+    /// 阶段 - 负责流程控制
+    /// </summary>
+    private Phase mPhase;
+
+    /// <summary>
+    /// 奖励数目
+    /// </summary>
+    private int mRewardCount;
+
+    /// <summary>
+    /// 战斗胜利音效
+    /// </summary>
+    private int mWinSoundInstanceId;
+
+    /// <summary>
+    /// 扫荡界面背景音效
+    /// </summary>
+    private int mSaodangSoundInstanceId;
+
+    /// <summary>
+    /// 经验累计音效
+    /// </summary>
+    private int mExpSoundInstanceId;
+
+    /// <summary>
+    /// 银两累计音效
+    /// </summary>
+    private int mMoneySoundInstanceId;
+
+    #endregion
+
+    #region 扫荡奖励
+
+    private class DropItem
+    {
+        public int id;
+        public int num;
+        public int type;
+        public DropItem(int id,int num,int type)
+        {
+            this.id = id;
+            this.num = num;
+            this.type = type;
+        }
+    }
+
+    /// <summary>
+    /// 滚动面板
+    /// </summary>
+    private UIScrollPanel2 mUIScrollPanel;
+    /// <summary>
+    /// 掉落木材
+    /// </summary>
+    private int dropWoodNum;
+    /// <summary>
+    /// 掉落武将
+    /// </summary>
+    private int dropHeroNum;
+    /// <summary>
+    /// 真实奖励
+    /// </summary>
+    private List<DropItem> listItem;
+    #endregion
+    #region Widget define
+
+    private GameObject m_bg;
+    private GameObject m_effect;
+
+    /// <summary>
+    /// 结算界面奖励
+    /// </summary>
+    private GameObject m_result;
+
+    private GameObject m_caption_win;
+
+    /// <summary>
+    /// 结算演示中的奖励
+    /// </summary>
+    private GameObject m_reward;
+    private GameObject[] m_rewards;
+
+    /// <summary>
+    /// 结算界面的奖励，其实是成组的，使用的时候是两个array同时操作
+    /// </summary>
+    private GameObject m_rewardsObj;
+
+    /// <summary>
+    /// 结算演示界面奖励物品，总共有五个
+    /// </summary>
+    private GBattleResultRewardGrid grp_item_1;
+    private GBattleResultRewardGrid grp_item_2;
+    private GBattleResultRewardGrid grp_item_3;
+    private GBattleResultRewardGrid grp_item_4;
+    private GBattleResultRewardGrid grp_item_5;
+
+    /// <summary>
+    /// 没有用到，零六年前用于演示动画用的卡片
+    /// </summary>
+    private GameObject m_reward_card_parent;
+    private GBattleResultRewardCard m_reward_card;
+
+    /// <summary>
+    /// 结算界面基础奖励
+    /// </summary>
+    private GameObject[] m_basicReward;
+    private GameObject m_basicRewardObj;
+    private GBasicReward grp_1;
+    private GBasicReward grp_2;
+    private GBasicReward grp_3;
+
+
+    private GameObject m_click_continue;
+    private GameObject m_reward2;
+
+    /// <summary>
+    /// 结算演示界面基础奖励，其实是成组的，使用的时候是两个array同时操作
+    /// </summary>
+    private GameObject[] m_basicReward2;
+    private GameObject m_basicReward2Obj;
+    private GBasicReward grp_1_0;
+    private GBasicReward grp_2_0;
+    private GBasicReward grp_3_0;
+    private GBasicReward grp_4;
+
+    private GameObject scp_rewards;
+    private SweepItemCell m_cell;
+    #endregion
+    #region Public Instance Method
+
+    /// <summary>
+    /// grp_1_0 through grp_4 must be assigned before onInit runs, or the loops dereference null.
+    /// </summary>
+    protected override void onInit()
+    {
+        GameObject title_result = mRoot.FindChild("anim/title_result");
+        title_result.GetComponent<Localize>().enabled = false;
+        title_result.GetComponent<UILabel>().text = L.Get(cMsgID.MsgID_Saodang_Result_Item);
+
+        GameObject btn_back = mRoot.FindChild("btn_back");
+        btn_back.GetComponent<Localize>().enabled = false;
+        btn_back.GetComponent<ButtonLabel>().text = L.Get(cMsgID.MsgID_Saodang_Back);
+
+        GameObject sp = mRoot.FindChild("anim/clmn_0/panel_tips/clmn/bg (1)");
+        sp.GetComponent<Localize>().enabled = false;
+        // The sprite name is taken from the localisation table, so each language can supply its
+        // own background.
+        sp.GetComponent<UISprite>().spriteName = L.Get("xd_panel_bg") ;
+
+        GameObject sp_tip = mRoot.FindChild("anim/clmn_0/panel_tips/clmn/bg (1)/sp_vline");
+        sp_tip.GetComponent<Localize>().enabled = false;
+        sp_tip.GetComponent<UITexture>().mainTexture = LoadHelper.LoadTexture(L.Get("xd_btn_znpx")) as Texture2D;
+
+        GameObject scp = mRoot.FindChild("anim/clmn_0/panel_tips/clmn/bg (1)/scp_rewards");
+        // The scroll panel pulls cells through this callback by index, which must stay within
+        // listItem.Count.
+        scp.GetComponent<UIScrollPanel2>().OnFillItem = fillRewards2_FillFunc;
+        for (int index = 0; index < this.grp_1_0.transform.childCount; index++)
+        {
+            this.grp_1_0.transform.GetChild(index).GetComponent<GBasicReward>().OnPress(false);
+        }
+        for (int index = 0; index < this.grp_2_0.transform.childCount; index++)
+        {
+            this.grp_2_0.transform.GetChild(index).GetComponent<GBasicReward>().OnPress(false);
+        }
+        for (int index = 0; index < this.grp_3_0.transform.childCount; index++)
+        {
+            this.grp_3_0.transform.GetChild(index).GetComponent<GBasicReward>().OnPress(false);
+        }
+        for (int index = 0; index < this.grp_4.transform.childCount; index++)
+        {
+            this.grp_4.transform.GetChild(index).GetComponent<GBasicReward>().OnPress(false);
+        }
+        AddClickListener(btn_back);
+    }
+
+    protected override void onDestroy()
+    {
+        AudioManager.Instance.StopSound(mSaodangSoundInstanceId);
+        AudioManager.Instance.StopSound(mWinSoundInstanceId);
+        AudioManager.Instance.StopSound(mExpSoundInstanceId);
+        AudioManager.Instance.StopSound(mMoneySoundInstanceId);
+    }
+
+    protected override void onShow(object param = null, System.Type childView = null)
+    {
+    }
+
+    protected override void onHide(System.Type childView = null)
+    {
+    }
+
+    #endregion
+
+    #region Private Instance Method
+
+    private void OnClick(GameObject go)
+    {
+        string gos = go.name;
+        if (string.Compare(gos, "btn_back") == 0)
+        {
+            mGui.CloseToHome();
+        }
+    }
+
+    private void fillRewards()
+    {
+        // Indexes listItem by view position, so there must be at least as many rewards as visible
+        // cells.
+        for (int i = 0; i < mUIScrollPanel.viewItems.Count; i++)
+        {
+          SweepItemCell TmpCell = mUIScrollPanel.viewItems[i].GetComponent<SweepItemCell>();
+          DropItem di = listItem[i];
+          TmpCell.FillItem(i, di.id, di.num, di.type);
+        }
+        mUIScrollPanel.ResetOriginalPosition();
+        mUIScrollPanel.Commit();
+    }
+
+    private void fillRewards2()
+    {
+        this.scp_rewards.SetActive(true);
+    }
+
+    private void fillRewards2_FillFunc(GameObject go, int index)
+    {
+        int num = listItem[index].num;
+        int id = listItem[index].id;
+        int type = listItem[index].type;
+        SweepItemCell item = go.GetComponent<SweepItemCell>();
+        item.FillItem(index, id, num, type);
+        // The icon asset loaded for a cell is released when the cell closes so it is not held
+        // after the panel goes away.
+        item.AddCloseHandler(delegate ()
+        {
+            if (item.resourceAsset != null)
+            {
+                LoadHelper.Release(item.resourceAsset);
+                item.resourceAsset = null;
+            }
+        });
+    }
+
+    private void fillRewards1()
+    {
+        // Fills sweepReward with fixed placeholder amounts and empty drop lists; type stays 0.
+        this.sweepReward = new SweepReward();
+        sweepReward.dropDetail = new DropDetail();
+        sweepReward.dropDetail.itemId = 0;
+        sweepReward.dropDetail.gemId = 0;
+        sweepReward.dropDetail.equipId = 0;
+        sweepReward.dropDetail.equipStartId = 0;
+        sweepReward.dropDetail.equipEndId = 0;
+        sweepReward.dropDetail.heros = new List<Drop>();
+        sweepReward.dropDetail.drops = new List<Drop>();
+        sweepReward.dropDetail.exp = 1;
+        sweepReward.dropDetail.money = 2;
+        sweepReward.dropDetail.hunli = 3;
+        sweepReward.dropDetail.soulStone = 4;
+    }
+
+    /// <summary>
+    /// Rebuilds listItem from sweepReward. Type 0 lists only hero drops; other types add wood and
+    /// hero slots first.
+    /// </summary>
+    private void PackagingItem()
+    {
+        DropDetail dropDetail = sweepReward.dropDetail;
+        listItem = new List<DropItem>();
+        if (sweepReward.type == 0)
+        {
+            for (int i = 0; i < dropDetail.heros.Count; i++)
+            {
+                listItem.Add(new DropItem(dropDetail.heros[i].id, dropDetail.heros[i].num, 1));
+            }
+        }
+        else
+        {
+            for (int i = 0; i < this.dropWoodNum; i++)
+            {
+                listItem.Add(new DropItem(31, 1, 1));
+            }
+            // Reads heros[i] for i below dropHeroNum, so dropHeroNum must not exceed heros.Count.
+            for (int i = 0; i < this.dropHeroNum; i++)
+            {
+                listItem.Add(new DropItem(dropDetail.heros[i].id, dropDetail.heros[i].num, 1));
+            }
+
+            // When dropHeroNum exceeds the hero count, the gap is filled with item 31 entries.
+            // Otherwise this loop does not run.
+            for (int j = 0; j < this.dropHeroNum - dropDetail.heros.Count; j++)
+            {
+                listItem.Add(new DropItem(31, 1, 1));
+            }
+        }
+
+        for (int i = 0; i < dropDetail.drops.Count; i++)
+        {
+            // Any item-type drop switches the panel straight to the waiting-for-click phase.
+            if (Logic.Utils.cfg.Property.DROP_ITEM == dropDetail.drops[i].type)
+            {
+                this.mPhase = SaodangPanel.Phase.WaittingClick;
+            }
+
+            Drop drop = dropDetail.drops[i];
+            listItem.Add(new DropItem(drop.id, drop.num, drop.type));
+        }
+        // Exp and money are shown at five times the server value as type-2 entries with ids 1 and
+        // 2. For example, exp 1 is shown as 5.
+        if (dropDetail.exp > 0)
+        {
+            Drop drop = new Drop();
+            drop.id = 1;
+            drop.num = dropDetail.exp * 5;
+            drop.type = 2;
+            listItem.Add(new DropItem(drop.id, drop.num, drop.type));
+        }
+        if (dropDetail.money > 0)
+        {
+            Drop drop = new Drop();
+            drop.id = 2;
+            drop.num = dropDetail.money * 5;
+            drop.type = 2;
+            listItem.Add(new DropItem(drop.id, drop.num, drop.type));
+        }
+
+        // With nothing to show, the panel skips ahead to waiting for a click.
+        if (listItem.Count == 0)
+        {
+            this.mPhase = SaodangPanel.Phase.WaittingClick;
+        }
+    }
+
+    private void fillReward(GBattleResultRewardGrid gBattleResultRewardGrid, int id, int num, int dropType)
+    {
+        gBattleResultRewardGrid.gameObject.SetActive(true);
+        gBattleResultRewardGrid.m_icon.gameObject.SetActive(true);
+        gBattleResultRewardGrid.m_qiangliang.gameObject.SetActive(false);
+
+        this.SetActiveGameObject(this.m_rewards, false);
+
+        int type = 0;
+
+        // Type 2 drops get no icon, button or count here; the grid is only activated.
+        if (dropType != 2)
+        {
+            switch (dropType)
+            {
+                case Logic.Utils.cfg.Property.TYPE_WUXUN:
+                    type = 0;
+                    break;
+                case Logic.Utils.cfg.Property.TYPE_JUNLI:
+                    type = 1;
+                    LoadHelper.LoadSprite(gBattleResultRewardGrid.m_icon, "system_atlas", "ico_yins_junling_m",
+                         false, false, delegate (Asset asset)
+                         {
+                             // Icon loads are async. The callback drops the asset if the panel
+                             // root is gone by the time it arrives.
+                             if (mRoot.gameObject == null)
+                             {
+                                 return;
+                             }
+                             SetResourceAsset(asset);
+                         });
+                    break;
+                case Logic.Utils.cfg.Property.ONLY_HERO:
+                    type = 2;
+                    // An unknown hero id returns early, leaving the grid active with no button or
+                    // count.
+                    HeroType heroType = ProtoTables.GetHeroByID(id);
+                    if(heroType == null)
+                    {
+                        return;
+                    }
+                    LoadHelper.LoadSprite(gBattleResultRewardGrid.m_icon, heroType.icon, heroType.iconSprite,
+                         false, false, delegate (Asset asset)
+                         {
+                             if (mRoot.gameObject == null)
+                             {
+                                 return;
+                             }
+                             SetResourceAsset(asset);
+                         });
+                    break;
+                case Logic.Utils.cfg.Property.DROP_ITEM:
+                    ItemCfg itemCfg = ItemCfg.Get(id);
+
+                    type = 3;
+                    LoadHelper.LoadSprite(gBattleResultRewardGrid.m_icon, itemCfg.iconAtlas, itemCfg.iconSprite,
+                         false, false, delegate (Asset asset)
+                         {
+                             if (mRoot.gameObject == null)
+                             {
+                                 return;
+                             }
+                             SetResourceAsset(asset);
+                         });
+
+                    break;
+                case Logic.Utils.cfg.Property.ONLY_EQUIP:
+                    EquipType equipType = ProtoTables.GetEquipTypeByID(id);
+
+                    type = 4;
+                    LoadHelper.LoadSprite(gBattleResultRewardGrid.m_icon, equipType.icon, equipType.iconSprite,
+                         false, false, delegate (Asset asset)
+                         {
+                             if (mRoot.gameObject == null)
+                             {
+                                 return;
+                             }
+                             SetResourceAsset(asset);
+                         });
+
+                    break;
+                case Logic.Utils.cfg.Property.ONLY_RONG:
+                    GemCfg gemCfg = GemCfg.Get(id);
+
+                    type = 5;
+                    LoadHelper.LoadSprite(gBattleResultRewardGrid.m_icon, gemCfg.iconAtlas, gemCfg.iconSprite,
+                         false, false, delegate (Asset asset)
+                         {
+                             if (mRoot.gameObject == null)
+                             {
+                                                            return;
+                                                     }
+                             SetResourceAsset(asset);
+                         });
+
+                    break;
+                default:
+                    break;
+            }
+
+            Transform parent = gBattleResultRewardGrid.transform;
+            new BattleResultRewardButton(parent, type, id, num);
+
+            gBattleResultRewardGrid.m_num.text = num.ToString();
+        }
+
+
+
+    }
+
+    private void OnClickRewardGrid(GameObject go)
+    {
+    }
+
+    private void SetActiveGameObject(GameObject[] gos, bool active)
+    {
+        for (int i = 0; i < gos.Length; i++)
+        {
+            gos[i].SetActive(active);
+        }
+    }
+
+    private void SetActiveGameObject(GameObject go, bool active)
+    {
+        go.SetActive(active);
+    }
+    #endregion
+
+    #region ScriptBabel
+    protected override void Awake() { m_cell = null; }
+    #endregion
+}
+
+/// <summary>
+/// Reward payload for the sweep panel. type selects how PackagingItem expands the drops.
+/// </summary>
+public class SweepReward
+{
+    public int type;//0表示副本普通掉落
+    //1表示扫荡掉落
+    //并且使用message模块的DropDetail
+    public DropDetail dropDetail;
+}

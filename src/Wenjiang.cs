@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Adds nothing to General; a separate type only so it can be told apart by type.
+/// </summary>
+public class Wenjiang: General {
+	
+}

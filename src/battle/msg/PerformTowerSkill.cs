@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using Share;
+
+namespace battle.msg
+{
+	/// <summary>
+	/// Battle event with ID 26, which gives the tower skill results.
+	/// </summary>
+	public class PerformTowerSkill : Marshal
+	{
+		public const int ID = 26;
+		public int id; 
+		public List<PerformResult> targets; 
+		public PerformTowerSkill() {}
+	}
+}

@@ -1,0 +1,18 @@
+namespace cfg
+{
+    /// <summary>
+    /// A daily sign-in reward; vipLevel and vipDouble control the VIP bonus.
+    /// </summary>
+    public class SignInDayCfg
+    {
+        public int dropType;
+        public int itemId;
+        public int itemNum;
+        public int vipLevel;
+        public int vipDouble;
+
+        public SignInDayCfg(Share.Octets oc)
+        {
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace cfg
+{
+    /// <summary>
+    /// The number of a given word needed for an exchange.
+    /// </summary>
+    public class SpecialWorldExchangeInfo
+    {
+        public int wordId;
+        public int num;
+
+        public SpecialWorldExchangeInfo(Share.Octets oc)
+        {
+        }
+    }
+}

@@ -1,0 +1,16 @@
+namespace cfg
+{
+    /// <summary>
+    /// One reward shown for a stage.
+    /// </summary>
+    public class StageRewardDesc
+    {
+        public int rewardType;
+        public int rewardId;
+        public int rewardCount;
+
+        public StageRewardDesc(Share.Octets oc)
+        {
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using Net;
+
+namespace chapter.msg
+{
+	/// <summary>
+	/// Claims the bonus tier at this level for the chapter.
+	/// </summary>
+	public class CGetChapterBonus : Message{
+		public int chapterId;
+		public int level;
+
+		public override void handle() {
+			if(handler != null)
+			{
+				handler(this);
+			}
+		}
+		
+		static public Handler handler = null;
+		public delegate void Handler(CGetChapterBonus msg);
+	}
+}

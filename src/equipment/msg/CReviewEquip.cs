@@ -1,0 +1,21 @@
+using Share;
+
+namespace equipment.msg
+{
+	/// <summary>
+	/// Carries no fields; the message type alone is the request.
+	/// </summary>
+	public class CReviewEquip : Net.Message
+	{
+		public static Handler handler;
+		
+
+		public override void handle ()
+		{
+			if (handler != null)
+				handler (this);
+		}
+
+		public delegate void Handler(CReviewEquip msg);
+	}
+}

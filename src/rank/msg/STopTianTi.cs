@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+using Net;
+using Share;
+
+namespace rank.msg
+{
+	/// <summary>
+	/// Tianti leaderboard; unlike the others it carries no own-rank field.
+	/// </summary>
+	public class STopTianTi : Message
+	{
+		public delegate void Handler(STopTianTi msg);
+		public static Handler handler = null;
+
+		public List<RoleBasicInfo> topPlayers;
+
+		public STopTianTi()
+			: base()
+		{
+		}
+
+		public override void handle()
+		{
+		}
+	}
+}
