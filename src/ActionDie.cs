@@ -26,6 +26,7 @@ public class ActionDie : Action
             ArmyMgr.Instance.RemoveArmy(mId);
             // When the army exists, onFinish is not called here; completion relies on
             // OnArmyDieEnd.
+            army.onExplodeEnd = OnArmyDieEnd;
             army.Explode();
         }
         else

@@ -19,6 +19,7 @@ public class ActionEffect : Action
     private float mStartTime;
     private float mFinishTime;
     private EmptyComponent mEmptyComponent;
+    private Utils.VoidDelegate mTick;
 
     public ActionEffect()
     {
@@ -37,7 +38,12 @@ public class ActionEffect : Action
     {
         // Loading is async; a load error still finishes the action through OnError, so a queue
         // never stalls.
-        ResourceMgr.Load(mResource, OnLoaded, OnError, mNode);
+        LoadTask loadTask = new LoadTask();
+        loadTask.resource = mResource;
+        loadTask.onLoaded = OnLoaded;
+        loadTask.onError = OnError;
+        loadTask.context = mNode;
+        LoadMgr.Instance.Load(loadTask);
     }
 
     private void OnLoaded(string resource, object data, object context)
@@ -127,12 +133,24 @@ public class ActionEffect : Action
                 }
             }
         };
+        mTick = voidDelegate;
         mEmptyComponent.onTick += voidDelegate;
+    }
+
+    /// <summary>
+    /// Ends the effect once: its object goes, its tick stops and the action finishes.
+    /// </summary>
+    public void callFinished()
+    {
+        if (m_bFinished) return;
+        if (mEffect != null) GameObject.Destroy(mEffect);
+        if (mEmptyComponent != null) mEmptyComponent.onTick -= mTick;
+        finish();
     }
 
     private void OnError(string resource, string error, object context)
     {
-        Log.Error(error);
+        Debug.LogError(error);
         callFinished();
     }
 }

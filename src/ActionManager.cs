@@ -46,13 +46,53 @@ public class ActionManager
         {
             return;
         }
+        while (m_listSimpleAction.Count > 0)
+        {
+            Action simple = m_listSimpleAction.First.Value;
+            m_listSimpleAction.RemoveFirst();
+            simple.onFinish += () => { };
+            simple.Play();
+        }
+        mIterating = true;
+        foreach (Action action in new List<Action>(mDicAction.Values))
+        {
+            action.Update();
+        }
+        mIterating = false;
+        foreach (Action action in new List<Action>(mSetAddLater))
+        {
+            mSetAddLater.Remove(action);
+            mDicAction[action.ID] = action;
+            action.Play();
+        }
+    }
+
+    /// <summary>
+    /// Queues an action; it starts on the next unpaused Update and leaves the manager when it finishes.
+    /// </summary>
+    public int AddAction(Action action)
+    {
+        int id = mId++;
+        action.ID = id;
+        action.onFinish += () => RemoveAction(id);
+        mSetAddLater.Add(action);
+        return id;
     }
 
     public void RemoveAction(int id)
     {
+        mDicAction.Remove(id);
     }
 
     public void Clear()
     {
+        foreach (Action action in mDicAction.Values)
+        {
+            action.Clear();
+        }
+        mDicAction.Clear();
+        m_listSimpleAction.Clear();
+        mSetAddLater.Clear();
+        mListParentSon.Clear();
     }
 }

@@ -9,7 +9,7 @@ using System.Collections.Generic;
 public class ActionPerformEmperorSkill : ActionSerial
 {
     private PerformEmperorSkill mPerformSkill;
-    private ActiveSkillCfg mActiveSkillCfg;
+    private cfg.SkillCfg mActiveSkillCfg;
     private bool mPerformingSkill;
     private bool mPlayedSkillStartSound;
 
@@ -32,7 +32,7 @@ public class ActionPerformEmperorSkill : ActionSerial
 
     public override void Play()
     {
-        mActiveSkillCfg = ConfigMgr.getItem<ActiveSkillCfg>(mPerformSkill.skillId);
+        mActiveSkillCfg = cfg.MainHeroSkillCfg.Get(mPerformSkill.skillId);
         ActionParallel actionParallel = new ActionParallel();
         // WaitAll false lets this group end without waiting for every child.
         actionParallel.WaitAll = false;
@@ -75,7 +75,7 @@ public class ActionPerformEmperorSkill : ActionSerial
         {
             if (!mPlayedSkillStartSound)
             {
-                BattleSoundMgr.Instance.PlayOneShotUI((SkillType)mActiveSkillCfg.type);
+                BattleSoundMgr.Instance.PlayOneShotUI((SkillType)mActiveSkillCfg.flag);
                 mPlayedSkillStartSound = true;
             }
 
@@ -113,11 +113,11 @@ public class ActionPerformEmperorSkill : ActionSerial
 
         // Effect 1 and effect 2 play only once per army even when the army has several results.
         HashSet<Army> effectedArmys = new HashSet<Army>();
-        for (int i = 0; i < mPerformSkill.list.Count; ++i)
+        for (int i = 0; i < mPerformSkill.targets.Count; ++i)
         {
-            PerformResult performResult = mPerformSkill.list[i];
+            PerformResult performResult = mPerformSkill.targets[i];
 
-            Army army = ArmyMgr.Instance.GetArmy(performResult.armyId);
+            Army army = ArmyMgr.Instance.GetArmy(performResult.id);
             if (army != null)
             {
                 if (!effectedArmys.Contains(army))
@@ -131,7 +131,7 @@ public class ActionPerformEmperorSkill : ActionSerial
                         performSkillEffect.Init(army.gameObject, ConfigMgr.getString(mPerformSkill.skillId, "ActiveSkillCfg", "effectresource1"), false, -1, mPerformSkill.finishTime);
                         performSkillEffect.onStart += () =>
                         {
-                            BattleSoundMgr.Instance.PlayOneShot((SkillType)mActiveSkillCfg.type, SkillOperateType.Effect1);
+                            BattleSoundMgr.Instance.PlayOneShot((SkillType)mActiveSkillCfg.flag, SkillOperateType.Effect1);
                         };
                         actionParallel.Add(performSkillEffect);
                     }
@@ -142,7 +142,7 @@ public class ActionPerformEmperorSkill : ActionSerial
                         performSkillEffect.Init(army.gameObject, ConfigMgr.getString(mPerformSkill.skillId, "ActiveSkillCfg", "effectresource2"), false, -1, mPerformSkill.finishTime);
                         performSkillEffect.onStart += () =>
                         {
-                            BattleSoundMgr.Instance.PlayOneShot((SkillType)mActiveSkillCfg.type, SkillOperateType.Effect2);
+                            BattleSoundMgr.Instance.PlayOneShot((SkillType)mActiveSkillCfg.flag, SkillOperateType.Effect2);
                         };
                         actionParallel.Add(performSkillEffect);
                     }
@@ -156,29 +156,29 @@ public class ActionPerformEmperorSkill : ActionSerial
                     performSkillEffect.Init(army.gameObject, ConfigMgr.getString(mPerformSkill.skillId, "ActiveSkillCfg", "skilleffectid", false) + ".prefab", false, -1, mPerformSkill.finishTime);
                     performSkillEffect.onStart += () =>
                     {
-                        BattleSoundMgr.Instance.PlayOneShot((SkillType)mActiveSkillCfg.type, SkillOperateType.Effect);
+                        BattleSoundMgr.Instance.PlayOneShot((SkillType)mActiveSkillCfg.flag, SkillOperateType.Effect);
                     };
-                    if (mActiveSkillCfg.attach == 1)
+                    if (ConfigMgr.getString(mPerformSkill.skillId, "ActiveSkillCfg", "attach") == "1")
                     {
                         // Status ids for skills are the skill id plus 1000, keeping them apart
                         // from plain status ids.
-                        StatusEffectMgr.Instance.Add((int)(performResult.armyId), mPerformSkill.skillId + 1000);
+                        StatusEffectMgr.Instance.Add((int)(performResult.id), mPerformSkill.skillId + 1000);
                     }
                     actionParallel.Add(performSkillEffect);
                 }
 
-                if (performResult.changeHp != 0)
+                if (performResult.realHpChange != 0)
                 {
                     // addHp is the applied delta and changeHp the real change; only non-zero
                     // changes make an action.
-                    int addHp = performResult.addHp;
+                    int addHp = performResult.hpChange;
                     ActionHpChanged hpChanged = new ActionHpChanged();
-                    hpChanged.Init(performResult.armyId, addHp, performResult.changeHp, false);
+                    hpChanged.Init(performResult.id, addHp, performResult.realHpChange, false);
                     actionParallel.Add(hpChanged);
                 }if (performResult.changeShiqi != 0)
                 {
                     ActionShiqiChanged shiqiChanged = new ActionShiqiChanged();
-                    shiqiChanged.Init(performResult.armyId, performResult.shiqi);
+                    shiqiChanged.Init(performResult.id, performResult.shiqi);
                     actionParallel.Add(shiqiChanged);
                 }
             }
@@ -204,7 +204,7 @@ public class ActionPerformEmperorSkill : ActionSerial
         {
             BackupData backupData = mPerformSkill.backup[j];
             // A hero id of 0 means the slot has no reinforcement, so it is skipped.
-            if (backupData.army.hero.heroid != 0)
+            if (backupData.army.hero.id != 0)
             {
                 ActionAddBackup actionAddBackup = new ActionAddBackup();
                 actionAddBackup.Init(backupData.attacker, backupData.army.hero);

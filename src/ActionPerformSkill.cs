@@ -10,7 +10,7 @@ using System.Collections.Generic;
 public class ActionPerformSkill : ActionSerial
 {
     private PerformSkill mPerformSkill;
-    private ActiveSkillCfg mActiveSkillCfg;
+    private cfg.SkillCfg mActiveSkillCfg;
     private bool mPerformingSkill;
     private bool mPlayedSkillStartSound;
 
@@ -33,7 +33,7 @@ public class ActionPerformSkill : ActionSerial
 
     public override void Play()
     {
-        mActiveSkillCfg = ConfigMgr.getItem<ActiveSkillCfg>(mPerformSkill.skillId);
+        mActiveSkillCfg = cfg.MainHeroSkillCfg.Get(mPerformSkill.skillId);
         ActionParallel actionParallel = new ActionParallel();
         actionParallel.WaitAll = false;
 
@@ -57,7 +57,7 @@ public class ActionPerformSkill : ActionSerial
         // The UI close and the delay must both end before results are built; effectFinish and
         // Update each test the other flag.
         actionPerformSkillUI.onFinish = effectFinish;
-        actionPerformSkillUI.Init((int)(mPerformSkill.armyId), mPerformSkill.skillId);
+        actionPerformSkillUI.Init((int)(mPerformSkill.id), mPerformSkill.skillId);
         actionParallel.Add(actionPerformSkillUI);
         Add(actionParallel);
 
@@ -66,20 +66,20 @@ public class ActionPerformSkill : ActionSerial
 
     private void OnPreEffect1Start()
     {
-        Army attackingArmy = ArmyMgr.Instance.GetArmy(mPerformSkill.armyId);
+        Army attackingArmy = ArmyMgr.Instance.GetArmy(mPerformSkill.id);
         if (attackingArmy != null)
         {
-            BattleSoundMgr.Instance.PlayOnBodyPart((SkillType)mActiveSkillCfg.type, SkillOperateType.PreEffect1, attackingArmy.gameObject);
+            BattleSoundMgr.Instance.PlayOnBodyPart((SkillType)mActiveSkillCfg.flag, SkillOperateType.PreEffect1, attackingArmy.gameObject);
         }
             
     }
 
     private void OnPreEffect2Start()
     {
-        Army attackingArmy = ArmyMgr.Instance.GetArmy(mPerformSkill.armyId);
+        Army attackingArmy = ArmyMgr.Instance.GetArmy(mPerformSkill.id);
         if (attackingArmy != null)
         {
-            BattleSoundMgr.Instance.PlayOnBodyPart((SkillType)mActiveSkillCfg.type, SkillOperateType.PreEffect2, attackingArmy.gameObject);
+            BattleSoundMgr.Instance.PlayOnBodyPart((SkillType)mActiveSkillCfg.flag, SkillOperateType.PreEffect2, attackingArmy.gameObject);
         }
     }
 
@@ -106,7 +106,7 @@ public class ActionPerformSkill : ActionSerial
         {
             if (!mPlayedSkillStartSound)
             {
-                BattleSoundMgr.Instance.PlayOneShotUI((SkillType)mActiveSkillCfg.type);
+                BattleSoundMgr.Instance.PlayOneShotUI((SkillType)mActiveSkillCfg.flag);
                 mPlayedSkillStartSound = true;
             }
 
@@ -144,11 +144,11 @@ public class ActionPerformSkill : ActionSerial
 
         // Armies already given effect 1 or 2 are tracked so those effects play once per army.
         HashSet<Army> effectedArmys = new HashSet<Army>();
-        for (int i = 0; i < mPerformSkill.list.Count; ++i)
+        for (int i = 0; i < mPerformSkill.targets.Count; ++i)
         {
-            PerformResult performResult = mPerformSkill.list[i];
+            PerformResult performResult = mPerformSkill.targets[i];
 
-            Army army = ArmyMgr.Instance.GetArmy(performResult.armyId);
+            Army army = ArmyMgr.Instance.GetArmy(performResult.id);
             if (army != null)
             {
                 if (!effectedArmys.Contains(army))
@@ -163,7 +163,7 @@ public class ActionPerformSkill : ActionSerial
                         {
                             // The army is captured by the lambda, so the sound plays at that
                             // army's body when the effect starts.
-                            BattleSoundMgr.Instance.PlayOneShotOnBodyPart((SkillType)mActiveSkillCfg.type, SkillOperateType.Effect1, army.gameObject);
+                            BattleSoundMgr.Instance.PlayOneShotOnBodyPart((SkillType)mActiveSkillCfg.flag, SkillOperateType.Effect1, army.gameObject);
                         };
                         actionParallel.Add(performSkillEffect);
                     }
@@ -174,7 +174,7 @@ public class ActionPerformSkill : ActionSerial
                         performSkillEffect.Init(army.gameObject, ConfigMgr.getString(mPerformSkill.skillId, "ActiveSkillCfg", "effectresource2"), false, -1, mPerformSkill.finishTime);
                         performSkillEffect.onStart += () =>
                         {
-                            BattleSoundMgr.Instance.PlayOneShotOnBodyPart((SkillType)mActiveSkillCfg.type, SkillOperateType.Effect2, army.gameObject);
+                            BattleSoundMgr.Instance.PlayOneShotOnBodyPart((SkillType)mActiveSkillCfg.flag, SkillOperateType.Effect2, army.gameObject);
                         };
                         actionParallel.Add(performSkillEffect);
                     }
@@ -188,28 +188,28 @@ public class ActionPerformSkill : ActionSerial
                     performSkillEffect.Init(army.gameObject, ConfigMgr.getString(mPerformSkill.skillId, "ActiveSkillCfg", "skilleffectid", false) + ".prefab", false, -1, mPerformSkill.finishTime);
                     performSkillEffect.onStart += () =>
                     {
-                        BattleSoundMgr.Instance.PlayOneShotOnBodyPart((SkillType)mActiveSkillCfg.type, SkillOperateType.Effect, army.gameObject);
+                        BattleSoundMgr.Instance.PlayOneShotOnBodyPart((SkillType)mActiveSkillCfg.flag, SkillOperateType.Effect, army.gameObject);
                     };
-                    if (mActiveSkillCfg.attach == 1)
+                    if (ConfigMgr.getString(mPerformSkill.skillId, "ActiveSkillCfg", "attach") == "1")
                     {
                         // Status ids for skills are the skill id plus 1000, keeping them apart
                         // from plain status ids.
-                        StatusEffectMgr.Instance.Add((int)(performResult.armyId), mPerformSkill.skillId + 1000);
+                        StatusEffectMgr.Instance.Add((int)(performResult.id), mPerformSkill.skillId + 1000);
                     }
                     actionParallel.Add(performSkillEffect);
                 }
 
-                if (performResult.changeHp != 0)
+                if (performResult.realHpChange != 0)
                 {
-                    int addHp = performResult.addHp;
+                    int addHp = performResult.hpChange;
                     ActionHpChanged hpChanged = new ActionHpChanged();
-                    hpChanged.Init(performResult.armyId, addHp, performResult.changeHp, false);
+                    hpChanged.Init(performResult.id, addHp, performResult.realHpChange, false);
                     actionParallel.Add(hpChanged);
                 }
                 else if (performResult.changeShiqi != 0)
                 {
                     ActionShiqiChanged shiqiChanged = new ActionShiqiChanged();
-                    shiqiChanged.Init(performResult.armyId, performResult.shiqi);
+                    shiqiChanged.Init(performResult.id, performResult.shiqi);
                     actionParallel.Add(shiqiChanged);
                 }
             }
@@ -235,7 +235,7 @@ public class ActionPerformSkill : ActionSerial
         {
             BackupData backupData = mPerformSkill.backup[j];
             // A hero id of 0 means the slot has no reinforcement, so it is skipped.
-            if (backupData.army.hero.heroid != 0)
+            if (backupData.army.hero.id != 0)
             {
                 ActionAddBackup actionAddBackup = new ActionAddBackup();
                 actionAddBackup.Init(backupData.attacker, backupData.army.hero);

@@ -21,15 +21,15 @@ public class ActionPerformSkillUI : Action
 
     public override void Play()
     {
-        // The pause stays until the cut-in closes; a form that never closes leaves the battle
-        // paused.
+        // The pause stays until the cut-in closes.
         BattleUIMgr.Pause(true);
 
         // 使用技能UI
         BattleCutInUse cutInUse = new BattleCutInUse();
         cutInUse.onClosed = OnPerformSkillUIEnd;
         cutInUse.Init(mArmyId, mSkillId);
-        FormMgr.Open(FormName.BattleCutIn, cutInUse);
+        // The game has no cut-in form, so the cut-in closes at once.
+        cutInUse.onClosed();
     }
 
     private void OnPerformSkillUIEnd()

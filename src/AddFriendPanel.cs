@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using msg;
 
 /// <summary>
 /// Dialog built on View, so its lifecycle runs through the onInit, onShow, onHide and onDestroy

@@ -87,8 +87,13 @@ public class Army
 
     public float speed
     {
+        get
+        {
+            return mSpeed;
+        }
         set
         {
+            mSpeed = value;
         }
     }
 
@@ -110,10 +115,16 @@ public class Army
 
     public bool retreat { get; protected set; }
 
+    protected bool mBackup;
     public bool backup
     {
+        get
+        {
+            return mBackup;
+        }
         set
         {
+            mBackup = value;
         }
     }
 
@@ -127,23 +138,46 @@ public class Army
 
     public int hp
     {
+        get
+        {
+            return mHp;
+        }
         set
         {
+            mHp = value;
         }
     }
 
-    
+    public int hpMax
+    {
+        get
+        {
+            return mHpMax;
+        }
+    }
+
     public bool auto
     {
+        get
+        {
+            return mAuto;
+        }
         set
         {
+            mAuto = value;
         }
     }
 
+    protected int mShiqi;
     public int shiqi
     {
+        get
+        {
+            return mShiqi;
+        }
         set
         {
+            mShiqi = value;
         }
     }
 
@@ -151,18 +185,69 @@ public class Army
 
     public int aiRoute { get; protected set; }
 
+    protected int mLastHp;
     public int lasthp
     {
+        get
+        {
+            return mLastHp;
+        }
         set
         {
+            mLastHp = value;
         }
     }
+
+    public int id
+    {
+        get
+        {
+            return mId;
+        }
+    }
+
+    public float attackRange
+    {
+        get
+        {
+            return mAttackRange;
+        }
+    }
+
+    public Transform transform
+    {
+        get
+        {
+            return gameObject.transform;
+        }
+    }
+
+    /// <summary>
+    /// Called once the army's explosion has ended.
+    /// </summary>
+    public Utils.VoidDelegate onExplodeEnd;
 
     protected NavMeshAgent mNavMeshAgent;
     protected List<NavMeshObstacle> mListNavMeshObstacle;
 
     public void Instantiate(battle.msg.Hero hero, Side s, Vector3 pos, Quaternion rot)
     {
+        mId = hero.id;
+        side = s;
+        name = hero.name;
+        bingzhongCfgId = hero.typeId;
+        mHp = hero.hp;
+        mLastHp = hero.hp;
+        mHpMax = hero.hpMax;
+        mShiqi = hero.shiqi;
+        mSpeed = hero.speed;
+        normalAttackId = hero.normalAtkId;
+        mAttackRange = hero.normalAtkRange / BattleSpace.rate;
+        bornPosition = pos;
+        mRotation = rot;
+        gameObject = new GameObject("Army" + mId);
+        gameObject.transform.position = pos;
+        gameObject.transform.rotation = rot;
     }
 
     public void Tick(float deltaTime)
@@ -175,6 +260,7 @@ public class Army
 
     public void Pause(bool pause)
     {
+        mPause = pause;
     }
 
     protected void pauseNavMeshAgent(bool pause)
@@ -183,6 +269,7 @@ public class Army
 
     public void Explode()
     {
+        if (onExplodeEnd != null) onExplodeEnd();
     }
 
     public void SetScale(float scale)
@@ -195,8 +282,13 @@ public class Army
 
     public Vector3 position
     {
+        get
+        {
+            return gameObject.transform.position;
+        }
         set
         {
+            gameObject.transform.position = value;
         }
     }
 
@@ -204,6 +296,7 @@ public class Army
     {
         set
         {
+            mVisible = value;
         }
     }
 
@@ -213,6 +306,8 @@ public class Army
     {
         set
         {
+            mRotation = value;
+            gameObject.transform.rotation = value;
         }
     }
 
@@ -227,6 +322,7 @@ public class Army
 
     public void Release()
     {
+        GameObject.Destroy(gameObject);
     }
 
     protected float mStuckProcessTime;
@@ -273,6 +369,7 @@ public class Army
 
     public void SetAttackRange(float attackRange)
     {
+        mAttackRange = attackRange;
     }
 
     public void ShowPathInfo(Vector3 targetPos, Army targetArmy)
@@ -289,6 +386,7 @@ public class Army
 
     public void Retreat()
     {
+        retreat = true;
     }
 
     public void NormalAttack(Army army)

@@ -42,6 +42,10 @@ public class Action
 
     public int ID
     {
+        get
+        {
+            return mId;
+        }
         set
         {
             mId = value;
@@ -51,6 +55,10 @@ public class Action
     private Action mParent;
     public Action parent
     {
+        get
+        {
+            return mParent;
+        }
         set
         {
             mParent = value;
@@ -59,13 +67,30 @@ public class Action
 
     public virtual void Play()
     {
+        m_bPlaying = true;
+    }
+
+    /// <summary>
+    /// Calls onFinish once, for actions that end by themselves.
+    /// </summary>
+    protected void finish()
+    {
+        if (m_bFinished) return;
+        m_bFinished = true;
+        m_bPlaying = false;
+        onFinish();
     }
 
     private bool mIsFinishFillData = false;
     public bool IsFinishFillData
     {
+        get
+        {
+            return mIsFinishFillData;
+        }
         set
         {
+            mIsFinishFillData = value;
         }
     }
 
@@ -117,26 +142,63 @@ public class ActionSerial : Action
 
     public ActionSerial()
     {
+        m_listAction = new LinkedList<Action>();
     }
 
     public override void Add(Action action)
     {
+        action.parent = this;
+        action.onFinish += () => OnChildFinish(action);
+        m_listAction.AddLast(action);
+    }
+
+    /// <summary>
+    /// The finished head leaves the list and the next one starts at once.
+    /// </summary>
+    private void OnChildFinish(Action action)
+    {
+        if (m_listAction.Count == 0 || m_listAction.First.Value != action) return;
+        m_listAction.RemoveFirst();
+        if (m_bPlaying && m_listAction.Count > 0) playHead();
+    }
+
+    private Action mHead;
+
+    private void playHead()
+    {
+        mHead = m_listAction.First.Value;
+        mHead.Play();
     }
 
     public override void Clear()
     {
+        m_listAction.Clear();
     }
 
     public override void Play()
     {
+        base.Play();
+        if (m_listAction.Count > 0) playHead();
     }
 
+    /// <summary>
+    /// An empty serial finishes here, so children added while it plays still run.
+    /// </summary>
     public override void Update()
     {
+        if (!m_bPlaying) return;
+        if (m_listAction.Count == 0)
+        {
+            finish();
+            return;
+        }
+        if (m_listAction.First.Value != mHead) playHead();
+        if (m_listAction.Count > 0) m_listAction.First.Value.Update();
     }
 
     public override void RemoveAction(Action action)
     {
+        m_listAction.Remove(action);
     }
 }
 
@@ -151,31 +213,50 @@ public class ActionParallel : Action
 
     public ActionParallel()
     {
+        m_setAction = new HashSet<Action>();
+        m_bWaitAll = true;
     }
 
     public bool WaitAll
     {
         set
         {
+            m_bWaitAll = value;
         }
     }
 
     public override void Add(Action action)
     {
+        action.parent = this;
+        action.onFinish += () => OnChildFinish(action);
+        m_setAction.Add(action);
+        if (m_bPlaying) action.Play();
+    }
+
+    private void OnChildFinish(Action action)
+    {
+        if (!m_setAction.Remove(action)) return;
+        if (m_bPlaying && (!m_bWaitAll || m_setAction.Count == 0)) finish();
     }
 
     public override void Clear()
     {
+        m_setAction.Clear();
     }
 
     public override void Play()
     {
+        base.Play();
+        foreach (Action action in new List<Action>(m_setAction)) action.Play();
+        if (m_setAction.Count == 0) finish();
     }
     public override void Update()
     {
+        foreach (Action action in new List<Action>(m_setAction)) action.Update();
     }
 
     public override void RemoveAction(Action action)
     {
+        m_setAction.Remove(action);
     }
 }

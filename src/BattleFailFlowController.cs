@@ -12,9 +12,9 @@ public class BattleFailFlowController : IntroFlowController
     {
         // The config row is looked up by the number of failures, so each failure count can have
         // its own dialog.
-        battleFailCfg = ConfigMgr.getCfg<BattleFailCfg>(failTime);
-        // The language text is split on '|', and each piece becomes one dialog page.
-        dialogs = StringUtils.split(Language.get(battleFailCfg.key), "|");
+        battleFailCfg = BattleFailCfg.Get(failTime);
+        // Each text id of the row becomes one dialog page.
+        dialogs = battleFailCfg.dialogs.ConvertAll(id => Strings.Get(id).content);
     }
 
     protected override void onInit()

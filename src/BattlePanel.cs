@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using msg;
 
 /// <summary>
 /// Holds skill cooldown timing; begin stays false and both times stay 0 until they are filled in.
@@ -21,12 +20,19 @@ public sealed class BannerDepthCompare : IComparer<int>
 {
     /// <summary>
     /// y is compared against x, so the order is descending: the banner whose parent has the larger
-    /// z comes first. An id missing from Bat.mDicBanner throws KeyNotFoundException from the
+    /// z comes first. An id missing from mDicBanner throws KeyNotFoundException from the
     /// dictionary indexer, so every id being sorted must already be in that dictionary.
     /// </summary>
     public int Compare(int x, int y)
     {
-        return Bat.mDicBanner[y].transform.parent.localPosition.z.CompareTo(Bat.mDicBanner[x].transform.parent.localPosition.z);
+        return mDicBanner[y].transform.parent.localPosition.z.CompareTo(mDicBanner[x].transform.parent.localPosition.z);
+    }
+
+    private readonly Dictionary<int, GameObject> mDicBanner;
+
+    public BannerDepthCompare(Dictionary<int, GameObject> dicBanner)
+    {
+        mDicBanner = dicBanner;
     }
 }
    
@@ -202,6 +208,10 @@ public class BattlePanel : View
 	#region Framework
     protected override void onInit()
 	{
+		Bind(btn_pause, OnClickPause);
+		Bind(btn_resume, OnClickResume);
+		Bind(btn_exit, OnClickExit);
+		Bind(btn_debug_exit, OnClickDebugExit);
 	}
 	
 	protected override void onDestroy()
@@ -352,18 +362,24 @@ public class BattlePanel : View
 	
 	private void OnClickDebugExit(GameObject go)
     {
+		ArmyMgr.Instance.QuitBattle();
+		Hide();
 	}
 	
 	private void OnClickExit(GameObject go)
     {
+		ArmyMgr.Instance.ExitBattle();
+		Hide();
     }
 	
 	private void OnClickPause(GameObject go)
 	{
+		pause(true);
 	}
 	
 	private void OnClickResume(GameObject go)
 	{
+		pause(false);
 	}
 	
 	private void OnClickSound(GameObject go)
@@ -385,6 +401,9 @@ public class BattlePanel : View
 	
 	private void pause(bool pause)
 	{		
+		mPause = pause;
+		ArmyMgr.Instance.Pause(pause);
+		m_pause.SetActive(pause);
 	}
 
 	private void bigPause(bool pause)

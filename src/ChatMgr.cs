@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using vip.msg;
 
 public class ChatMgr : Singleton<ChatMgr>
 {

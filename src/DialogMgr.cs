@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using MEC;
 using UnityEngine;
 using Net;
 using Share;

@@ -1,10 +1,12 @@
 using UnityEngine;
 
 /// <summary>
-/// Both callbacks are empty, so the component has no state and no behaviour.
+/// Hosts coroutines and calls onTick once a frame for objects that are not components.
 /// </summary>
 public class EmptyComponent : MonoBehaviour
 {
+    public Utils.VoidDelegate onTick;
+
     // Use this for initialization
     void Start()
     {
@@ -13,5 +15,6 @@ public class EmptyComponent : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
+        if (onTick != null) onTick();
     }
 }

@@ -3,8 +3,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using cfg;
 using activity.msg;
-using sys.msg;
-using msg;
 
 //装备主界面
 public class EquipMainPanel : View

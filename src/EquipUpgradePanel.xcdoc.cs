@@ -2,8 +2,6 @@ using System;
 using UnityEngine;
 using cfg;
 using activity.msg;
-using sys.msg;
-using msg;
 
 ///<summary>
 ///装备喂养界面

@@ -5,11 +5,6 @@ using cfg;
 using activity.msg;
 using formation.msg;
 using hero.msg;
-using item.msg;
-using sys.msg;
-using ChatModel.msg;
-using game.msg;
-using common.msg;
 
 /// <summary>
 /// Orders troops by their mapped position, not by the raw position number.

@@ -1,5 +1,3 @@
-using GCGame.Table;
-using GCGame;
 using GCGame.OjplayerData;
 using UnityEngine;
 

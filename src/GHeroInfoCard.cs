@@ -1,7 +1,5 @@
 using UnityEngine;
 
-using GCGame.Table;
-using GCGame;
 
 /// <summary>
 /// HeroInfoCard预制件

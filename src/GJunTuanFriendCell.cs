@@ -1,5 +1,4 @@
 using UnityEngine;
-using Td.List;
 
 /// <summary>
 /// 单格 好友排行单格

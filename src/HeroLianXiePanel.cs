@@ -1,10 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using bag.role.msg;
-using Module.Log;
-using Module.TencentBeacon;
-using Module;
 using hero.msg;
 using practice.msg;
 

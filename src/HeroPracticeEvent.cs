@@ -1,9 +1,11 @@
-using Utils;
+using static Utils;
 using practice.msg;
 
 /// <summary>
-/// Holder for static events of hero practice; it has no members yet.
+/// Holder for static events of hero practice.
 /// </summary>
 public class HeroPracticeEvent
 {
+    public delegate void PracticeDelegate(SPractice msg);
+    public static PracticeDelegate OnPracticeSuccess;
 }

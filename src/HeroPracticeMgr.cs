@@ -1,6 +1,5 @@
 using Global;
-using Utils;
-using bag.field.msg;
+using static Utils;
 using UnityEngine;
 using hero.msg;
 using practice.msg;
@@ -16,9 +15,12 @@ public class HeroPracticeMgr : Singleton<HeroPracticeMgr>
 
     public void Init()
     {
+        SPractice.handler = OnPracticeSuccess;
     }
 
     private void OnPracticeSuccess(SPractice msg)
     {
+        if (HeroPracticeEvent.OnPracticeSuccess != null)
+            HeroPracticeEvent.OnPracticeSuccess(msg);
     }
 }

@@ -1,12 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Module;
 using Global;
 using System;
-using Module.TencentBeacon;
-using Module.UID;
-using Utils;
-using bag.role.msg;
+using static Utils;
 using hero.msg;
 using practice.msg;
 

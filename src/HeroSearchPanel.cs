@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using cfg;
-using DigitalRuby.Tween;
 using packages.msg;
 using UnityEngine;
 

@@ -21,6 +21,7 @@ public partial class ItemMgr : Singleton<ItemMgr>
 	/// </summary>
 	public sealed class ItemDescInfo
 	{
+		public int id;
 		public string icon;
 		public string desc;
 		public string name;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using protocol.juntuan;
 using juntuan.msg;
 using juntuan2.service;
 using UnityEngine;

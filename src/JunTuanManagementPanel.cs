@@ -1,5 +1,4 @@
 using System;
-using protocol.juntuan;
 using juntuan.msg;
 using juntuan2.service;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using MEC;
 using juntuan.msg;
 
 /// <summary>

@@ -1,5 +1,5 @@
 using System.Collections.Generic;  
-using Share.Logic;
+using System.IO;
 using LuaInterface;
 using Net;
 using Share;
@@ -22,20 +22,46 @@ public class LuaScriptMgr : Singleton<LuaScriptMgr>{
 	/// </summary>
 	readonly string OVERRIDE = "override";
 
-	readonly LuaState _L;
+	readonly LuaState _L = new LuaState();
+	const string LUA_PATH = "res/lua/";
 
 	static string secureIV;
 	static string secureKey;
 
 	public void Init(){
+		LuaStatic.Load = name => { string f = ResMgr.Instance.GetPath(LUA_PATH + name.Replace('.', '/') + ".lua", LoadTask.LoadFrom.Inside); return File.Exists(f) ? File.ReadAllBytes(f) : null; };
+		_L.DoFile("main");
+		_onReceiveMessage = _L.GetFunction("OnReceiveMessage");
 	}
 
 	/// <summary>
-	/// Called for each incoming message with its type id and raw bytes.
+	/// Called for each incoming message with its type id and raw bytes. Returns true when the
+	/// script took the message in place of C#: a script message, or the script answered OVERRIDE.
 	/// </summary>
-	public void OnReceiveMessage(Session session, int type, byte[] bytes)
+	public bool OnReceiveMessage(Session session, int type, byte[] bytes)
     {
+		bool script = _scriptMsgs.Contains(type);
+		if (_onReceiveMessage == null || !script && _filterMsgs.Contains(type))
+			return script;
+		object[] r = _onReceiveMessage.Call(type, bytes);
+		return script || r != null && r.Length > 0 && OVERRIDE.Equals(r[0]);
     }
+
+	/// <summary>
+	/// The script function at a dotted path such as "Module.Func", looked up once.
+	/// </summary>
+	public LuaFunction GetLuaFunction(string name)
+	{
+		LuaFunction f;
+		if (!_name2LuaFunc.TryGetValue(name, out f))
+			_name2LuaFunc[name] = f = _L.GetFunction(name);
+		return f;
+	}
+
+	public LuaTable Require(string module)
+	{
+		return _L.Require(module) as LuaTable;
+	}
 
 	/// <summary>
 	/// Write-only: values are only set from outside and never read back here.

@@ -1,14 +1,8 @@
 using System;
 using Global;
-using Module.Log;
 using UnityEngine;
-using Module;
-using popup.msg;
 
 using chapter.msg;
-using Module.UID;
-using operate.msg;
-using operate.plot.msg;
 
 using hero.msg;
 
@@ -29,6 +23,9 @@ public class MainPanelRedirectMgr : Singleton<MainPanelRedirectMgr>
 
     public void Init()
     {
+        SFailInfo.handler = OnSFailInfo;
+        SDisplayFail.handler = OnSDisplayFail;
+        SGetFailReward.handler = OnSGetFailReward;
     }
 
     public void InitEvent() {
@@ -37,14 +34,18 @@ public class MainPanelRedirectMgr : Singleton<MainPanelRedirectMgr>
     #region 协议处理
     private void OnSFailInfo(SFailInfo msg)
     {
+        failTime = msg.failTime;
     }
 
     private void OnSDisplayFail(SDisplayFail msg)
     {
+        displayFail = true;
+        failTime = msg.failTime;
     }
 
     private void OnSGetFailReward(SGetFailReward msg)
     {
+        displayFail = false;
     }
     #endregion
 
@@ -53,9 +54,15 @@ public class MainPanelRedirectMgr : Singleton<MainPanelRedirectMgr>
     }
 
     /// <summary>
-    /// Empty, so calling it does nothing.
+    /// After a lost battle: shows the fail dialogs when the server asked for them.
     /// </summary>
-    public void CheckRedirect() {}
+    public void CheckRedirect()
+    {
+        if (displayFail)
+        {
+            DisplayFail();
+        }
+    }
 
     private void OnOpenFunctionFinish()
     {
@@ -71,9 +78,23 @@ public class MainPanelRedirectMgr : Singleton<MainPanelRedirectMgr>
 
     private void DisplayFail()
     {
+        displayFail = false;
+        ViewManager.Ins.AddOnHideEvent(OnBattleFailPanelHide);
+        ViewManager.Ins.ShowView<IntroductionPanel>(View.LAYER_TOP_DIALOG, new BattleFailFlowController(failTime));
     }
 
+    /// <summary>
+    /// Once the fail dialogs close, the reward of this fail count is claimed.
+    /// </summary>
     private void OnBattleFailPanelHide(Type type)
     {
+        if (type != typeof(IntroductionPanel))
+        {
+            return;
+        }
+        ViewManager.Ins.RemoveOnHideEvent(OnBattleFailPanelHide);
+        CGetFailReward msg = new CGetFailReward();
+        msg.failTime = failTime;
+        OnlineMgr.Ins.Send(msg);
     }
 }

@@ -1,6 +1,4 @@
 using System;
-using CampaignActivity;
-using CampaignActivity.msg;
 using notification.msg;
 using UnityEngine;
 

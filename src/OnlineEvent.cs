@@ -1,4 +1,4 @@
-using Utils;
+using static Utils;
 
 /// <summary>
 /// Static hooks for session events, shared by any code that subscribes to them.

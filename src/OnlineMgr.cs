@@ -1,6 +1,7 @@
 #region
 
 using System;
+using System.Text;
 using Global;
 using gate.msg;
 using gate.msg.client;
@@ -8,7 +9,7 @@ using Net;
 using online;
 using online.msg;
 
-using Utils;
+using static Utils;
 
 using Share;
 using UnityEngine;
@@ -83,7 +84,7 @@ public sealed class OnlineMgr : Manager
     /// <summary>
     /// Callbacks queued to run later on the main thread.
     /// </summary>
-    private BetterList<VoidDelegate> funcs;
+    private readonly BetterList<VoidDelegate> funcs = new BetterList<VoidDelegate>();
 
     private string serverHost;
     private int serverPort;
@@ -95,6 +96,7 @@ public sealed class OnlineMgr : Manager
     /// </summary>
     private readonly MessageQueue<Message> queue = new MessageQueue<Message>();
     private int keepAliveMsgId;
+    private float keepAliveTime;
     private float lastReceiveTime;
     /// <summary>
     /// Time the current wait began; 0 means no wait is pending.
@@ -118,7 +120,15 @@ public sealed class OnlineMgr : Manager
 
     public void Init()
     {
-    
+        SLogin.handler = onSLogin;
+        SCreateRole.handler = onSCreateRole;
+        SLoginRole.handler = onSLoginRole;
+        SLoginFinished.handler = onLoginFinished;
+        SReLoginFailed.handler = OnReloginFailed;
+        SReLoginFinished.handler = onReLoginFinished;
+        KeepAlive.handler = OnKeepAlive;
+        SDayChanged.handler = OnSDayChanged;
+        SBackToLogin.handler = OnSBackToLogin;
     }
 
     public bool IsNewUser { private set; get; }
@@ -127,14 +137,23 @@ public sealed class OnlineMgr : Manager
 
     public void SetServer(string host, int port)
     {
+        serverHost = host;
+        serverPort = port;
     }
 
     public void Connect(string host, int port)
     {
+        SetServer(host, port);
+        DoConnect();
     }
 
     public void DoConnect()
     {
+        Close();
+        onlineStatus = OnlineStatus.Connecting;
+        lastReceiveTime = UnityUtils.GetTime();
+        session = new Session(this);
+        session.Connect(serverHost, serverPort);
     }
 
     public void DoLogin()
@@ -143,6 +162,11 @@ public sealed class OnlineMgr : Manager
 
     public void DoLogout()
     {
+        hasLogined = false;
+        hasReconnected_bool = false;
+        Close();
+        if (OnlineEvent.OnCloseSession != null)
+            OnlineEvent.OnCloseSession();
     }
 
     /// <summary>
@@ -216,6 +240,9 @@ public sealed class OnlineMgr : Manager
 
     public void DoReconnect()
     {
+        hasReconnected_bool = true;
+        mReconnectNum++;
+        DoConnect();
     }
 
     /// <summary>
@@ -225,30 +252,88 @@ public sealed class OnlineMgr : Manager
 
     public void Close()
     {
+        if (session != null)
+            session.Close();
+        session = null;
+        onlineStatus = OnlineStatus.Idle;
+        queue.Clear();
+        waitStartTime = 0;
+        WaittingPanel.Close(null);
     }
 
     public void Update()
     {
+        Message msg;
+        while (queue.TryDequeue(out msg))
+        {
+            lastReceiveTime = UnityUtils.GetTime();
+            if (msg.type == _waittingMsgId && waitStartTime > 0)
+            {
+                waitStartTime = 0;
+                WaittingPanel.Close(msg.GetType());
+            }
+            msg.handle();
+        }
+        VoidDelegate[] todo;
+        lock (funcs)
+        {
+            todo = funcs.ToArray();
+            funcs.Clear();
+        }
+        foreach (VoidDelegate func in todo)
+            func();
+        CheckTimeout();
+        CheckKeepAlive();
+        CheckWaitingMessage();
     }
 
     protected override void OnAddSession(Session session)
     {
+        // Called on the session's thread once it is connected: the login starts on the main thread.
+        AddMainThreadFunc(() =>
+        {
+            if (session != this.session)
+                return;
+            onlineStatus = hasLogined ? OnlineStatus.Relogining : OnlineStatus.Logining;
+            lastReceiveTime = UnityUtils.GetTime();
+            DoLogin();
+        });
     }
 
     protected override void OnDelSession(Session session)
     {
+        AddMainThreadFunc(() =>
+        {
+            if (session == this.session)
+                HandleDisconnect();
+        });
     }
 
     private void HandleDisconnect()
     {
+        Close();
+        // After a login the link is tried once more before anyone is told.
+        if (hasLogined && !hasReconnected_bool)
+        {
+            DoReconnect();
+            return;
+        }
+        VoidDelegate e = hasLogined ? OnlineEvent.OnConnectionLost : OnlineEvent.OnConnectFailed;
+        if (e != null)
+            e();
     }
 
     private void AddMainThreadFunc(VoidDelegate func)
     {
+        lock (funcs)
+            funcs.Add(func);
     }
 
     public override void dispatchMessage(Session session, Message msg)
     {
+        // Session thread: the message waits in the queue for Update.
+        if (session == this.session)
+            queue.Enqueue(msg);
     }
 
     private void onSLogin(SLogin msg)
@@ -279,22 +364,49 @@ public sealed class OnlineMgr : Manager
     //检查网络超时
     private void CheckTimeout()
     {
+        if (session != null && UnityUtils.GetTime() - lastReceiveTime > TimeoutTime)
+        {
+            Debug.LogWarning("no message from the server for " + TimeoutTime + "s");
+            HandleDisconnect();
+        }
     }
 
     private void CheckKeepAlive()
     {
+        // A link quiet for a third of TimeoutTime gets a beat, which the server answers.
+        float now = UnityUtils.GetTime();
+        if (onlineStatus == OnlineStatus.Online && now - lastReceiveTime > TimeoutTime / 3 && now - keepAliveTime > TimeoutTime / 3)
+        {
+            keepAliveTime = now;
+            session.Send(new KeepAlive { time = (int)now });
+        }
     }
 
     private void CheckWaitingMessage()
     {
+        if (waitStartTime <= 0)
+            return;
+        float waited = UnityUtils.GetTime() - waitStartTime;
+        if (waited > CloseWaittingDelayTime)
+        {
+            waitStartTime = 0;
+            WaittingPanel.Close(null);
+        }
+        else if (waited > WaittingDelayTime && !WaittingPanel.IsShowWaitting && ViewManager.Ins != null)
+        {
+            ViewManager.Ins.ShowModalView<WaittingPanel>(View.LAYER_WAITTING);
+        }
     }
 
     private void OnKeepAlive(KeepAlive msg)
     {
+        // The answer to a beat of CheckKeepAlive; Update has counted it as traffic.
     }
 
     private void OnSDayChanged(SDayChanged msg)
     {
+        if (OnlineEvent.OnDayChanged != null)
+            OnlineEvent.OnDayChanged();
     }
 
     //服务器通知回到登陆界面
@@ -304,14 +416,18 @@ public sealed class OnlineMgr : Manager
 
     public override void onUnknownMessage(Session session, int type, int size, Octets buffer)
     {
+        // An id with no class is a script's message: it is queued with the others and goes to Lua.
+        dispatchMessage(session, new ScriptMessage(type, buffer.getBytes()));
     }
 
     public static void SendScriptMessage(int type, string data, int waittingType, bool delayWaitting)
     {
+        SendScriptMessage2(type, Encoding.UTF8.GetBytes(data ?? ""), waittingType, delayWaitting);
     }
 
     public static void SendScriptMessage2(int type, byte[] data, int waittingType, bool delayWaitting)
     {
+        Ins.Send(new ScriptMessage(type, data), delayWaitting, waittingType);
     }
 
     #region Nested type: ScriptMessage
@@ -334,8 +450,21 @@ public sealed class OnlineMgr : Manager
             _data = data;
         }
 
+        public override int type
+        {
+            get { return _type; }
+        }
+
+        public override Octets marshal(Octets os)
+        {
+            foreach (byte b in _data)
+                os.MarshalByte(b);
+            return os;
+        }
+
         public override void handle()
         {
+            LuaScriptMgr.Instance.OnReceiveMessage(Ins.session, _type, _data);
         }
     }
 

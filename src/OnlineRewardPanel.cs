@@ -1,9 +1,8 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using bag.role.msg;
 using online.msg;
-using Utils;
+using static Utils;
 
 /// <summary>
 /// Panel for online time rewards, with four reward slots.

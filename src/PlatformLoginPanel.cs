@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using Share;
-using MEC;
 using Math = System.Math;
 
 public partial class PlatformLoginPanel : View

@@ -1,13 +1,9 @@
 using System;
 using Global;
 using UnityEngine;
-using Utils;
-using bag.role.msg;
+using static Utils;
 using chapter.msg;
-using team.msg;
 using rank.msg;
-using Module.TencentBeacon;
-using Module.Log;
 
 /// <summary>
 /// Panel with six ranking lists, shown one at a time.

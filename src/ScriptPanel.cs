@@ -24,6 +24,18 @@ public class ScriptPanel : View
 
     void Awake()
     {
+        // The panel's script module is named after its object, e.g. res/lua/<name>.lua.
+        _module = LuaScriptMgr.Instance.Require(name.Replace("(Clone)", ""));
+        if (_module != null)
+        {
+            _awake = _module.GetLuaFunction("Awake");
+            _update = _module.GetLuaFunction("Update");
+            _onInit = _module.GetLuaFunction("onInit");
+            _onPrepare = _module.GetLuaFunction("onPrepare");
+            _onShow = _module.GetLuaFunction("onShow");
+            _onHide = _module.GetLuaFunction("onHide");
+            _onDestroy = _module.GetLuaFunction("onDestroy");
+        }
         if (_awake != null)
         {
             _awake.BeginPCall();

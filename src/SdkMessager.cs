@@ -1,7 +1,7 @@
 using Debug = UnityEngine.Debug;
 
 using UnityEngine;
-using Utils;
+using static Utils;
 
 /// <summary>
 /// Receives callbacks from native code; method names must match the strings the native side sends,

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using cfg;
-using role.msg;
 using shop.msg;
 using UnityEngine;
 

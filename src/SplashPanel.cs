@@ -1,7 +1,6 @@
 using System;
 using Share;
 using UnityEngine;
-using MEC;
 
 /// <summary>
 /// Start-up splash with developer, publisher and platform logos.

@@ -22,26 +22,69 @@ public class StatusEffectMgr : Singleton<StatusEffectMgr>
 
     public void Add(ActionEffect action, int id, int statusId)
     {
+        mDicActionInfo[action] = new KeyValuePair<int, int>(id, statusId);
+        Add(id, statusId);
     }
 
     public void Add(int id, int statusId)
     {
+        LinkedList<int> list;
+        if (!mDicStatusList.TryGetValue(id, out list))
+        {
+            list = new LinkedList<int>();
+            mDicStatusList[id] = list;
+        }
+        list.AddLast(statusId);
+    }
+
+    public bool Has(int id, int statusId)
+    {
+        LinkedList<int> list;
+        return mDicStatusList.TryGetValue(id, out list) && list.Contains(statusId);
     }
 
     private void OnEffectLoaded(ActionEffect action, GameObject effect)
     {
     }
 
+    /// <summary>
+    /// Drops one status of an army and ends the effects played for it.
+    /// </summary>
     public void Remove(int id, int statusId)
     {
+        LinkedList<int> list;
+        if (mDicStatusList.TryGetValue(id, out list))
+        {
+            list.Remove(statusId);
+        }
+        foreach (KeyValuePair<ActionEffect, KeyValuePair<int, int>> pair in new List<KeyValuePair<ActionEffect, KeyValuePair<int, int>>>(mDicActionInfo))
+        {
+            if (pair.Value.Key == id && pair.Value.Value == statusId)
+            {
+                mDicActionInfo.Remove(pair.Key);
+                pair.Key.callFinished();
+            }
+        }
     }
 
     public void Remove(int id)
     {
+        LinkedList<int> list;
+        if (mDicStatusList.TryGetValue(id, out list))
+        {
+            foreach (int statusId in new List<int>(list))
+            {
+                Remove(id, statusId);
+            }
+        }
+        mDicStatusList.Remove(id);
     }
 
     public void Release()
     {
+        mDicStatusList.Clear();
+        mDicActionInfo.Clear();
+        mDicStatusEffectDic.Clear();
     }
 
     private void update()

@@ -10,10 +10,14 @@ public class TimeUtil
         public float mLoopTime;
         public Timer(Utils.ObjectArrayDelegate func, object[] args, float loopTime = 0)
         {
+            mFunc = func;
+            mArgs = args;
+            mLoopTime = loopTime;
         }
 
         public void Call()
         {
+            mFunc(mArgs);
         }
     }
 
@@ -32,15 +36,65 @@ public class TimeUtil
     private static readonly BetterList<float> passedTimeStamps 
         = new BetterList<float>();
 
-    public static void CancelCall(int id)
+    /// <summary>
+    /// Calls func(args) once, delay seconds of game time from now; the id stops it with CancelCall.
+    /// </summary>
+    public static int DelayCall(float delay, Utils.ObjectArrayDelegate func, params object[] args)
     {
+        return add(delay, new Timer(func, args));
     }
 
+    /// <summary>
+    /// Calls func(args) every loopTime seconds of game time until CancelCall.
+    /// </summary>
+    public static int LoopCall(float loopTime, Utils.ObjectArrayDelegate func, params object[] args)
+    {
+        return add(loopTime, new Timer(func, args, loopTime));
+    }
+
+    private static int add(float delay, Timer timer)
+    {
+        timers[++nextId] = timer;
+        AddToUpdater(Time.time + delay, nextId);
+        return nextId;
+    }
+
+    public static void CancelCall(int id)
+    {
+        timers.Remove(id);
+    }
+
+    /// <summary>
+    /// Runs the timers that are due, in time order; a loop timer is put back one loop later.
+    /// </summary>
     public static void Update()
     {
+        passedTimeStamps.Clear();
+        foreach (float time in updater.Keys)
+        {
+            if (time > Time.time) break;
+            passedTimeStamps.Add(time);
+        }
+        for (int i = 0; i < passedTimeStamps.size; i++)
+        {
+            float time = passedTimeStamps[i];
+            List<int> ids = updater[time];
+            updater.Remove(time);
+            foreach (int id in ids)
+            {
+                Timer timer;
+                if (!timers.TryGetValue(id, out timer)) continue;
+                if (timer.mLoopTime > 0) AddToUpdater(time + timer.mLoopTime, id);
+                else timers.Remove(id);
+                timer.Call();
+            }
+        }
     }
 
     private static void AddToUpdater(float time, int id)
     {
+        List<int> ids;
+        if (!updater.TryGetValue(time, out ids)) updater[time] = ids = new List<int>();
+        ids.Add(id);
     }
 }

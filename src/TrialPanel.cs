@@ -1,4 +1,3 @@
-using cfg_activity;
 using UnityEngine;
 
 /// <summary>

@@ -8,10 +8,20 @@ public class UIContext : MonoBehaviour
 
     public static void Attach(GameObject go, object context)
     {
+        Get(go).context = context;
     }
 
     public static void Attach(GameObject go, string name, object context)
     {
+        UIContext c = Get(go);
+        if (c.pairs == null)
+            c.pairs = new Dictionary<string, object>();
+        c.pairs[name] = context;
+    }
+
+    private static UIContext Get(GameObject go)
+    {
+        return go.GetComponent<UIContext>() ?? go.AddComponent<UIContext>();
     }
 
     /// <summary>
@@ -19,5 +29,8 @@ public class UIContext : MonoBehaviour
     /// </summary>
     public static void Dettach(GameObject go)
     {
+        UIContext c = go.GetComponent<UIContext>();
+        if (c != null)
+            Destroy(c);
     }
 }

@@ -13,11 +13,13 @@ public class UnityDelegateWrapper
     public static void removeUnityEngine_AudioClip_PCMReaderCallback(ref AudioClip.PCMReaderCallback dele1,
 	ref AudioClip.PCMReaderCallback dele2)
 	{
+		dele1 -= dele2;
 	}
 
     public static void removeUnityEngine_AudioClip_PCMSetPositionCallback(ref AudioClip.PCMSetPositionCallback dele1,
 	ref AudioClip.PCMSetPositionCallback dele2)
 	{
+		dele1 -= dele2;
 	}
 
     /// <summary>
@@ -26,21 +28,25 @@ public class UnityDelegateWrapper
     public static void removeUnityEngine_RectTransform_ReapplyDrivenProperties(ref RectTransform.ReapplyDrivenProperties dele1,
 	ref RectTransform.ReapplyDrivenProperties dele2)
 	{
+		dele1 -= dele2;
 	}
 
     public static void removeUnityEngine_Canvas_WillRenderCanvases(ref Canvas.WillRenderCanvases dele1,
 	ref Canvas.WillRenderCanvases dele2)
 	{
+		dele1 -= dele2;
 	}
 
     public static void removeUnityEngine_Font_FontTextureRebuildCallback(ref Font.FontTextureRebuildCallback dele1,
 	ref Font.FontTextureRebuildCallback dele2)
 	{
+		dele1 -= dele2;
 	}
 
     public static void removeUnityEngine_GUI_WindowFunction(ref GUI.WindowFunction dele1,
 	ref GUI.WindowFunction dele2)
 	{
+		dele1 -= dele2;
 	}
 
     /// <summary>
@@ -49,11 +55,13 @@ public class UnityDelegateWrapper
     public static void removeUnityEngine_Application_LogCallback(ref Application.LogCallback dele1,
 	ref Application.LogCallback dele2)
 	{
+		dele1 -= dele2;
 	}
 
     public static void removeUnityEngine_Display_DisplaysUpdatedDelegate(ref Display.DisplaysUpdatedDelegate dele1,
 	ref Display.DisplaysUpdatedDelegate dele2)
 	{
+		dele1 -= dele2;
 	}
 
     /// <summary>
@@ -62,6 +70,7 @@ public class UnityDelegateWrapper
     public static void removeUnityEngine_Events_UnityAction(ref UnityEngine.Events.UnityAction dele1,
 	ref UnityEngine.Events.UnityAction dele2)
 	{
+		dele1 -= dele2;
 	}
 
     /// <summary>
@@ -70,11 +79,13 @@ public class UnityDelegateWrapper
     public static void removeUnityEngineInternal_FastCallExceptionHandler(ref FastCallExceptionHandler dele1,
 	ref FastCallExceptionHandler dele2)
 	{
+		dele1 -= dele2;
 	}
 
     public static void removeUnityEngineInternal_GetMethodDelegate(ref GetMethodDelegate dele1,
 	ref GetMethodDelegate dele2)
 	{
+		dele1 -= dele2;
 	}
 
 }

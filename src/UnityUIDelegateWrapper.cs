@@ -1,10 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
-using UnityEngine.SceneManagement;
 using UnityEngineInternal;
 using LuaInterface;
-using UnityEngine.Sprites;
 
 /// <summary>
 /// Detach helpers for UnityEngine.UI delegates used from script.
@@ -18,5 +16,6 @@ public class UnityUIDelegateWrapper
 	public static void removeUnityEngine_UI_InputField_OnValidateInput(ref UnityEngine.UI.InputField.OnValidateInput dele1,
 	ref UnityEngine.UI.InputField.OnValidateInput dele2)
 	{
+		dele1 -= dele2;
 	}
 }

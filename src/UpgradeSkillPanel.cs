@@ -1,14 +1,9 @@
 using System;
 using Global;
-using Module.DynamicHelp;
-using Module.Log;
 using UnityEngine;
-using Utils;
-using bag.item.msg;
-using bag.role.msg;
+using static Utils;
 using hero.msg;
 using practice.msg;
-using Module.TencentBeacon;
 
 /// <summary>
 /// Panel for upgrading a hero skill with money and items.

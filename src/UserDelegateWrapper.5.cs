@@ -39,6 +39,7 @@ public partial class UserDelegateWrapper
 		/// </summary>
 		internal void Call(arena.msg.SRankChanged msg)
 		{
+			func.Call(msg);
 		}
 	}
 	/// <summary>
@@ -52,6 +53,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(arena.msg.SReputationChanged msg)
 		{
+			func.Call(msg);
 		}
 	}
 	/// <summary>
@@ -64,6 +66,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(arena.msg.SReputationChanged msg)
 		{
+			func.Call(msg);
 		}
 	}
 	/// <summary>
@@ -75,6 +78,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(arena.msg.SReviewBiwuEnemies msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ArenaSReviewBiwuEnemiesCallbackAlt
@@ -83,6 +87,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(arena.msg.SReviewBiwuEnemies msg)
 		{
+			func.Call(msg);
 		}
 	}
 	/// <summary>
@@ -94,6 +99,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(arena.msg.SReviewOpponentHero msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ArenaSReviewOpponentHeroCallbackAlt
@@ -102,6 +108,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(arena.msg.SReviewOpponentHero msg)
 		{
+			func.Call(msg);
 		}
 	}
 	/// <summary>
@@ -113,6 +120,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(arena.msg.SUpdateFriendTianTiRank msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ArenaSUpdateFriendTianTiRankCallbackAlt
@@ -121,6 +129,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(arena.msg.SUpdateFriendTianTiRank msg)
 		{
+			func.Call(msg);
 		}
 	}
 	/// <summary>
@@ -132,6 +141,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(arena.msg.SWorldJJCRank msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ArenaSWorldJJCRankCallbackAlt
@@ -140,6 +150,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(arena.msg.SWorldJJCRank msg)
 		{
+			func.Call(msg);
 		}
 	}
 	/// <summary>
@@ -152,6 +163,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(battle.msg.CBattleResult msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class BattleCBattleResultCallbackAlt
@@ -160,6 +172,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(battle.msg.CBattleResult msg)
 		{
+			func.Call(msg);
 		}
 	}
 	/// <summary>
@@ -172,6 +185,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(battle.msg.CExitBattle msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class BattleCExitBattleCallbackAlt
@@ -180,6 +194,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(battle.msg.CExitBattle msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class BattleCQuitBattleCallback
@@ -188,6 +203,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(battle.msg.CQuitBattle msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class BattleCQuitBattleCallbackAlt
@@ -196,6 +212,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(battle.msg.CQuitBattle msg)
 		{
+			func.Call(msg);
 		}
 	}
 	/// <summary>
@@ -208,6 +225,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(battle.msg.SBattleResult msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class BattleSBattleResultCallbackAlt
@@ -216,6 +234,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(battle.msg.SBattleResult msg)
 		{
+			func.Call(msg);
 		}
 	}
 	/// <summary>
@@ -227,6 +246,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(battle.msg.SBattleStart msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class BattleSBattleStartCallbackAlt
@@ -235,6 +255,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(battle.msg.SBattleStart msg)
 		{
+			func.Call(msg);
 		}
 	}
 	/// <summary>
@@ -246,6 +267,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.CBuyChapterFightChance msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterCBuyChapterFightChanceCallbackAlt
@@ -254,6 +276,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.CBuyChapterFightChance msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterCGetChapterBonusCallback
@@ -262,6 +285,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.CGetChapterBonus msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterCGetChapterBonusCallbackAlt
@@ -270,6 +294,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.CGetChapterBonus msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterCGetFailRewardCallback
@@ -278,6 +303,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.CGetFailReward msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterCGetFailRewardCallbackAlt
@@ -286,6 +312,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.CGetFailReward msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterCGetFriendArmyCallback
@@ -294,6 +321,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.CGetFriendArmy msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterCGetFriendArmyCallbackAlt
@@ -302,6 +330,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.CGetFriendArmy msg)
 		{
+			func.Call(msg);
 		}
 	}
 	/// <summary>
@@ -314,6 +343,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.CResetStage msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterCResetStageCallbackAlt
@@ -322,6 +352,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.CResetStage msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterCStartStageBattleCallback
@@ -330,6 +361,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.CStartStageBattle msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterCStartStageBattleCallbackAlt
@@ -338,6 +370,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.CStartStageBattle msg)
 		{
+			func.Call(msg);
 		}
 	}
 	/// <summary>
@@ -350,6 +383,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.CSweep msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterCSweepCallbackAlt
@@ -358,6 +392,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.CSweep msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterCSweepChapterCallback
@@ -366,6 +401,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.CSweepChapter msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterCSweepChapterCallbackAlt
@@ -374,6 +410,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.CSweepChapter msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSBuyChapterFightChanceCallback
@@ -382,6 +419,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SBuyChapterFightChance msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSBuyChapterFightChanceCallbackAlt
@@ -390,6 +428,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SBuyChapterFightChance msg)
 		{
+			func.Call(msg);
 		}
 	}
 	/// <summary>
@@ -401,6 +440,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SChapterFightChanceBoughtInfo msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSChapterFightChanceBoughtInfoCallbackAlt
@@ -409,6 +449,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SChapterFightChanceBoughtInfo msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSChapterInfoCallback
@@ -417,6 +458,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SChapterInfo msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSChapterInfoCallbackAlt
@@ -425,6 +467,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SChapterInfo msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSClearStageKillCallback
@@ -433,6 +476,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SClearStageKill msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSClearStageKillCallbackAlt
@@ -441,6 +485,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SClearStageKill msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSCloseChapterCallback
@@ -449,6 +494,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SCloseChapter msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSCloseChapterCallbackAlt
@@ -457,6 +503,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SCloseChapter msg)
 		{
+			func.Call(msg);
 		}
 	}
 	/// <summary>
@@ -469,6 +516,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SDisplayFail msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSDisplayFailCallbackAlt
@@ -477,6 +525,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SDisplayFail msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSFailInfoCallback
@@ -485,6 +534,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SFailInfo msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSFailInfoCallbackAlt
@@ -493,6 +543,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SFailInfo msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSGetChapterBonusCallback
@@ -501,6 +552,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SGetChapterBonus msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSGetChapterBonusCallbackAlt
@@ -509,6 +561,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SGetChapterBonus msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSGetFailRewardCallback
@@ -517,6 +570,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SGetFailReward msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSGetFailRewardCallbackAlt
@@ -525,6 +579,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SGetFailReward msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSGetFriendArmyCallback
@@ -533,6 +588,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SGetFriendArmy msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSGetFriendArmyCallbackAlt
@@ -541,6 +597,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SGetFriendArmy msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSOpenChapterCallback
@@ -549,6 +606,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SOpenChapter msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSOpenChapterCallbackAlt
@@ -557,6 +615,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SOpenChapter msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSRateCallback
@@ -565,6 +624,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SRate msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSRateCallbackAlt
@@ -573,6 +633,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SRate msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSResetStageCallback
@@ -581,6 +642,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SResetStage msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSResetStageCallbackAlt
@@ -589,6 +651,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SResetStage msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSSweepCallback
@@ -597,6 +660,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SSweep msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSSweepCallbackAlt
@@ -605,6 +669,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SSweep msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSSweepChapterCallback
@@ -613,6 +678,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SSweepChapter msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChapterSSweepChapterCallbackAlt
@@ -621,6 +687,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chapter.msg.SSweepChapter msg)
 		{
+			func.Call(msg);
 		}
 	}
 	/// <summary>
@@ -633,6 +700,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chat.msg.CSendChat msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChatCSendChatCallbackAlt
@@ -641,6 +709,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chat.msg.CSendChat msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChatSChatCallback
@@ -649,6 +718,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chat.msg.SChat msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChatSChatCallbackAlt
@@ -657,6 +727,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chat.msg.SChat msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChatSChatNewMessageCallback
@@ -665,6 +736,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chat.msg.SChatNewMessage msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChatSChatNewMessageCallbackAlt
@@ -673,6 +745,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chat.msg.SChatNewMessage msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChatSNextChatCallback
@@ -681,6 +754,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chat.msg.SNextChat msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class ChatSNextChatCallbackAlt
@@ -689,6 +763,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(chat.msg.SNextChat msg)
 		{
+			func.Call(msg);
 		}
 	}
 	/// <summary>
@@ -701,6 +776,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(emperor.msg.CVipReward msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EmperorCVipRewardCallbackAlt
@@ -709,6 +785,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(emperor.msg.CVipReward msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EmperorSEmperorInfoCallback
@@ -717,6 +794,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(emperor.msg.SEmperorInfo msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EmperorSEmperorInfoCallbackAlt
@@ -725,6 +803,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(emperor.msg.SEmperorInfo msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EmperorSEmperorUpdateExpCallback
@@ -733,6 +812,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(emperor.msg.SEmperorUpdateExp msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EmperorSEmperorUpdateExpCallbackAlt
@@ -741,6 +821,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(emperor.msg.SEmperorUpdateExp msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EmperorSEmperorUpdateFoodCallback
@@ -749,6 +830,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(emperor.msg.SEmperorUpdateFood msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EmperorSEmperorUpdateFoodCallbackAlt
@@ -757,6 +839,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(emperor.msg.SEmperorUpdateFood msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EmperorSEmperorUpdateMoneyCallback
@@ -765,6 +848,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(emperor.msg.SEmperorUpdateMoney msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EmperorSEmperorUpdateMoneyCallbackAlt
@@ -773,6 +857,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(emperor.msg.SEmperorUpdateMoney msg)
 		{
+			func.Call(msg);
 		}
 	}
 	/// <summary>
@@ -784,6 +869,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(emperor.msg.SEmperorUpdateNaili msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EmperorSEmperorUpdateNailiCallbackAlt
@@ -792,6 +878,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(emperor.msg.SEmperorUpdateNaili msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EmperorSEmperorUpdateTotalPayCallback
@@ -800,6 +887,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(emperor.msg.SEmperorUpdateTotalPay msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EmperorSEmperorUpdateTotalPayCallbackAlt
@@ -808,6 +896,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(emperor.msg.SEmperorUpdateTotalPay msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EmperorSEmperorUpdateVipLevelCallback
@@ -816,6 +905,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(emperor.msg.SEmperorUpdateVipLevel msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EmperorSEmperorUpdateVipLevelCallbackAlt
@@ -824,6 +914,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(emperor.msg.SEmperorUpdateVipLevel msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EmperorSEmperorUpdateYuanbaoCallback
@@ -832,6 +923,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(emperor.msg.SEmperorUpdateYuanbao msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EmperorSEmperorUpdateYuanbaoCallbackAlt
@@ -840,6 +932,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(emperor.msg.SEmperorUpdateYuanbao msg)
 		{
+			func.Call(msg);
 		}
 	}
 	/// <summary>
@@ -851,6 +944,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(emperor.msg.SHunLiChanged msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EmperorSHunLiChangedCallbackAlt
@@ -859,6 +953,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(emperor.msg.SHunLiChanged msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EmperorSVipRewardCallback
@@ -867,6 +962,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(emperor.msg.SVipReward msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EmperorSVipRewardCallbackAlt
@@ -875,6 +971,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(emperor.msg.SVipReward msg)
 		{
+			func.Call(msg);
 		}
 	}
 	/// <summary>
@@ -887,6 +984,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(equipment.msg.CBreakEquipment msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EquipmentCBreakEquipmentCallbackAlt
@@ -895,6 +993,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(equipment.msg.CBreakEquipment msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EquipmentCPutOnEquipmentCallback
@@ -903,6 +1002,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(equipment.msg.CPutOnEquipment msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EquipmentCPutOnEquipmentCallbackAlt
@@ -911,6 +1011,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(equipment.msg.CPutOnEquipment msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EquipmentCReviewEquipCallback
@@ -919,6 +1020,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(equipment.msg.CReviewEquip msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EquipmentCReviewEquipCallbackAlt
@@ -927,6 +1029,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(equipment.msg.CReviewEquip msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EquipmentCSynthesisEquipmentCallback
@@ -935,6 +1038,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(equipment.msg.CSynthesisEquipment msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EquipmentCSynthesisEquipmentCallbackAlt
@@ -943,6 +1047,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(equipment.msg.CSynthesisEquipment msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EquipmentCUpgradeEquipmentCallback
@@ -951,6 +1056,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(equipment.msg.CUpgradeEquipment msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EquipmentCUpgradeEquipmentCallbackAlt
@@ -959,6 +1065,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(equipment.msg.CUpgradeEquipment msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EquipmentSAddEquipmentCallback
@@ -967,6 +1074,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(equipment.msg.SAddEquipment msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EquipmentSAddEquipmentCallbackAlt
@@ -975,6 +1083,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(equipment.msg.SAddEquipment msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EquipmentSBreakEquipmentCallback
@@ -983,6 +1092,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(equipment.msg.SBreakEquipment msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EquipmentSBreakEquipmentCallbackAlt
@@ -991,6 +1101,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(equipment.msg.SBreakEquipment msg)
 		{
+			func.Call(msg);
 		}
 	}
 	/// <summary>
@@ -1002,6 +1113,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(equipment.msg.SEquipment msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EquipmentSEquipmentCallbackAlt
@@ -1010,6 +1122,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(equipment.msg.SEquipment msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EquipmentSPutOnEquipmentCallback
@@ -1018,6 +1131,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(equipment.msg.SPutOnEquipment msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EquipmentSPutOnEquipmentCallbackAlt
@@ -1026,6 +1140,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(equipment.msg.SPutOnEquipment msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EquipmentSReviewEquipCallback
@@ -1034,6 +1149,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(equipment.msg.SReviewEquip msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EquipmentSReviewEquipCallbackAlt
@@ -1042,6 +1158,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(equipment.msg.SReviewEquip msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EquipmentSSynthesisEquipmentCallback
@@ -1050,6 +1167,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(equipment.msg.SSynthesisEquipment msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EquipmentSSynthesisEquipmentCallbackAlt
@@ -1058,6 +1176,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(equipment.msg.SSynthesisEquipment msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EquipmentSUpgradeEquipmentCallback
@@ -1066,6 +1185,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(equipment.msg.SUpgradeEquipment msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class EquipmentSUpgradeEquipmentCallbackAlt
@@ -1074,6 +1194,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(equipment.msg.SUpgradeEquipment msg)
 		{
+			func.Call(msg);
 		}
 	}
 	/// <summary>
@@ -1086,6 +1207,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(formation.msg.CSetFormId msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class FormationCSetFormIdCallbackAlt
@@ -1094,6 +1216,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(formation.msg.CSetFormId msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class FormationCSetHeroCallback
@@ -1102,6 +1225,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(formation.msg.CSetHero msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class FormationCSetHeroCallbackAlt
@@ -1110,6 +1234,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(formation.msg.CSetHero msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class FormationCSetMainHeroCallback
@@ -1118,6 +1243,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(formation.msg.CSetMainHero msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed class FormationCSetMainHeroCallbackAlt
@@ -1126,6 +1252,7 @@ public partial class UserDelegateWrapper
 
 		internal void Call(formation.msg.CSetMainHero msg)
 		{
+			func.Call(msg);
 		}
 	}
 	private sealed partial class aep

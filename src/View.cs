@@ -236,6 +236,9 @@ public abstract partial class View : MonoBehaviour
     {
         if (mStarted)
             return;
+        // 按名字绑定子控件
+        NUIDrive.NUIDelegateManager.RegisterNewView(this);
+        mStarted = true;
     }
 
     public static void SetLocalZ(GameObject go, float z)
@@ -639,7 +642,7 @@ public abstract partial class View : MonoBehaviour
     {
         // 点击事件
         if (func == null)
-            Bind(item.gameObject, delegate (GameObject go) { UIDropItem_OnClick(ItemPanel.PanelType.DropDownPanel, info); });
+            Bind(item.gameObject, delegate (GameObject go) { UIDropItem_OnClick(info); });
         else
             Bind(item.gameObject, delegate (GameObject go) { UIDropItem_OnClick(func, item); });
     }

@@ -1,4 +1,3 @@
-using Assets.Scripts.Model;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -46,6 +45,10 @@ public sealed partial class ViewManager
     /// </summary>
     /// <typeparam name="T"></typeparam>
     public void Prepare<T>(object param = null) where T : View {
+        if (m_viewPool.ContainsKey(typeof(T)))
+            m_viewPool[typeof(T)].DoPrepare(param);
+        else
+            LoadView(typeof(T), new LoadContext(typeof(T), param));
     }
 
     /// <summary>
@@ -57,7 +60,9 @@ public sealed partial class ViewManager
 		Type viewType = view.GetType();
         if (m_viewPool.ContainsKey(viewType))
 		{
-			if(loadContext.aim == LoadContext.Aim.show)
+			if (loadContext.callback != null)
+				loadContext.callback();
+			else if(loadContext.aim == LoadContext.Aim.show)
 				m_viewPool[viewType].DoShow(null, loadContext.showLayer, loadContext.param, loadContext.modal);
 			else
 				m_viewPool[viewType].DoPrepare(loadContext.param);
@@ -67,7 +72,13 @@ public sealed partial class ViewManager
 		view.transform.parent = m_uiRoot.transform;
 		view.transform.SetTransform(0f, 0f, 0f, 1f, 1f, 1f);
 
-		if(loadContext.aim == LoadContext.Aim.show)
+		if (loadContext.callback != null)
+		{
+			// The caller's callback shows the view, so it is pooled first.
+			m_viewPool[viewType] = view;
+			loadContext.callback();
+		}
+		else if(loadContext.aim == LoadContext.Aim.show)
 			view.DoShow(null, loadContext.showLayer, loadContext.param, loadContext.modal);
 		else
 			view.DoPrepare(loadContext.param);
@@ -97,7 +108,14 @@ public sealed partial class ViewManager
     private void DoShowView(Type viewType, Type childView, int layer = -1, object param = null, bool modal = false, Utils.VoidDelegate callback = null)
     {
         LoadContext loadContext = new LoadContext(childView, layer, viewType, param, modal);
+        loadContext.callback = callback;
+        LoadView(viewType, loadContext);
+    }
+
+    private void LoadView(Type viewType, LoadContext loadContext)
+    {
 		string viewName = viewType.ToString();
+		prefab_name_tags[viewType] = viewName;
 		PrefabLoader loader = PrefabLoader.optionalLoader(viewName, onPrefabLoaded, loadContext);
 		
 		if (loader.loadedUnused()) //检测build缓存
@@ -109,7 +127,8 @@ public sealed partial class ViewManager
 		}
 		
 		loader.load ();
-		// Each call creates a new context, so two requests for the same type start two loads.
+		// Each call creates a new context, so two requests for the same type before its first load
+		// finishes start two loads.
 		// LoadGameViewCompleted then keeps only the first view that reaches the pool.
 		loaders[loadContext] = loader;
     }
@@ -307,7 +326,7 @@ public sealed partial class ViewManager
             if (m_resideViews.Contains(item.Key))
                 continue;
 
-            if (view.name.Contains("Panel") && view.GetType() != typeof(UIMessageBox) && view.GetType() != typeof(UIChatView) && view.GetType() !=typeof(UIRandomName))
+            if (view.name.Contains("Panel") && view.GetType() != typeof(UIMessageBox) && view.GetType() != typeof(ChatPanel) && view.GetType() !=typeof(CreateRolePanel))
             {
                 hideTypes.Add(view.GetType());
                 view.DoHide(null);
@@ -501,8 +520,9 @@ public sealed partial class ViewManager
     /// <summary>
     /// aim is prepare only through the two-argument constructor, which forces showLayer to -1.
     /// </summary>
-    private sealed class LoadContext
+    private sealed class LoadContext : EventArgs
     {
+        public Utils.VoidDelegate callback;
         public int showLayer;
         public object param;
         public bool modal;

@@ -1,11 +1,9 @@
 using System.Collections.Generic;
-using MEC;
 using UnityEngine;
 using Share;
 
 using DungeonCreateMap = System.Collections.Generic.KeyValuePair<int, string>;
 using juntuan.msg;
-using chengjiu.msg;
 
 
 /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using cfg;
-using DigitalRuby.Tween;
 using emperor.msg;
 using monarch.msg;
 using UnityEngine;

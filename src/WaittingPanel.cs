@@ -7,6 +7,20 @@ using UnityEngine;
 /// </summary>
 public class WaittingPanel : View
 {
+    /// <summary>
+    /// Whether the panel is showing.
+    /// </summary>
+    public static bool IsShowWaitting { get; private set; }
+
+    /// <summary>
+    /// Ends the wait for msgType (null: any): one panel serves every wait, so it is hidden.
+    /// </summary>
+    public static void Close(Type msgType)
+    {
+        if (IsShowWaitting)
+            ViewManager.Ins.HideView<WaittingPanel>();
+    }
+
     public WaittingPanel()
     {
     }
@@ -21,10 +35,11 @@ public class WaittingPanel : View
 
     protected override void onShow(object param = null, Type childView = null)
     {
-        
+        IsShowWaitting = true;
     }
     protected override void onHide(Type childView = null)
     {
+        IsShowWaitting = false;
     }
 
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Module.Log;
 using Net;
 using welfare.msg;
 

@@ -1014,6 +1014,34 @@ namespace cfg {
         allList.Add(item);
       }
     }
+
+    /// <summary>
+    /// null for an id that is not in the table.
+    /// </summary>
+    public static ChapterCfg Get(int id){
+      ChapterCfg item;
+      all.TryGetValue(id, out item);
+      return item;
+    }
+
+    public static List<ChapterCfg> GetAll(){
+      return allList;
+    }
+
+    /// <summary>
+    /// The chapterId of the StageCfg row, or -1 for a stage that is not in that table.
+    /// </summary>
+    public static int GetChapterIDByStageID(int stageId){
+      StageCfg stage = StageCfg.Get(stageId);
+      return stage != null ? stage.chapterId : -1;
+    }
+
+    /// <summary>
+    /// Ids of the StageCfg rows whose chapterId is this chapter, in table order. Not a packed field.
+    /// </summary>
+    public List<int> stageIds {
+      get { return StageCfg.GetAll().FindAll(s => s.chapterId == id).ConvertAll(s => s.id); }
+    }
   }
   /// <summary>
   /// Nested record of a star threshold and a drop. It has no table of its own.

@@ -1056,6 +1056,7 @@ public partial class MainHeroSkillCfg : SkillCfg
     static List<MainHeroSkillCfg> allList;
     public int targetSelect;
     public int targetBingZhong;
+    public MainHeroSkillCfg(Share.Octets oc) : base(oc) { }
         static Dictionary<int, MainHeroSkillCfg> all = null;
     public static void Load(byte[] bytes)
     {
@@ -1531,6 +1532,7 @@ public partial class PassiveSkillCfg : SkillCfg
 {
     public const string Path = "cfg.PassiveSkillCfg.oc";
     static List<PassiveSkillCfg> allList;
+    public PassiveSkillCfg(Share.Octets oc) : base(oc) { }
         static Dictionary<int, PassiveSkillCfg> all = null;
     public static void Load(byte[] bytes)
     {

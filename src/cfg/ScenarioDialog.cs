@@ -12,6 +12,10 @@ namespace cfg
 
         public ScenarioDialog(Share.Octets oc)
         {
+            this.heroTypeId = oc.UnmarshalInt32();
+            this.isMainHero = oc.UnmarshalBool();
+            this.onTheLeft = oc.UnmarshalBool();
+            this.dialog = oc.UnmarshalString();
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace cfg
 {
@@ -21,12 +22,33 @@ namespace cfg
 
         public SearchHeroCfg(Share.Octets oc)
         {
+            this.id = oc.UnmarshalInt32();
+            this.name = oc.UnmarshalString();
+            this.searchType = oc.UnmarshalInt32();
+            this.consumeType = oc.UnmarshalInt32();
+            this.consumeNum = oc.UnmarshalInt32();
+            this.itemId = oc.UnmarshalInt32();
+            this.desc = oc.UnmarshalString();
+            this.freeTime = oc.UnmarshalInt32();
+            this.tenAtATime = oc.UnmarshalBool();
         }
 
         private static Dictionary<int, SearchHeroCfg> all = null;
 
         public static void Load(byte[] bytes)
         {
+            all = new Dictionary<int, SearchHeroCfg>();
+            allList = new List<SearchHeroCfg>();
+            Share.Octets oc = Share.Octets.wrap(bytes);
+            int cnt = oc.UnmarshalSize();
+            for (int i = 0; i < cnt; i++)
+            {
+                SearchHeroCfg item = new SearchHeroCfg(oc);
+                Debug.Assert(item != null, "invalid config detected: " + Path);
+                Debug.Assert(!all.ContainsKey(item.id), "duplicated key detected: " + Path + " >> " + item.id);
+                all[item.id] = item;
+                allList.Add(item);
+            }
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace cfg
 {
@@ -28,12 +29,40 @@ namespace cfg
 
         public ShopCfg(Share.Octets oc)
         {
+            this.id = oc.UnmarshalInt32();
+            this.name = oc.UnmarshalString();
+            this.bigIconAtlas = oc.UnmarshalString();
+            this.bigIconSprite = oc.UnmarshalString();
+            this.type = oc.UnmarshalInt32();
+            this.itemId = oc.UnmarshalInt32();
+            this.num = oc.UnmarshalInt32();
+            this.giveNum = oc.UnmarshalInt32();
+            this.isFirstChargeDouble = oc.UnmarshalBool();
+            this.currency = oc.UnmarshalInt32();
+            this.price = oc.UnmarshalInt32();
+            this.priceIncreasement = oc.UnmarshalInt32();
+            this.page = oc.UnmarshalInt32();
+            this.order = oc.UnmarshalInt32();
+            this.buyLimit = oc.UnmarshalInt32();
+            this.priceCfgId = oc.UnmarshalInt32();
         }
 
         private static Dictionary<int, ShopCfg> all = null;
 
         public static void Load(byte[] bytes)
         {
+            all = new Dictionary<int, ShopCfg>();
+            allList = new List<ShopCfg>();
+            Share.Octets oc = Share.Octets.wrap(bytes);
+            int cnt = oc.UnmarshalSize();
+            for (int i = 0; i < cnt; i++)
+            {
+                ShopCfg item = new ShopCfg(oc);
+                Debug.Assert(item != null, "invalid config detected: " + Path);
+                Debug.Assert(!all.ContainsKey(item.id), "duplicated key detected: " + Path + " >> " + item.id);
+                all[item.id] = item;
+                allList.Add(item);
+            }
         }
     }
 }

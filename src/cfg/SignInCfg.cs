@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace cfg
 {
@@ -16,12 +17,33 @@ namespace cfg
 
         public SignInCfg(Share.Octets oc)
         {
+            this.id = oc.UnmarshalInt32();
+            this.desc = oc.UnmarshalString();
+            this.heroId = oc.UnmarshalInt32();
+            this.dayRewards = new List<SignInDayCfg>();
+            int _n = oc.UnmarshalSize();
+            for (int _i = 0; _i < _n; ++_i)
+            {
+                this.dayRewards.Add(new SignInDayCfg(oc));
+            }
         }
 
         private static Dictionary<int, SignInCfg> all = null;
 
         public static void Load(byte[] bytes)
         {
+            all = new Dictionary<int, SignInCfg>();
+            allList = new List<SignInCfg>();
+            Share.Octets oc = Share.Octets.wrap(bytes);
+            int cnt = oc.UnmarshalSize();
+            for (int i = 0; i < cnt; i++)
+            {
+                SignInCfg item = new SignInCfg(oc);
+                Debug.Assert(item != null, "invalid config detected: " + Path);
+                Debug.Assert(!all.ContainsKey(item.id), "duplicated key detected: " + Path + " >> " + item.id);
+                all[item.id] = item;
+                allList.Add(item);
+            }
         }
     }
 }

@@ -13,6 +13,11 @@ namespace cfg
 
         public SignInDayCfg(Share.Octets oc)
         {
+            this.dropType = oc.UnmarshalInt32();
+            this.itemId = oc.UnmarshalInt32();
+            this.itemNum = oc.UnmarshalInt32();
+            this.vipLevel = oc.UnmarshalInt32();
+            this.vipDouble = oc.UnmarshalInt32();
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace cfg
 {
@@ -24,12 +25,45 @@ namespace cfg
 
         public SkillBuff(Share.Octets oc)
         {
+            this.id = oc.UnmarshalInt32();
+            this.name = oc.UnmarshalString();
+            this.type = oc.UnmarshalInt32();
+            this.flag = oc.UnmarshalInt32();
+            this.priority = oc.UnmarshalInt32();
+            this.duration = oc.UnmarshalInt32();
+            this.effectParams = new List<SkillEffectParams>();
+            int _n = oc.UnmarshalSize();
+            for (int _i = 0; _i < _n; ++_i)
+            {
+                this.effectParams.Add(new SkillEffectParams(oc));
+            }
+            this.resource = oc.UnmarshalString();
+            this.prompt = oc.UnmarshalString();
+            this.atlas = oc.UnmarshalString();
+            this.sprites = new List<string>();
+            _n = oc.UnmarshalSize();
+            for (int _i = 0; _i < _n; ++_i)
+            {
+                this.sprites.Add(oc.UnmarshalString());
+            }
         }
 
         private static Dictionary<int, SkillBuff> all = null;
 
         public static void Load(byte[] bytes)
         {
+            all = new Dictionary<int, SkillBuff>();
+            allList = new List<SkillBuff>();
+            Share.Octets oc = Share.Octets.wrap(bytes);
+            int cnt = oc.UnmarshalSize();
+            for (int i = 0; i < cnt; i++)
+            {
+                SkillBuff item = new SkillBuff(oc);
+                Debug.Assert(item != null, "invalid config detected: " + Path);
+                Debug.Assert(!all.ContainsKey(item.id), "duplicated key detected: " + Path + " >> " + item.id);
+                all[item.id] = item;
+                allList.Add(item);
+            }
         }
     }
 }

@@ -23,6 +23,8 @@ namespace cfg
 
         public SkillCfg(Share.Octets oc)
         {
+            // Also fills the fields of MainHeroSkillCfg and PassiveSkillCfg rows, after these.
+            oc.unmarsh_1_6(this);
         }
     }
 }

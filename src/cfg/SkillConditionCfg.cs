@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace cfg
 {
@@ -15,12 +16,32 @@ namespace cfg
 
         public SkillConditionCfg(Share.Octets oc)
         {
+            this.id = oc.UnmarshalInt32();
+            this.clazzName = oc.UnmarshalString();
+            this.args = new List<int>();
+            int _n = oc.UnmarshalSize();
+            for (int _i = 0; _i < _n; ++_i)
+            {
+                this.args.Add(oc.UnmarshalInt32());
+            }
         }
 
         private static Dictionary<int, SkillConditionCfg> all = null;
 
         public static void Load(byte[] bytes)
         {
+            all = new Dictionary<int, SkillConditionCfg>();
+            allList = new List<SkillConditionCfg>();
+            Share.Octets oc = Share.Octets.wrap(bytes);
+            int cnt = oc.UnmarshalSize();
+            for (int i = 0; i < cnt; i++)
+            {
+                SkillConditionCfg item = new SkillConditionCfg(oc);
+                Debug.Assert(item != null, "invalid config detected: " + Path);
+                Debug.Assert(!all.ContainsKey(item.id), "duplicated key detected: " + Path + " >> " + item.id);
+                all[item.id] = item;
+                allList.Add(item);
+            }
         }
     }
 }

@@ -12,6 +12,13 @@ namespace cfg
 
         public SkillEffectParams(Share.Octets oc)
         {
+            this.id = oc.UnmarshalInt32();
+            this.args = new List<int>();
+            int _n = oc.UnmarshalSize();
+            for (int _i = 0; _i < _n; ++_i)
+            {
+                this.args.Add(oc.UnmarshalInt32());
+            }
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace cfg
 {
@@ -17,12 +18,29 @@ namespace cfg
 
         public SpecialWordCfg(Share.Octets oc)
         {
+            this.id = oc.UnmarshalInt32();
+            this.name = oc.UnmarshalString();
+            this.desc = oc.UnmarshalString();
+            this.icon = oc.UnmarshalString();
+            this.frame = oc.UnmarshalString();
         }
 
         private static Dictionary<int, SpecialWordCfg> all = null;
 
         public static void Load(byte[] bytes)
         {
+            all = new Dictionary<int, SpecialWordCfg>();
+            allList = new List<SpecialWordCfg>();
+            Share.Octets oc = Share.Octets.wrap(bytes);
+            int cnt = oc.UnmarshalSize();
+            for (int i = 0; i < cnt; i++)
+            {
+                SpecialWordCfg item = new SpecialWordCfg(oc);
+                Debug.Assert(item != null, "invalid config detected: " + Path);
+                Debug.Assert(!all.ContainsKey(item.id), "duplicated key detected: " + Path + " >> " + item.id);
+                all[item.id] = item;
+                allList.Add(item);
+            }
         }
     }
 }

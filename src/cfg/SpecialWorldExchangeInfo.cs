@@ -10,6 +10,8 @@ namespace cfg
 
         public SpecialWorldExchangeInfo(Share.Octets oc)
         {
+            this.wordId = oc.UnmarshalInt32();
+            this.num = oc.UnmarshalInt32();
         }
     }
 }

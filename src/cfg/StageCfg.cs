@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace cfg
 {
@@ -29,12 +30,52 @@ namespace cfg
 
         public StageCfg(Share.Octets oc)
         {
+            this.id = oc.UnmarshalInt32();
+            this.name = oc.UnmarshalString();
+            this.desc = oc.UnmarshalString();
+            this.chapterId = oc.UnmarshalInt32();
+            this.cost = oc.UnmarshalInt32();
+            this.suggestZhanli = oc.UnmarshalInt32();
+            this.isBoss = oc.UnmarshalBool();
+            this.fightCount = oc.UnmarshalInt32();
+            this.monsterId = oc.UnmarshalInt32();
+            this.successCondition = oc.UnmarshalString();
+            this.firstReward = new StageReward(oc);
+            this.normalReward = new StageReward(oc);
+            this.posX = oc.UnmarshalDouble();
+            this.posY = oc.UnmarshalDouble();
+            this.picAtlas = oc.UnmarshalString();
+            this.picName = oc.UnmarshalString();
         }
 
         private static Dictionary<int, StageCfg> all = null;
 
         public static void Load(byte[] bytes)
         {
+            all = new Dictionary<int, StageCfg>();
+            allList = new List<StageCfg>();
+            Share.Octets oc = Share.Octets.wrap(bytes);
+            int cnt = oc.UnmarshalSize();
+            for (int i = 0; i < cnt; i++)
+            {
+                StageCfg item = new StageCfg(oc);
+                Debug.Assert(item != null, "invalid config detected: " + Path);
+                Debug.Assert(!all.ContainsKey(item.id), "duplicated key detected: " + Path + " >> " + item.id);
+                all[item.id] = item;
+                allList.Add(item);
+            }
+        }
+
+        public static StageCfg Get(int id)
+        {
+            StageCfg item;
+            all.TryGetValue(id, out item);
+            return item;
+        }
+
+        public static List<StageCfg> GetAll()
+        {
+            return allList;
         }
     }
 }

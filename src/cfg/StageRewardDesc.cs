@@ -11,6 +11,9 @@ namespace cfg
 
         public StageRewardDesc(Share.Octets oc)
         {
+            this.rewardType = oc.UnmarshalInt32();
+            this.rewardId = oc.UnmarshalInt32();
+            this.rewardCount = oc.UnmarshalInt32();
         }
     }
 }

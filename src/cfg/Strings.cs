@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace cfg
 {
@@ -14,12 +15,26 @@ namespace cfg
 
         public Strings(Share.Octets oc)
         {
+            this.id = oc.UnmarshalInt32();
+            this.content = oc.UnmarshalString();
         }
 
         private static Dictionary<int, Strings> all = null;
 
         public static void Load(byte[] bytes)
         {
+            all = new Dictionary<int, Strings>();
+            allList = new List<Strings>();
+            Share.Octets oc = Share.Octets.wrap(bytes);
+            int cnt = oc.UnmarshalSize();
+            for (int i = 0; i < cnt; i++)
+            {
+                Strings item = new Strings(oc);
+                Debug.Assert(item != null, "invalid config detected: " + Path);
+                Debug.Assert(!all.ContainsKey(item.id), "duplicated key detected: " + Path + " >> " + item.id);
+                all[item.id] = item;
+                allList.Add(item);
+            }
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace cfg
 {
@@ -24,12 +25,36 @@ namespace cfg
 
         public TaskCfg(Share.Octets oc)
         {
+            this.id = oc.UnmarshalInt32();
+            this.name = oc.UnmarshalString();
+            this.type = oc.UnmarshalInt32();
+            this.flag = oc.UnmarshalInt32();
+            this.level = oc.UnmarshalInt32();
+            this.taskName = oc.UnmarshalString();
+            this.parentTaskId = oc.UnmarshalInt32();
+            this.difficult = oc.UnmarshalInt32();
+            this.desc = oc.UnmarshalString();
+            this.dropId = oc.UnmarshalInt32();
+            this.dest = oc.UnmarshalInt32();
+            this.destParam = oc.UnmarshalInt32();
         }
 
         private static Dictionary<int, TaskCfg> all = null;
 
         public static void Load(byte[] bytes)
         {
+            all = new Dictionary<int, TaskCfg>();
+            allList = new List<TaskCfg>();
+            Share.Octets oc = Share.Octets.wrap(bytes);
+            int cnt = oc.UnmarshalSize();
+            for (int i = 0; i < cnt; i++)
+            {
+                TaskCfg item = new TaskCfg(oc);
+                Debug.Assert(item != null, "invalid config detected: " + Path);
+                Debug.Assert(!all.ContainsKey(item.id), "duplicated key detected: " + Path + " >> " + item.id);
+                all[item.id] = item;
+                allList.Add(item);
+            }
         }
     }
 }

@@ -11,6 +11,9 @@ namespace cfg
 
         public TimeInfo(Share.Octets oc)
         {
+            this.hour = oc.UnmarshalInt32();
+            this.minute = oc.UnmarshalInt32();
+            this.lastTime = oc.UnmarshalInt32();
         }
     }
 }

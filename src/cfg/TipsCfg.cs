@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace cfg
 {
@@ -16,12 +17,28 @@ namespace cfg
 
         public TipsCfg(Share.Octets oc)
         {
+            this.id = oc.UnmarshalInt32();
+            this.content = oc.UnmarshalString();
+            this.startLevel = oc.UnmarshalInt32();
+            this.endLevel = oc.UnmarshalInt32();
         }
 
         private static Dictionary<int, TipsCfg> all = null;
 
         public static void Load(byte[] bytes)
         {
+            all = new Dictionary<int, TipsCfg>();
+            allList = new List<TipsCfg>();
+            Share.Octets oc = Share.Octets.wrap(bytes);
+            int cnt = oc.UnmarshalSize();
+            for (int i = 0; i < cnt; i++)
+            {
+                TipsCfg item = new TipsCfg(oc);
+                Debug.Assert(item != null, "invalid config detected: " + Path);
+                Debug.Assert(!all.ContainsKey(item.id), "duplicated key detected: " + Path + " >> " + item.id);
+                all[item.id] = item;
+                allList.Add(item);
+            }
         }
     }
 }

@@ -10,6 +10,8 @@ namespace cfg
 
         public UpgradeSkillItem(Share.Octets oc)
         {
+            this.itemId = oc.UnmarshalInt32();
+            this.num = oc.UnmarshalInt32();
         }
     }
 }

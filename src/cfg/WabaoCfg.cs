@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace cfg
 {
@@ -19,12 +20,31 @@ namespace cfg
 
         public WabaoCfg(Share.Octets oc)
         {
+            this.id = oc.UnmarshalInt32();
+            this.name = oc.UnmarshalString();
+            this.starNum = oc.UnmarshalInt32();
+            this.maxCapacity = oc.UnmarshalInt32();
+            this.imagesPath = oc.UnmarshalString();
+            this.roomDesc = oc.UnmarshalString();
+            this.dropId_oneHour = oc.UnmarshalInt32();
         }
 
         private static Dictionary<int, WabaoCfg> all = null;
 
         public static void Load(byte[] bytes)
         {
+            all = new Dictionary<int, WabaoCfg>();
+            allList = new List<WabaoCfg>();
+            Share.Octets oc = Share.Octets.wrap(bytes);
+            int cnt = oc.UnmarshalSize();
+            for (int i = 0; i < cnt; i++)
+            {
+                WabaoCfg item = new WabaoCfg(oc);
+                Debug.Assert(item != null, "invalid config detected: " + Path);
+                Debug.Assert(!all.ContainsKey(item.id), "duplicated key detected: " + Path + " >> " + item.id);
+                all[item.id] = item;
+                allList.Add(item);
+            }
         }
     }
 }

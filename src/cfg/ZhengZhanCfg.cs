@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace cfg
 {
@@ -17,12 +18,29 @@ namespace cfg
 
         public ZhengZhanCfg(Share.Octets oc)
         {
+            this.id = oc.UnmarshalInt32();
+            this.name = oc.UnmarshalString();
+            this.stageId = oc.UnmarshalInt32();
+            this.yuanbao = oc.UnmarshalInt32();
+            this.heroTypeId = oc.UnmarshalInt32();
         }
 
         private static Dictionary<int, ZhengZhanCfg> all = null;
 
         public static void Load(byte[] bytes)
         {
+            all = new Dictionary<int, ZhengZhanCfg>();
+            allList = new List<ZhengZhanCfg>();
+            Share.Octets oc = Share.Octets.wrap(bytes);
+            int cnt = oc.UnmarshalSize();
+            for (int i = 0; i < cnt; i++)
+            {
+                ZhengZhanCfg item = new ZhengZhanCfg(oc);
+                Debug.Assert(item != null, "invalid config detected: " + Path);
+                Debug.Assert(!all.ContainsKey(item.id), "duplicated key detected: " + Path + " >> " + item.id);
+                all[item.id] = item;
+                allList.Add(item);
+            }
         }
     }
 }

@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 using Global;
+using gate.msg.client;
 using Net;
-using Utils;
+using static Utils;
 using UnityEngine;
 using Share;
 
@@ -21,6 +22,7 @@ namespace online
 
         static AllGateClientMsgs()
         {
+            All.Add(new Bind());
         }
     }
 }

@@ -12,6 +12,11 @@ namespace battle.msg
 		public bool attacker; 
 		public int skillId; 
 		public List<PerformResult> targets; 
+		public int armyId;
+		public float finishTime;
+		public List<DelStatus> delStatus = new List<DelStatus>();
+		public List<AddStatus> addStatus = new List<AddStatus>();
+		public List<BackupData> backup = new List<BackupData>();
 		public PerformEmperorSkill() {}
 	}
 }

@@ -18,6 +18,11 @@ namespace battle.msg
 		/// realHpChange can differ from hpChange, so keep both.
 		/// </summary>
 		public int realHpChange; 
+		public bool effect1;
+		public bool effect2;
+		public bool useEffect;
+		public int changeShiqi;
+		public int shiqi;
 		public PerformResult() {}
 	}
 }

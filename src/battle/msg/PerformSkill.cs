@@ -12,6 +12,12 @@ namespace battle.msg
 		public int id; 
 		public int skillId; 
 		public List<PerformResult> targets; 
+		public bool usePreEffect1;
+		public bool usePreEffect2;
+		public float finishTime;
+		public List<DelStatus> delStatus = new List<DelStatus>();
+		public List<AddStatus> addStatus = new List<AddStatus>();
+		public List<BackupData> backup = new List<BackupData>();
 		public PerformSkill() {}
 	}
 }

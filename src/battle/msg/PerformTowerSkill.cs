@@ -11,6 +11,8 @@ namespace battle.msg
 		public const int ID = 26;
 		public int id; 
 		public List<PerformResult> targets; 
+		public int skillId;
+		public List<PerformTowerResult> list = new List<PerformTowerResult>();
 		public PerformTowerSkill() {}
 	}
 }

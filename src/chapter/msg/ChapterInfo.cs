@@ -9,7 +9,7 @@ namespace chapter.msg
 	public class ChapterInfo : Marshal{
 		public int stage;
 		public HashSet<int> bonusRewarded;
-		public Dictionary<int, StageInfo> stages;
+		public Dictionary<int, StageInfo> stages = new Dictionary<int, StageInfo>();
 		public bool open;
 		public int timeLeft;
 		public int killTime;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Net;
 using packages.msg;
 
@@ -11,6 +12,9 @@ namespace chapter.msg
 		public int stageId;
 		public int num;
 		public DropDetail dropDetail;
+		// -1 when nothing was swept; exp gained per hero id.
+		public int status;
+		public Dictionary<long, int> heroExp;
 
 		public override void handle() {
 			if(handler != null)

@@ -18,6 +18,8 @@ namespace juntuan.msg
         
         public override void handle()
         {
+            if (handler != null)
+                handler(this);
         }
 
         public delegate void Handler(SChangeMemberJob msg);

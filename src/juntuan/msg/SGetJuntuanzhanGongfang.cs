@@ -29,6 +29,8 @@ namespace juntuan.msg
         
         public override void handle()
         {
+            if (handler != null)
+                handler(this);
         }
 
         public delegate void Handler(SGetJuntuanzhanGongfang msg);

@@ -19,6 +19,8 @@ namespace juntuan.msg
         
         public override void handle()
         {
+            if (handler != null)
+                handler(this);
         }
 
         public delegate void Handler(SJuntuanzhanBuyNums msg);

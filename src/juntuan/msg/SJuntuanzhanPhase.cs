@@ -21,6 +21,8 @@ namespace juntuan.msg
         
         public override void handle()
         {
+            if (handler != null)
+                handler(this);
         }
 
         public delegate void Handler(SJuntuanzhanPhase msg);

@@ -31,6 +31,8 @@ namespace juntuan.msg
         
         public override void handle()
         {
+            if (handler != null)
+                handler(this);
         }
 
         public delegate void Handler(SSetJuntuanzhanGongfang msg);

@@ -18,6 +18,8 @@ namespace mail.msg
         
         public override void handle()
         {
+            if (handler != null)
+                handler(this);
         }
 
         public delegate void Handler(SDeletaAllMail msg);

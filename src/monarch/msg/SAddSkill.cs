@@ -17,6 +17,8 @@ namespace monarch.msg
         
         public override void handle()
         {
+            if (handler != null)
+                handler(this);
         }
 
         public delegate void Handler(SAddSkill msg);

@@ -28,6 +28,8 @@ namespace monarch.msg
 
 		public override void handle()
 		{
+			if (handler != null)
+				handler(this);
 		}
 	}
 }

@@ -45,6 +45,8 @@ namespace notification.msg
 
 		public override void handle()
 		{
+			if (handler != null)
+				handler(this);
 		}
 	}
 }

@@ -21,6 +21,8 @@ namespace notification.msg
 
 		public override void handle()
 		{
+			if (handler != null)
+				handler(this);
 		}
 	}
 }

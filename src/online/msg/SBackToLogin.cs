@@ -18,6 +18,8 @@ namespace online.msg
 
 		public override void handle()
 		{
+			if (handler != null)
+				handler(this);
 		}
 	}
 }

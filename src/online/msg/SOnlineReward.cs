@@ -25,6 +25,8 @@ namespace online.msg
 
 		public override void handle()
 		{
+			if (handler != null)
+				handler(this);
 		}
 	}
 }

@@ -28,6 +28,8 @@ namespace packages.msg
 
 		public override void handle()
 		{
+			if (handler != null)
+				handler(this);
 		}
 	}
 }

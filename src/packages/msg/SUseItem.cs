@@ -27,6 +27,8 @@ namespace packages.msg
 
 		public override void handle()
 		{
+			if (handler != null)
+				handler(this);
 		}
 	}
 }

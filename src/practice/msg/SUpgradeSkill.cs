@@ -24,6 +24,8 @@ namespace practice.msg
 
 		public override void handle()
 		{
+			if (handler != null)
+				handler(this);
 		}
 	}
 }

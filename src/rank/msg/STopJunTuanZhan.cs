@@ -21,6 +21,8 @@ namespace rank.msg
 
 		public override void handle()
 		{
+			if (handler != null)
+				handler(this);
 		}
 	}
 }

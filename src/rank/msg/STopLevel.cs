@@ -23,6 +23,8 @@ namespace rank.msg
 
 		public override void handle()
 		{
+			if (handler != null)
+				handler(this);
 		}
 	}
 }

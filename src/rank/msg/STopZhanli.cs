@@ -25,6 +25,8 @@ namespace rank.msg
 
 		public override void handle()
 		{
+			if (handler != null)
+				handler(this);
 		}
 	}
 }

@@ -21,6 +21,8 @@ namespace scenario.msg
 
 		public override void handle()
 		{
+			if (handler != null)
+				handler(this);
 		}
 	}
 }

@@ -22,6 +22,8 @@ namespace searchhero.msg
 
 		public override void handle()
 		{
+			if (handler != null)
+				handler(this);
 		}
 	}
 }

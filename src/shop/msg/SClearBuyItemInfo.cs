@@ -18,6 +18,8 @@ namespace shop.msg
 
 		public override void handle()
 		{
+			if (handler != null)
+				handler(this);
 		}
 	}
 }

@@ -20,6 +20,8 @@ namespace shop.msg
 
 		public override void handle()
 		{
+			if (handler != null)
+				handler(this);
 		}
 	}
 }

@@ -24,6 +24,8 @@ namespace task.msg
 
 		public override void handle()
 		{
+			if (handler != null)
+				handler(this);
 		}	
 	}
 }

@@ -22,6 +22,8 @@ namespace wabao.msg
 
 		public override void handle()
 		{
+			if (handler != null)
+				handler(this);
 		}
 	}
 }

@@ -32,6 +32,8 @@ namespace wabao.msg
 
 		public override void handle()
 		{
+			if (handler != null)
+				handler(this);
 		}
 	}
 }

@@ -20,6 +20,8 @@ namespace wabao.msg
 
 		public override void handle()
 		{
+			if (handler != null)
+				handler(this);
 		}
 	}
 }

@@ -23,6 +23,8 @@ namespace wabao.msg
 
 		public override void handle()
 		{
+			if (handler != null)
+				handler(this);
 		}
 	}
 }

@@ -24,6 +24,8 @@ namespace welfare.msg
 
 		public override void handle()
 		{
+			if (handler != null)
+				handler(this);
 		}
 	}
 }

@@ -23,6 +23,8 @@ namespace welfare.msg
 
 		public override void handle()
 		{
+			if (handler != null)
+				handler(this);
 		}	
 	}
 }

@@ -26,6 +26,8 @@ namespace welfare.msg
 
 		public override void handle()
 		{
+			if (handler != null)
+				handler(this);
 		}	
 	}
 }

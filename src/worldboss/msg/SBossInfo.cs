@@ -22,6 +22,8 @@ namespace worldboss.msg
 
 		public override void handle()
 		{
+			if (handler != null)
+				handler(this);
 		}
 	}
 }

@@ -16,10 +16,9 @@ namespace worldboss.msg
 		public SBossIsDead() {
 		}
 		
-        /// <summary>
-        /// Left empty, so receiving this message triggers nothing on its own.
-        /// </summary>
         public override void handle() {
+			if (handler != null)
+				handler(this);
 		}
 	}
 }

@@ -32,10 +32,9 @@ namespace worldboss.msg
 			players = new List<Player>();
 		}
 		
-        /// <summary>
-        /// Left empty, so receiving this message triggers nothing on its own.
-        /// </summary>
         public override void handle() {
+			if (handler != null)
+				handler(this);
 		}
 	}
 }

@@ -21,6 +21,8 @@ public class SActivityCloudBuyClose : Message
 
     public override void handle()
     {
+        if (handler != null)
+            handler(this);
     }
 
 }

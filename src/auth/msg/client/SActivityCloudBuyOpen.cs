@@ -22,6 +22,8 @@ public class SActivityCloudBuyOpen : Message
 
     public override void handle()
     {
+        if (handler != null)
+            handler(this);
     }
 
 }

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class RotateCard : MonoBehaviour
+{
+	public delegate void OnFinish();
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class SceneCamera : MonoBehaviour
+{
+	public delegate void VoidDelegate();
+}

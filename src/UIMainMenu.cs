@@ -1,0 +1,13 @@
+/// <summary>
+/// The main menu, the one panel that ViewManager.DestroyAll keeps.
+/// </summary>
+public class UIMainMenu : View
+{
+    protected override void onInit()
+    {
+    }
+
+    protected override void onDestroy()
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using Net;
+
+namespace activity.msg
+{
+	public class SOpenSupply : Message{
+		public override void handle() {
+			if(handler != null)
+			{
+				handler(this);
+			}
+		}
+		
+		static public Handler handler = null;
+		public delegate void Handler(SOpenSupply msg);
+	}
+}

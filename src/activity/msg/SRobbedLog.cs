@@ -1,0 +1,16 @@
+using Net;
+
+namespace activity.msg
+{
+	public class SRobbedLog : Message{
+		public override void handle() {
+			if(handler != null)
+			{
+				handler(this);
+			}
+		}
+		
+		static public Handler handler = null;
+		public delegate void Handler(SRobbedLog msg);
+	}
+}

@@ -1,0 +1,151 @@
+// Stand-in for the Unity engine's player loop. Not part of Unity's API: the host (the example or a
+// test) calls EngineLoop.Tick once a frame; it calls Start once, then Update and LateUpdate of
+// every active and enabled MonoBehaviour, and steps the coroutines.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    public static class EngineLoop
+    {
+        private static readonly List<GameObject> objects = new List<GameObject>();
+        private static readonly List<Coroutine> coroutines = new List<Coroutine>();
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public static int frameCount { get; private set; }
+
+        internal static void Register(GameObject go) { objects.Add(go); }
+
+        internal static IEnumerable<GameObject> AllObjects() { return objects.Where(g => !g.destroyed).ToArray(); }
+
+        /// <summary>Runs one frame that lasts deltaTime seconds of game time.</summary>
+        public static void Tick(float deltaTime)
+        {
+            Time.Advance(deltaTime);
+            frameCount++;
+            foreach (MonoBehaviour mb in Live())
+            {
+                if (mb.destroyed || !mb.isActiveAndEnabled || mb.started) continue;
+                mb.started = true;
+                Call(mb, "Start");
+            }
+            foreach (MonoBehaviour mb in Live()) if (mb.started && !mb.destroyed && mb.isActiveAndEnabled) Call(mb, "Update");
+            StepCoroutines();
+            foreach (MonoBehaviour mb in Live()) if (mb.started && !mb.destroyed && mb.isActiveAndEnabled) Call(mb, "LateUpdate");
+            objects.RemoveAll(g => g.destroyed);
+        }
+
+        /// <summary>Removes every object, for a host that starts over.</summary>
+        public static void Reset()
+        {
+            foreach (GameObject go in objects.ToArray()) Destroy(go);
+            objects.Clear();
+            coroutines.Clear();
+        }
+
+        private static MonoBehaviour[] Live()
+        {
+            return objects.Where(g => !g.destroyed && g.activeInHierarchy).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToArray();
+        }
+
+        internal static void Awake(MonoBehaviour mb)
+        {
+            if (mb.awoken) return;
+            mb.awoken = true;
+            Call(mb, "Awake");
+            if (mb.enabled) Call(mb, "OnEnable");
+        }
+
+        internal static void ActiveChanged(GameObject go, bool nowActive)
+        {
+            foreach (Component c in go.GetComponentsInChildren<Component>(true))
+            {
+                if (!(c is MonoBehaviour mb) || (nowActive && !mb.gameObject.activeInHierarchy)) continue;
+                if (nowActive && !mb.awoken) Awake(mb);
+                else if (mb.enabled) Call(mb, nowActive ? "OnEnable" : "OnDisable");
+            }
+        }
+
+        internal static void Destroy(Object obj)
+        {
+            if (ReferenceEquals(obj, null) || obj.destroyed) return;
+            if (obj is GameObject go)
+            {
+                foreach (Transform child in go.transform.children.ToArray()) Destroy(child.gameObject);
+                foreach (Component c in go.components.ToArray()) Destroy(c);
+                go.transform.parent = null;
+                go.destroyed = true;
+            }
+            else if (obj is Component c)
+            {
+                if (c is MonoBehaviour mb)
+                {
+                    if (mb.awoken && mb.enabled && mb.gameObject.activeInHierarchy) Call(mb, "OnDisable");
+                    if (mb.awoken) Call(mb, "OnDestroy");
+                    StopCoroutines(mb, null);
+                }
+                c.destroyed = true;
+            }
+            else obj.destroyed = true;
+        }
+
+        /// <summary>Calls a message method (public or not) by name if the component has one.</summary>
+        internal static object Call(Component c, string method, object arg = null)
+        {
+            for (Type t = c.GetType(); t != null && t != typeof(Component); t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(method, Any | BindingFlags.DeclaredOnly);
+                if (m == null) continue;
+                ParameterInfo[] ps = m.GetParameters();
+                return m.Invoke(c, ps.Length == 0 ? null : new[] { arg });
+            }
+            return null;
+        }
+
+        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
+        {
+            Coroutine co = new Coroutine { owner = owner, routine = routine };
+            coroutines.Add(co);
+            Step(co);
+            return co;
+        }
+
+        internal static void StopCoroutines(MonoBehaviour owner, IEnumerator routine)
+        {
+            foreach (Coroutine co in coroutines)
+                if (co.owner == owner && (routine == null || co.routine == routine)) co.done = true;
+        }
+
+        private static void StepCoroutines()
+        {
+            foreach (Coroutine co in coroutines.ToArray())
+            {
+                if (co.done || !co.owner.gameObject.activeInHierarchy) continue;
+                if (co.waiting is WaitForSeconds w && Time.time < w.until) continue;
+                if (co.waiting is Coroutine inner && !inner.done) continue;
+                Step(co);
+            }
+            coroutines.RemoveAll(c => c.done);
+        }
+
+        private static void Step(Coroutine co)
+        {
+            if (co.done) return;
+            if (!co.routine.MoveNext()) { co.done = true; return; }
+            object y = co.routine.Current;
+            if (y is WaitForSeconds w) w.until = Time.time + w.seconds;
+            else if (y is IEnumerator e) y = StartCoroutine(co.owner, e);
+            co.waiting = y;
+        }
+
+        internal static void CopyFields(object from, object to)
+        {
+            for (Type t = from.GetType(); t != null && t != typeof(Object); t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(Any | BindingFlags.DeclaredOnly))
+                    f.SetValue(to, f.GetValue(from));
+        }
+    }
+}
