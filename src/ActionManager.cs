@@ -53,12 +53,10 @@ public class ActionManager
             simple.onFinish += () => { };
             simple.Play();
         }
-        mIterating = true;
         foreach (Action action in new List<Action>(mDicAction.Values))
         {
             action.Update();
         }
-        mIterating = false;
         foreach (Action action in new List<Action>(mSetAddLater))
         {
             mSetAddLater.Remove(action);
@@ -93,6 +91,5 @@ public class ActionManager
         mDicAction.Clear();
         m_listSimpleAction.Clear();
         mSetAddLater.Clear();
-        mListParentSon.Clear();
     }
 }

@@ -24,11 +24,20 @@ public class AddFriendPanel : View
 
 	protected override void onInit()
 	{
+		Bind(btn_cancel, OnClickCancel);
+		Bind(btn_ok, OnClickOk);
 	}
 
+    /// <summary>
+    /// param: the friend.msg.Friend to ask.
+    /// </summary>
     protected override void onShow(object param = null, Type childView = null)
     {
-
+        friend.msg.Friend f = (friend.msg.Friend)param;
+        friendRoleId = f.roleId;
+        SetLabelText(txt_level, f.level);
+        SetLabelText(m_name, f.name);
+        SetLabelText(txt_zhanli, f.zhanli);
     }
     protected override void onHide(Type childView = null)
     {
@@ -48,12 +57,13 @@ public class AddFriendPanel : View
     /// </summary>
     private void OnClickCancel(GameObject go)
     {
-      
+        Hide();
     }
 
     private void OnClickOk(GameObject go)
     {
-
+        OnlineMgr.Ins.Send(new friend.msg.CFriendRequest { roleId = friendRoleId, sendNotification = true });
+        Hide();
     }
     #endregion
 

@@ -148,14 +148,6 @@ public class Army
         }
     }
 
-    public int hpMax
-    {
-        get
-        {
-            return mHpMax;
-        }
-    }
-
     public bool auto
     {
         get
@@ -386,7 +378,6 @@ public class Army
 
     public void Retreat()
     {
-        retreat = true;
     }
 
     public void NormalAttack(Army army)

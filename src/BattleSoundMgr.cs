@@ -21,6 +21,12 @@ public enum SkillOperateType
 /// </summary>
 public class BattleSoundMgr : Singleton<BattleSoundMgr>
 {
+    public void StopSound(int soundInstanceId) { }
+
+    public void PlaySoundEffect(string path)
+    {
+    }
+
     public void PlayOneShotUI(SkillType type)
     {
     }

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
+using cfg;
 using chapter.msg;
-using Logic.Utils;
-using UnityEngine;
-using Common;
 
 /// <summary>
 /// 章节对象
@@ -21,8 +19,8 @@ public class Chapter
         /// </summary>
         public int Compare(Chapter cInfoLeft, Chapter cInfoRight)
         {
-            ChapterClass curChapterClass = (ChapterClass) ChapterCfg.Get(cInfoLeft.id).chapterClass;
-            if (ChapterClass.MingJiang == curChapterClass && cInfoLeft.open)
+            int curChapterClass = ChapterCfg.Get(cInfoLeft.id).type;
+            if (ChapterType.YingXiong == curChapterClass && cInfoLeft.open)
             {
                 return -1;
             }
@@ -51,16 +49,15 @@ public class Chapter
     public void Init(int chapterId, ChapterInfo chapterInfo)
     {
         id = chapterId;
-        curStageId = chapterInfo.curStageId;
+        curStageId = chapterInfo.stage;
         open = chapterInfo.open;
-        timeLeft = chapterInfo.timeleft;
-        kill = chapterInfo.numOfKill;
-        rate = chapterInfo.numOfStar;
+        timeLeft = chapterInfo.timeLeft;
+        kill = chapterInfo.killTime;
         // A null reward list from the server becomes an empty set, so rewarded is never null after
         // Init.
-        if (chapterInfo.rewarded != null)
+        if (chapterInfo.bonusRewarded != null)
         {
-            rewarded = new HashSet<int>(chapterInfo.rewarded);
+            rewarded = new HashSet<int>(chapterInfo.bonusRewarded);
         }
         else
         {
@@ -91,6 +88,8 @@ public class Chapter
                 stages[item.Key].Init(item.Key, item.Value);
             }
         }
+        // The chapter's stars are those of its stages.
+        CalcRate();
     }
 
     /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using cfg;
 using chapter.msg;
 using UnityEngine;
 
@@ -76,6 +77,36 @@ public class ChapterMgr : Singleton<ChapterMgr>
         set { mCurrentChapterId = value; }
     }
 
+    public void Init()
+    {
+        SChapterInfo.handler = OnSChapterInfo;
+        SGetChapterBonus.handler = OnSGetChapterBonus;
+        SSweep.handler = OnSSweep;
+        SSweepChapter.handler = OnSSweepChapter;
+        SOpenChapter.handler = OnSOpenChapter;
+        SCloseChapter.handler = OnSCloseChapter;
+        SClearStageKill.handler = OnSClearStageKill;
+        SRate.handler = OnSRate;
+        SResetStage.handler = OnSResetStage;
+        SChapterFightChanceBoughtInfo.handler = OnSChapterFightChanceBoughtInfo;
+        SBuyChapterFightChance.handler = OnSBuyChapterFightChance;
+    }
+
+    public Chapter GetChapter(int chapterId)
+    {
+        Chapter chapter;
+        mDicChapter.TryGetValue(chapterId, out chapter);
+        return chapter;
+    }
+
+    /// <summary>
+    /// 请求可借用的好友部队
+    /// </summary>
+    public void GetFriendArmy()
+    {
+        OnlineMgr.Ins.Send(new CGetFriendArmy());
+    }
+
     #region 业务数据
 
     /// <summary>
@@ -98,7 +129,7 @@ public class ChapterMgr : Singleton<ChapterMgr>
         CStartStageBattle msg = new CStartStageBattle();
         msg.stageId = stageId;
         msg.friendRoleId = friendRoleId;
-        NetConection.Instance.sendPacket((int) chapter.cmd.ECmd.StartStageBattle, msg);
+        OnlineMgr.Ins.Send(msg);
     }
 
     /// <summary>
@@ -111,16 +142,17 @@ public class ChapterMgr : Singleton<ChapterMgr>
         CSweep msg = new CSweep();
         msg.stageId = stageId;
         msg.num = num;
-        NetConection.Instance.sendPacket((int) chapter.cmd.ECmd.Sweep, msg);
+        OnlineMgr.Ins.Send(msg);
     }
 
     /// <summary>
     /// 扫荡章节
     /// </summary>
-    public void SweepChapter()
+    public void SweepChapter(int chapterId)
     {
         CSweepChapter msg = new CSweepChapter();
-        NetConection.Instance.sendPacket((int) chapter.cmd.ECmd.SweepChapter, msg);
+        msg.chapterId = chapterId;
+        OnlineMgr.Ins.Send(msg);
     }
 
     /// <summary>
@@ -132,8 +164,8 @@ public class ChapterMgr : Singleton<ChapterMgr>
     {
         CGetChapterBonus msg = new CGetChapterBonus();
         msg.chapterId = chapterId;
-        msg.idx = idx;
-        NetConection.Instance.sendPacket((int) chapter.cmd.ECmd.GetChapterBonus, msg);
+        msg.level = idx;
+        OnlineMgr.Ins.Send(msg);
     }
 
     /// <summary>
@@ -142,7 +174,7 @@ public class ChapterMgr : Singleton<ChapterMgr>
     /// </summary>
     private void OnSChapterInfo(SChapterInfo msg)
     {
-        foreach (var pair in msg.infos)
+        foreach (var pair in msg.info)
         {
             var chapterId = pair.Key;
             Chapter chapter = null;
@@ -152,22 +184,22 @@ public class ChapterMgr : Singleton<ChapterMgr>
             }
         }
 
-        EventDispatcher.TriggerEvent(ChapterEvent.INIT_FINISH);
+        ChapterEvent.Trigger(ChapterEvent.INIT_FINISH);
     }
 
     private void OnSGetChapterBonus(SGetChapterBonus msg)
     {
         // An idx of -1 from the server stands for the normal chapter reward and is stored under
         // ChapterRate.NormalChapterReward rather than -1.
-        if (msg.idx == -1)
+        if (msg.level == -1)
         {
             mDicChapter[msg.chapterId].rewarded.Add((int) ChapterRate.NormalChapterReward);
         }
         else
         {
-            mDicChapter[msg.chapterId].rewarded.Add(msg.idx);
+            mDicChapter[msg.chapterId].rewarded.Add(msg.level);
         }
-        TryCatchSyncEvent(ChapterEvent.GET_CHAPTER_REWARD);
+        ChapterEvent.Trigger(ChapterEvent.GET_CHAPTER_REWARD);
     }
 
     /// <summary>
@@ -188,27 +220,29 @@ public class ChapterMgr : Singleton<ChapterMgr>
                     ChapterMgr.Instance.OnSSweepChapter_stage(mDicChapter[result.ChapterID],
                         mDicChapter[result.ChapterID].stages[result.StageID], result.SweepCount);
                 }
-                EventDispatcher.TriggerEvent<SweepResult>(ChapterEvent.SHOW_SWEEP_PAIGE, result);
+                ChapterEvent.Trigger(ChapterEvent.SHOW_SWEEP_PAIGE, result);
             }
         };
         if (msg.status != -1)
         {
-            Chapter chapter = mDicChapter[ChapterCfg.GetChapterIDByStageID((int) msg.stageId)];
-            Stage stage = chapter.stages[(int) msg.stageId];
-            // The last delegate applies the same stage update when the animation runs to the end,
-            // so either path marks the stage.
-            UIManager.Instance.DoSweepAnim(msg.resultList, msg.status, onClickSkip,
-                delegate() { OnSSweepChapter_stage(chapter, stage, msg.sweepNum); }, CfgManager.isAuditDebug);
+            // There is no sweep animation to run to the end, so the result goes the skip way,
+            // which marks the stage and shows the sweep page.
+            onClickSkip(new SweepResult(ChapterCfg.GetChapterIDByStageID(msg.stageId), msg.stageId, msg.num, msg.dropDetail));
         }
     }
 
     private void OnSSweepChapter(SSweepChapter msg)
     {
         // One chapter sweep can return results for several stages; each is applied and shown in
-        // order.
-        for (int i = 0; i < msg.resultList.Count; i++)
+        // order. The drops of the whole chapter come with each of them.
+        List<SweepResult> resultList = new List<SweepResult>();
+        foreach (int stageId in msg.stageIds)
         {
-            SweepResult sweepResult = msg.resultList[i];
+            resultList.Add(new SweepResult(msg.chapterId, stageId, 1, msg.dropDetail));
+        }
+        for (int i = 0; i < resultList.Count; i++)
+        {
+            SweepResult sweepResult = resultList[i];
             // The chapter lookup happens before the null check, so a null entry in resultList
             // throws here rather than being skipped.
             Chapter chapter = mDicChapter[(int) sweepResult.ChapterID];
@@ -219,7 +253,7 @@ public class ChapterMgr : Singleton<ChapterMgr>
                     OnSSweepChapter_stage(chapter, chapter.stages[(int)sweepResult.StageID],
                         sweepResult.SweepCount);
                 }
-                EventDispatcher.TriggerEvent<SweepResult>(ChapterEvent.SHOW_SWEEP_PAIGE, sweepResult);
+                ChapterEvent.Trigger(ChapterEvent.SHOW_SWEEP_PAIGE, sweepResult);
             }
         }
     }
@@ -246,7 +280,7 @@ public class ChapterMgr : Singleton<ChapterMgr>
                 // 6-stage chapter shows it on the 6th new kill.
                 if (chapter.kill >= chapterCfg.stageIds.Count)
                 {
-                    UIManager.Instance.ShowMessage(Message.MsgID.Chapter_Win_Tip);
+                    ViewManager.Ins.ShowView<UIMessageBox>(View.LAYER_ALERT, "Chapter_Win_Tip");
                 }
             }
             // A sweep always sets 3 stars, and the chapter rating is recomputed from all stages.
@@ -257,23 +291,35 @@ public class ChapterMgr : Singleton<ChapterMgr>
 
     private void OnSOpenChapter(SOpenChapter msg)
     {
-        mDicChapter[msg.chapterId].open = true;
-        mDicChapter[msg.chapterId].timeLeft = msg.timeLeft;
+        foreach (var pair in msg.chapterId2LeftTime)
+        {
+            mDicChapter[pair.Key].open = true;
+            mDicChapter[pair.Key].timeLeft = pair.Value;
+            ChapterEvent.Trigger(ChapterEvent.OPEN_CHAPTER, pair.Key);
+        }
     }
 
     private void OnSCloseChapter(SCloseChapter msg)
     {
-        mDicChapter[msg.chapterId].open = false;
+        foreach (var pair in msg.chapterId2LeftTime)
+        {
+            mDicChapter[pair.Key].open = false;
+            mDicChapter[pair.Key].timeLeft = pair.Value;
+            ChapterEvent.Trigger(ChapterEvent.CLOSE_CHAPTER, pair.Key);
+        }
     }
 
     private void OnSClearStageKill(SClearStageKill msg)
     {
-        int chapterId = ChapterCfg.GetChapterIDByStageID(msg.stageId);
-        mDicChapter[chapterId].stages[msg.stageId].kill = 0;
-        // Decrements without checking the stage's prior kill value, so a repeated clear for the
-        // same stage drives chapter.kill below the true count.
-        mDicChapter[chapterId].kill--;
-        TryCatchSyncEvent(ChapterEvent.CLEAR_KILL);
+        foreach (int stageId in msg.stageIdSet)
+        {
+            int chapterId = ChapterCfg.GetChapterIDByStageID(stageId);
+            mDicChapter[chapterId].stages[stageId].kill = 0;
+            // Decrements without checking the stage's prior kill value, so a repeated clear for the
+            // same stage drives chapter.kill below the true count.
+            mDicChapter[chapterId].kill--;
+        }
+        ChapterEvent.Trigger(ChapterEvent.CLEAR_KILL);
     }
 
     private void OnSRate(SRate msg)
@@ -281,12 +327,13 @@ public class ChapterMgr : Singleton<ChapterMgr>
         //通知战斗结束
         if (msg.roleId == 0)
         {
-            mDicChapter[msg.chapterId].stages[msg.stageId].rate = msg.rate;
-            mDicChapter[msg.chapterId].stages[msg.stageId].kill = msg.kill;
-            mDicChapter[msg.chapterId].stages[msg.stageId].cost = msg.cost;
-            EventDispatcher.TriggerEvent(BattleEvent.BATTLE_END,
-                mDicChapter[msg.chapterId].stages[msg.stageId]);
-            mDicChapter[msg.chapterId].CalcRate();
+            int chapterId = ChapterCfg.GetChapterIDByStageID(msg.stageId);
+            mDicChapter[chapterId].stages[msg.stageId].rate = msg.rate;
+            mDicChapter[chapterId].stages[msg.stageId].kill = msg.kill;
+            mDicChapter[chapterId].stages[msg.stageId].cost = msg.cost;
+            ChapterEvent.Trigger(BattleEvent.BATTLE_END,
+                mDicChapter[chapterId].stages[msg.stageId]);
+            mDicChapter[chapterId].CalcRate();
         }
     }
 
@@ -299,15 +346,17 @@ public class ChapterMgr : Singleton<ChapterMgr>
         this.mMoneyChapterId = -1;
         this.mCurrentStageId = -1;
         this.mCurrentChapterId = -1;
-        StageInfo stageInfo = msg.stage;
-        Chapter chapter = mDicChapter[msg.chapterId];
-        int stageId = stageInfo.id;
+        int chapterId = ChapterCfg.GetChapterIDByStageID(msg.stageId);
+        Chapter chapter = mDicChapter[chapterId];
+        int stageId = msg.stageId;
         if (!chapter.stages.ContainsKey(stageId))
         {
-            UnityEngine.Debug.LogError(string.Format("已经重置过 重置括图本子{0}时，没有重置过{1}", msg.chapterId, stageId));
+            UnityEngine.Debug.LogError(string.Format("已经重置过 重置括图本子{0}时，没有重置过{1}", chapterId, stageId));
             return;
         }
         Stage stage = chapter.stages[stageId];
+        // The reply carries the new reset count; rate and kill stay as they are.
+        StageInfo stageInfo = new StageInfo { rate = stage.rate, kill = stage.kill, resetedNum = msg.resetedNum };
         int tmpRate = stage.rate;
         int tmpKill = stage.kill;
         // The old rate and kill are captured first so the change made by Init can be compared.
@@ -321,7 +370,7 @@ public class ChapterMgr : Singleton<ChapterMgr>
         {
             if (chapter.kill >= ChapterCfg.Get(chapter.id).stageIds.Count)
             {
-                UIManager.Instance.ShowMessage(Message.MsgID.Chapter_Win_Tip);
+                ViewManager.Ins.ShowView<UIMessageBox>(View.LAYER_ALERT, "Chapter_Win_Tip");
             }
         }
     }
@@ -336,9 +385,8 @@ public class ChapterMgr : Singleton<ChapterMgr>
     public void ResetStage(int stageId)
     {
         CResetStage msg = new CResetStage();
-        msg.chapterId = ChapterCfg.Get(ChapterCfg.GetChapterIDByStageID(stageId)).id;
         msg.stageId = stageId;
-        NetConection.Instance.sendPacket((int) chapter.cmd.ECmd.ResetStage, msg);
+        OnlineMgr.Ins.Send(msg);
     }
 
     /// <summary>
@@ -349,19 +397,21 @@ public class ChapterMgr : Singleton<ChapterMgr>
     {
         CBuyChapterFightChance msg = new CBuyChapterFightChance();
         msg.chapterId = chapterId;
-        NetConection.Instance.sendPacket((int) chapter.cmd.ECmd.BuyChapterFightChance, msg);
+        OnlineMgr.Ins.Send(msg);
     }
 
     private void OnSChapterFightChanceBoughtInfo(SChapterFightChanceBoughtInfo msg)
     {
-        // Keys 3 and 2 of the server map are the JingYan and JinQian chapter ids; a missing key
-        // counts as zero purchases.
-        mChapterFightChanceBoughtNumJingYan = msg.chapterFightChanceBoghtMap.ContainsKey(3)
-            ? msg.chapterFightChanceBoghtMap[3]
-            : 0;
-        mChapterFightChanceBoughtNumJinQian = msg.chapterFightChanceBoghtMap.ContainsKey(2)
-            ? msg.chapterFightChanceBoghtMap[2]
-            : 0;
+        mChapterFightChanceBoughtNumJingYan = msg.jingyanBoughtNum;
+        mChapterFightChanceBoughtNumJinQian = msg.jinqianBoughtNum;
+    }
+
+    /// <summary>
+    /// 已购买的战斗机会次数
+    /// </summary>
+    public int GetChapterFightChanceBoughtNum(int chapterId)
+    {
+        return chapterId == 3 ? mChapterFightChanceBoughtNumJingYan : chapterId == 2 ? mChapterFightChanceBoughtNumJinQian : 0;
     }
 
     private void OnSBuyChapterFightChance(SBuyChapterFightChance msg)

@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using chat.msg;
+using notification.msg;
+using UnityEngine;
 
 public class ChatMgr : Singleton<ChatMgr>
 {
@@ -22,9 +25,9 @@ public class ChatMgr : Singleton<ChatMgr>
 	/// <summary>
 	/// The world and union lists are readonly references, kept separately per channel.
 	/// </summary>
-	private readonly List<ChatInfo> mListChatWorld;
+	private readonly List<ChatInfo> mListChatWorld = new List<ChatInfo>();
 
-	private readonly List<ChatInfo> mListChatUnion;
+	private readonly List<ChatInfo> mListChatUnion = new List<ChatInfo>();
 
 	private int mLastTimestampWorld;
 
@@ -44,6 +47,16 @@ public class ChatMgr : Singleton<ChatMgr>
 
 	public void Init()
 	{
+		SChat.handler = OnSChat;
+		SChatNewMessage.handler = OnSChatNewMessage;
+		SBroadCastMessage.handler = OnSBroadCastMessage;
+		OnlineEvent.OnCloseSession -= OnCloseSession;
+		OnlineEvent.OnCloseSession += OnCloseSession;
+	}
+
+	public List<ChatInfo> GetChatInfos(ChatChannel chatChannel)
+	{
+		return chatChannel == ChatChannel.World ? mListChatWorld : mListChatUnion;
 	}
 
 	private void ReleaseTip(int roleLevel)
@@ -52,6 +65,10 @@ public class ChatMgr : Singleton<ChatMgr>
 
 	private void OnCloseSession()
 	{
+		mListChatWorld.Clear();
+		mListChatUnion.Clear();
+		HasNewChatWorld = false;
+		HasNewChatUnion = false;
 	}
 
 	public bool HasNewChatWorld
@@ -68,14 +85,28 @@ public class ChatMgr : Singleton<ChatMgr>
 
 	private void OnSChat(chat.msg.SChat msg)
 	{
+		addChatMessage(msg.message, msg.channelType, false);
 	}
 
+	/// <summary>
+	/// A broadcast for the chat goes to the world channel as a system line; message holds the
+	/// parameters of text num, split by "||".
+	/// </summary>
 	private void OnSBroadCastMessage(notification.msg.SBroadCastMessage msg)
 	{
+		if (msg.type == SBroadCastMessage.SHOW_IN_BROADCAST)
+			return;
+		cfg.Strings text = cfg.Strings.Get(msg.num);
+		chat.msg.Message message = new chat.msg.Message();
+		message.content = text == null ? msg.message : string.Format(text.content, msg.message.Split(new[] { "||" }, System.StringSplitOptions.None));
+		addChatMessage(message, chat.msg.Message.WorldChannel, true);
 	}
 
 	private void addChatMessage(chat.msg.Message message, int channelType, bool isSystem)
 	{
+		ChatInfo chatInfo = new ChatInfo();
+		chatInfo.isSystem = isSystem;
+		addChatMessage(message, channelType, chatInfo);
 	}
 
 	/// <summary>
@@ -84,13 +115,53 @@ public class ChatMgr : Singleton<ChatMgr>
 	/// </summary>
 	private void addChatMessage(chat.msg.Message message, int channelType, ChatInfo chatInfo)
 	{
+		chatInfo.roleName = message.sender;
+		chatInfo.content = message.content;
+		chatInfo.level = message.level;
+		chatInfo.timestamp = message.timestamp;
+		chatInfo.heroTypeId = message.mainHeroTypeId;
+		chatInfo.vipLevel = message.vipLevel;
+		chatInfo.roleId = message.roleId;
+		chatInfo.xiuLianLevel = message.xiuLianLevel;
+		chatInfo.channelType = channelType;
+		bool world = channelType == chat.msg.Message.WorldChannel;
+		List<ChatInfo> list = world ? mListChatWorld : mListChatUnion;
+		list.Add(chatInfo);
+		if (list.Count > MAX_CHAT_NUM)
+			list.RemoveAt(0);
+		if (world)
+		{
+			mLastTimestampWorld = chatInfo.timestamp;
+			if (ChatEvent.OnAddChatInfoWorld != null)
+				ChatEvent.OnAddChatInfoWorld(chatInfo);
+		}
+		else
+		{
+			mLastTimestampUnion = chatInfo.timestamp;
+			if (ChatEvent.OnAddChatInfoUnion != null)
+				ChatEvent.OnAddChatInfoUnion(chatInfo);
+		}
 	}
 
 	public void SendChat(string content, ChatChannel chatChannel)
 	{
+		CSendChat msg = new CSendChat();
+		msg.channelType = chatChannel == ChatChannel.World ? chat.msg.Message.WorldChannel : chat.msg.Message.JunTuanChannel;
+		msg.message = content;
+		lastChatTime = Time.time;
+		OnlineMgr.Ins.Send(msg);
 	}
 
+	/// <summary>
+	/// Marks the channel as having unread chat.
+	/// </summary>
 	private void OnSChatNewMessage(chat.msg.SChatNewMessage msg)
 	{
+		if (msg.channelType == chat.msg.Message.WorldChannel)
+			HasNewChatWorld = true;
+		else
+			HasNewChatUnion = true;
+		if (ChatEvent.OnChatNewChanged != null)
+			ChatEvent.OnChatNewChanged();
 	}
 }

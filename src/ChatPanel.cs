@@ -70,6 +70,12 @@ public class ChatPanel : View
 
 	protected override void onInit()
 	{
+		_uiScrollPanel = scp_chat_messages.GetComponent<UIScrollPanel2>();
+		_uiScrollPanel.OnFillItem = FillCell;
+		m_cell.gameObject.SetActive(false);
+		Bind(btn_send, OnClickSend);
+		Bind(btn_world_off, OnClickChatWorld);
+		Bind(btn_union_off, OnClickChatUnion);
 	}
 
 	protected override void onDestroy()
@@ -78,50 +84,98 @@ public class ChatPanel : View
 
 	protected override void onShow(object param = null, System.Type childView = null)
 	{
+		ChatEvent.OnAddChatInfoWorld += OnAddChatInfoWorld;
+		ChatEvent.OnAddChatInfoUnion += OnAddChatInfoUnion;
+		setChannelButtons(mChatChannel);
+		fillChatInfos();
 	}
 
 	protected override void onHide(System.Type childView = null)
 	{
+		ChatEvent.OnAddChatInfoWorld -= OnAddChatInfoWorld;
+		ChatEvent.OnAddChatInfoUnion -= OnAddChatInfoUnion;
 	}
 
 	private void OnClickChatWorld(GameObject go)
 	{
+		setChannelButtons(ChatMgr.ChatChannel.World);
+		fillChatInfos();
 	}
 
 	private void OnClickChatUnion(GameObject go)
 	{
+		setChannelButtons(ChatMgr.ChatChannel.Union);
+		fillChatInfos();
 	}
 
 	private void setChannelButtons(ChatMgr.ChatChannel channel)
 	{
+		mChatChannel = channel;
+		bool world = channel == ChatMgr.ChatChannel.World;
+		btn_world_on.SetActive(world);
+		btn_world_off.SetActive(!world);
+		btn_union_on.SetActive(!world);
+		btn_union_off.SetActive(world);
 	}
 
 	private void fillChatInfos()
 	{
+		_listChatInfo = ChatMgr.Instance.GetChatInfos(mChatChannel);
+		JunTuanKickMemberPanel.FillMembers(_uiScrollPanel, m_cell.gameObject, _listChatInfo.Count);
 	}
 
 	private void FillCell(GameObject cell, int index)
 	{
+		fillChatInfo(cell.GetComponent<GChatMessageCell>(), _listChatInfo[index]);
 	}
 
 	private void fillChatInfo(GChatMessageCell gChatMessageCell, ChatInfo chatInfo)
 	{
+		SetLabelText(gChatMessageCell.txt_role_name, chatInfo.roleName);
+		SetLabelText(gChatMessageCell.txt_message, chatInfo.content);
+		SetLabelText(gChatMessageCell.txt_level, chatInfo.level);
 	}
 
 	private void OnAddChatInfoWorld(object obj)
 	{
+		if (mChatChannel == ChatMgr.ChatChannel.World)
+			AddChatInfo();
 	}
 
 	private void OnAddChatInfoUnion(object obj)
 	{
+		if (mChatChannel == ChatMgr.ChatChannel.Union)
+			AddChatInfo();
 	}
 
 	private void AddChatInfo()
 	{
+		fillChatInfos();
 	}
 
+	/// <summary>
+	/// Sends the typed line unless it is empty, has a sensitive word or comes too soon.
+	/// </summary>
 	private void OnClickSend(GameObject go)
 	{
+		string text = txt_message_to_send.GetComponent<UILabel>().text;
+		if (string.IsNullOrEmpty(text))
+			return;
+		string tip = SensitiveWordMgr.Instance.HasSensitiveWord(text) ? TipText(TXT_CONTAINS_SENSITIVE_WORD_TIP)
+			: Time.time - ChatMgr.Instance.lastChatTime < ChatMgr.Instance.waitTime_chat ? TipText(TXT_SPEAK_TOO_QUICK) : null;
+		if (tip != null)
+		{
+			ViewManager.Ins.ShowView<UIMessageBox>(LAYER_ALERT, tip);
+			return;
+		}
+		ChatMgr.Instance.SendChat(text, mChatChannel);
+		SetLabelText(txt_message_to_send, "");
+	}
+
+	private static string TipText(int id)
+	{
+		cfg.Strings text = cfg.Strings.Get(id);
+		return text == null ? id.ToString() : text.content;
 	}
 
 	protected override void Awake()

@@ -35,6 +35,9 @@ public class CreateRolePanel : View
 
     protected override void onInit()
     {
+        mInput = m_input.GetComponent<UIInput>();
+        Bind(btn_confirm, OnClickConfirm);
+        Bind(btn_random_name, OnClickRandomName);
     }
 
     protected override void onDestroy()
@@ -43,17 +46,36 @@ public class CreateRolePanel : View
 
     protected override void onShow(object param = null, Type childView = null)
     {
+        SCreateRole.handler += onSCreateRole;
     }
 
     protected override void onHide(Type childView = null)
     {
+        SCreateRole.handler -= onSCreateRole;
+    }
+
+    static void showTip(int textId)
+    {
+        ViewManager.Ins.ShowModalView<UIMessageBox>(LAYER_ALERT, cfg.Strings.Get(textId).content);
     }
 
     void OnClickConfirm(GameObject go)
     {
+        string name = mInput.value.Trim();
+        if (name.Length == 0)
+            showTip(EMPTY_NAME_TIP);
+        else if (name.IndexOfAny(REGEX_STRING.ToCharArray()) >= 0)
+            showTip(ILLEGALITY_NAME_TIP);
+        else
+        {
+            mRoleName = name;
+            OnlineMgr.Ins.Send(new CCreateRole { roleName = name }, typeof(SCreateRole));
+        }
     }
 
     void OnClickRandomName(GameObject go) {
+        mInput.value = "Player" + UnityEngine.Random.Range(1000, 10000);
+        SetLabelText(txt_role_name, mInput.value);
     }
 
     /// <summary>
@@ -61,6 +83,13 @@ public class CreateRolePanel : View
     /// </summary>
     void onSCreateRole(SCreateRole msg)
     {
+        switch (msg.code)
+        {
+            case SCreateRole.EMPTY_NAME: showTip(EMPTY_NAME_TIP); break;
+            case SCreateRole.EXCEED_MAX_NAME_LENGTH: showTip(EXCEED_MAX_NAME_LENGTH_TIP); break;
+            case SCreateRole.DUPLICATE_NAME: showTip(DUPLICATE_NAME_TIP); break;
+            case SCreateRole.CONTAINS_SENSITIVE_WORD: showTip(CONTAINS_SENSITIVE_WORD_TIP); break;
+        }
     }
 
     protected override void Awake() {

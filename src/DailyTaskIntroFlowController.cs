@@ -16,10 +16,14 @@ public class DailyTaskIntroFlowController : IntroFlowController
 
     protected override void onInit()
     {
+        IntroductionEvent.onClickDailyTask = OnClickDailyTask;
+        IntroductionEvent.onClickAwardDailyTask = OnClickAwardDailyTask;
+        IntroductionEvent.onClickCloseDailyTask = OnClickCloseDailyTask;
     }
 
     protected override void onShowView()
     {
+        SetHole(DAILY_TASK_HOLE_ID);
     }
     protected override void onViewClicked()
     {
@@ -28,17 +32,26 @@ public class DailyTaskIntroFlowController : IntroFlowController
 
     private void OnClickDailyTask()
     {
+        SetHole(AWARD_DAILY_TASK_HOLE_ID);
     }
 
     private void OnClickAwardDailyTask()
     {
+        HideHole();
+        ReceiveEventDispatcher.addEventListener(ReceiveEventDispatcher.ReceiveEventType.HIDE_GENERAL_REWARD_VIEW, OnHideGeneralRewardpanel);
     }
 
     private void OnHideGeneralRewardpanel(System.Type type)
     {
+        ReceiveEventDispatcher.removeEventListener(ReceiveEventDispatcher.ReceiveEventType.HIDE_GENERAL_REWARD_VIEW, OnHideGeneralRewardpanel);
+        SetHole(CLOSE_DAILY_TASK_HOLE_ID);
     }
 
     private void OnClickCloseDailyTask()
     {
+        IntroductionEvent.onClickDailyTask = null;
+        IntroductionEvent.onClickAwardDailyTask = null;
+        IntroductionEvent.onClickCloseDailyTask = null;
+        Finish(cfg.IntroductionType.DaylyTask);
     }
 }

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Net;
 using Share;
-using Share.Logic;
-using ScriptableSystem;
+using cfg;
 
 
 
@@ -58,15 +57,16 @@ public partial class LoadingPanel : View
         // Subscribe before setProgress below so the first value also reaches OnChangeProgress.
         EventDelegate.Add(pgsb_progress.GetComponent<UIProgressBar>().onChange, OnChangeProgress);
         // 隐藏其他面板
-        ViewMgr.Instance.HideAll(this.GetType());
+        ViewManager.Ins.HideAll();
 
         // Start point for the UPDATE_PROGRESS_INTERVAL timing.
         mLastTime = Time.realtimeSinceStartup;
 
 
 
-        // With no main role yet, such as on first entry, treat the level as 1.
-        _roleLevel = Singleton<RoleMgr>.Instance.mainRole == null ? 1 : Singleton<RoleMgr>.Instance.mainRole.level;
+        // With no main role yet, such as on first entry, treat the level as 1 (the project keeps no
+        // main role yet).
+        _roleLevel = 1;
         _roleLevel = Mathf.Clamp(_roleLevel, 1, 150);
         // Picks a background tier: 1-60 gives 0, 61-100 gives 1, 101-120 gives 2, 121-150 gives 3.
         // For example, level 75 gives 1.
@@ -80,37 +80,22 @@ public partial class LoadingPanel : View
         setProgress(0, true);
         // 设置提示
         int txtId = Share.TextIdTable.LoadingTip;
-        
-        int pid = Singleton<RoleMgr>.Instance.mainRole != null ? Singleton<RoleMgr>.Instance.mainRole.Pid : 0;
-        int itemCount = Singleton<CfgMgr>.Instance.GetCount<LoadingTips>();
-        // Random.Range with int arguments excludes the max, so tip rows are picked from 1 to
-        // itemCount.
-        var item = Singleton<CfgMgr>.Instance.Get<LoadingTips>(UnityEngine.Random.Range(1, itemCount + 1));
-        var datas = item.Descs;
-        // Picks one description from the chosen row. The same text fills both labels.
+        // Picks one tip of the role's level range. The same text fills both labels.
+        List<TipsCfg> datas = TipsCfg.GetAll().FindAll(tip => tip.startLevel <= _roleLevel && _roleLevel <= tip.endLevel);
         int index = UnityEngine.Random.Range(0, datas.Count);
-        string desc = Singleton<CfgMgr>.Instance.GetText(txtId, new List<string>() { datas[index] });
+        string desc = string.Format(Strings.Get(txtId).content, datas[index].content);
         txt_desc.GetComponent<UILabel>().text = desc;
         bki.descWord.text = desc;
 
-        ServerListCfg ser;
-        // Loading analytics are sent only for a known server that is not flagged InnerTest.
-        if (Singleton<CfgMgr>.Instance.TryGet<ServerListCfg>(Singleton<CfgMgr>.Instance.Sid, out ser))
-        {
-            if (!ser.InnerTest)
-            {
-                Analysis.Instance.LogEvent(AnalysisEvent.LOADING_BEGIN,
-                    "1"
-                );
-            }
-        }
+        // Loading analytics go to the platform's log.
+        PlatformMgr.Instance.Log("LOADING_BEGIN 1");
 
     }
 
     protected override void onHide(Type childView = null)
     {
         // show其他面板
-        ViewMgr.Instance.Show(typeof(ViewMain));
+        ViewManager.Ins.ShowView(typeof(UIMainMenu), View.LAYER_TOP_MAIN);
 
         try
         {
@@ -125,6 +110,20 @@ public partial class LoadingPanel : View
 
     void Update()
     {
+    }
+
+    /// <summary>
+    /// Moves the bar (0 to 1); its onChange shows the percentage.
+    /// </summary>
+    public void setProgress(float progress, bool immediately = false)
+    {
+        mCurProgress = progress;
+        SetProgressBar(pgsb_progress, progress);
+    }
+
+    void OnChangeProgress()
+    {
+        SetLabelText(txt_progress, (int)(mCurProgress * 100) + "%");
     }
 
     protected override void Awake()

@@ -50,6 +50,7 @@ public class DialogPanel : View
 
 	protected override void onInit()
 	{
+		Bind(gameObject, OnClickPanel);
 	}
 
 	protected override void onDestroy()
@@ -62,22 +63,67 @@ public class DialogPanel : View
 
 	protected override void onShow(object param = null, Type childView = null)
 	{
+		mScenarioCfg = param as ScenarioCfg;
+		mCurDialogIndex = 0;
+		fillScenario();
 	}
 
 	protected override void onHide(Type childView = null)
 	{
 	}
 
+	/// <summary>
+	/// Starts the current dialog line on its side's card (a line of no hero is the aside); past
+	/// the last line the panel hides and the scenario ends.
+	/// </summary>
 	private void fillScenario()
 	{
+		if (mCurDialogIndex >= mScenarioCfg.dialogs.Count)
+		{
+			mFillingScenario = false;
+			Hide();
+			if (ScenarioEvent.OnScenarioEnd != null)
+				ScenarioEvent.OnScenarioEnd();
+			return;
+		}
+		ScenarioDialog dialog = mScenarioCfg.dialogs[mCurDialogIndex];
+		bool aside = dialog.heroTypeId == 0 && !dialog.isMainHero;
+		m_aside.SetActive(aside);
+		txt_dialog.SetActive(aside);
+		m_left.gameObject.SetActive(!aside && dialog.onTheLeft);
+		m_right.gameObject.SetActive(!aside && !dialog.onTheLeft);
+		mCurDialogLabel = aside ? txt_dialog : dialog.onTheLeft ? m_left.txt_dialog : m_right.txt_dialog;
+		mCurScenarioDialog = dialog.dialog;
+		mCurDialogCharIndex = 0;
+		mLastFillDialogTime = Time.time;
+		mFillingScenario = true;
+		SetLabelText(mCurDialogLabel, "");
 	}
 
+	/// <summary>
+	/// A click while a line is filling shows it whole; otherwise it goes on to the next line.
+	/// </summary>
 	private void OnClickPanel(GameObject go)
 	{
+		if (mFillingScenario)
+		{
+			mFillingScenario = false;
+			SetLabelText(mCurDialogLabel, mCurScenarioDialog);
+			return;
+		}
+		mCurDialogIndex++;
+		fillScenario();
 	}
 
 	private void Update()
 	{
+		if (!mFillingScenario || Time.time - mLastFillDialogTime < FILL_DIALOG_DURATION)
+			return;
+		mLastFillDialogTime = Time.time;
+		mCurDialogCharIndex++;
+		SetLabelText(mCurDialogLabel, mCurScenarioDialog.Substring(0, mCurDialogCharIndex));
+		if (mCurDialogCharIndex >= mCurScenarioDialog.Length)
+			mFillingScenario = false;
 	}
 
 	protected override void Awake()

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using hero.msg;
 using Net;
 using UnityEngine;
@@ -48,26 +49,47 @@ public class DianJiangPanel : View
 
 	protected override void onInit()
 	{
+		Bind(btn_ok, OnClickOk);
+		Bind(btn_cancel, HandleButtonClick);
+		Bind(btn_result_yes, OnCloseResult);
+		foreach (GHeroSelectHead head in m_cell.GetComponentsInChildren<GHeroSelectHead>(true))
+			Bind(head.gameObject, OnClickHeroHead);
 	}
 
 	protected override void onDestroy()
 	{
 	}
 
+	/// <summary>
+	/// param: the point-hero item and the hero types it offers.
+	/// </summary>
 	protected override void onShow(object param = null, System.Type childView = null)
 	{
+		KeyValuePair<int, List<int>> arg = (KeyValuePair<int, List<int>>) param;
+		_pointHeroCardId = arg.Key;
+		_mHeros.Clear();
+		foreach (int typeId in arg.Value)
+			_mHeros.Add(new HeroInfo { typeId = typeId });
+		_mSelected = null;
+		m_results.SetActive(false);
+		SPointHero.handler = OnSPointHero;
+		FillHeros();
 	}
 
 	protected override void onHide(System.Type childView = null)
 	{
+		SPointHero.handler = null;
 	}
 
 	void FillHeros()
 	{
+		FillCell(m_cell.gameObject, 0);
 	}
 
 	void OnClickOk(GameObject go)
 	{
+		if (_mSelected != null)
+			OnlineMgr.Ins.Send(new CPointHero { itemId = _pointHeroCardId, heroTypeId = _mSelected.typeId });
 	}
 
 	/// <summary>
@@ -75,6 +97,8 @@ public class DianJiangPanel : View
 	/// </summary>
 	void OnSPointHero(SPointHero msg)
 	{
+		m_results.SetActive(true);
+		SetLabelText(txt_name, msg.heroTypeId);
 	}
 
 	void FillDrops(ItemMgr.ItemDescInfo itemDescInfo)
@@ -91,6 +115,7 @@ public class DianJiangPanel : View
 
 	void OnCloseResult(GameObject go)
 	{
+		Hide();
 	}
 
 	void OnFillDropsFinish()
@@ -99,10 +124,20 @@ public class DianJiangPanel : View
 
 	void FillCell(GameObject cell, int i)
 	{
+		GHeroSelectHead[] heads = cell.GetComponentsInChildren<GHeroSelectHead>(true);
+		for (int j = 0; j < heads.Length; j++)
+		{
+			int idx = i * heads.Length + j;
+			heads[j].gameObject.SetActive(idx < _mHeros.size);
+			if (idx < _mHeros.size)
+				heads[j].m_select.SetActive(_mHeros[idx] == _mSelected);
+		}
 	}
 
 	void OnClickHeroHead(GameObject go)
 	{
+		_mSelected = _mHeros[System.Array.IndexOf(m_cell.GetComponentsInChildren<GHeroSelectHead>(true), go.GetComponent<GHeroSelectHead>())];
+		FillHeros();
 	}
 
     protected override void Awake()
@@ -111,6 +146,7 @@ public class DianJiangPanel : View
 
 	private void HandleButtonClick(GameObject btn)
 	{
+		Hide();
 	}
 
 	private static void HandleDropItem(UIDropItem di)

@@ -17,5 +17,13 @@ public sealed class EquipIdCompare : IComparer<int>
 
 	public EquipIdCompare(EquipIdCompare.SortMethod sortMethod)
 	{
+		mSortMethod = sortMethod;
+	}
+
+	// 按装备 id 找到装备，同 EquipCompare
+	public int Compare(int x, int y)
+	{
+		EquipmentMgr mgr = EquipmentMgr.Instance;
+		return new EquipCompare((EquipCompare.SortMethod)mSortMethod).Compare(mgr.GetEquip(x), mgr.GetEquip(y));
 	}
 }

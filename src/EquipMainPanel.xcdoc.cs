@@ -212,9 +212,9 @@ public class EquipMainPanel : View
     private void OnClickBack(GameObject go)
     {
         //Audio
-        SoundMgr.Instance.PlaySoundEffect("Audio/GUI/UI_click");
+        BattleSoundMgr.Instance.PlaySoundEffect("Audio/GUI/UI_click");
 
-        // The lists are cleared before UpdateView so the refresh draws no stale grids.
+        // The lists are cleared before OnDataChange so the refresh draws no stale grids.
         mListEquipIds.Clear();
         mListFragIds.Clear();
         mSelectId = 0;
@@ -226,7 +226,7 @@ public class EquipMainPanel : View
         mFunction = Function.equip;
 
         // The refresh has to run before PopView, while the view is still active.
-        UpdateView();
+        OnDataChange();
 
         //界面返回
         PopView();

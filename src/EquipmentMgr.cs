@@ -36,8 +36,8 @@ public class EquipmentMgr : Singleton<EquipmentMgr>
 		SSynthesisEquipment.handler = OSSynthesisEquipment;
 		SBreakEquipment.handler = OnSBreakEquipment;
 		SPutOnEquipment.handler = OnSPutOnEquipment;
-		OnlineEvent.OnCloseSession -= OnCloseSession;
 		OnlineEvent.OnCloseSession += OnCloseSession;
+		HeroEvent.onRemoveHero += OnRemoveHero;
 	}
 
 	private void OnCloseSession()
@@ -73,6 +73,12 @@ public class EquipmentMgr : Singleton<EquipmentMgr>
 	{
 		HashSet<int> set;
 		return mDicHeroEquip.TryGetValue(heroId, out set) ? set : new HashSet<int>();
+	}
+
+	// 碎片道具合成的装备类型 id
+	public int GetEquipTypeIdByFrag(int fragItemId)
+	{
+		return EquipmentCfg.GetAll().Find(cfg => cfg.synthesisItemId == fragItemId).id;
 	}
 
 	public void UpgradeEquipment(int id, int itemNum)

@@ -32,6 +32,15 @@ public class ExchangeMgr : Singleton<ExchangeMgr>
     }
 
     //是否浏览：是否点击过两狼兑换按钮
+    //兵魂商店商品, 按服务器下发的顺序
+    public List<ExchangeInfo> ListExchangeInfo
+    {
+        get
+        {
+            return mListExchangeInfo;
+        }
+    }
+
     public bool IsBrowsed
     {
         get
@@ -51,12 +60,10 @@ public class ExchangeMgr : Singleton<ExchangeMgr>
     {
         // The handlers must be registered before login traffic arrives or the first shop snapshot
         // is lost.
-        NetManager net = Mod.NetManager;
-
         //兵魂商店商品信息
-        net.Register(ActivityModule.ModuleId, SItemInfo.one.MsgId, OnSItemInfo);
-        net.Register(ActivityModule.ModuleId, SRefreshNumChanged.one.MsgId, OnSRefreshNumChanged);
-        net.Register(ActivityModule.ModuleId, SExchange.one.MsgId, OnSExchange);
+        SItemInfo.handler = OnSItemInfo;
+        SRefreshNumChanged.handler = OnSRefreshNumChanged;
+        SExchange.handler = OnSExchange;
     }
 
     /// <summary>
@@ -65,9 +72,11 @@ public class ExchangeMgr : Singleton<ExchangeMgr>
     /// <param name="msg"></param>
     private void OnSItemInfo(SItemInfo msg)
     {
-        // The list is replaced as a whole on each snapshot and no item event is raised here.
+        // The list is replaced as a whole on each snapshot.
         mListExchangeInfo = msg.exchangeInfo;
         IsBrowsed = msg.isBrowsed;
+        if (null != ExchangeEvent.OnItemInfoChanged)
+            ExchangeEvent.OnItemInfoChanged();
     }
 
     /// <summary>
@@ -89,7 +98,7 @@ public class ExchangeMgr : Singleton<ExchangeMgr>
     public void Refresh()
     {
         // The refresh is not applied locally; the new items come back through the server messages.
-        Mod.NetManager.Send(CRefresh.CreateBuilder().Build());
+        OnlineMgr.Ins.Send(new CRefreshItemInfo());
     }
 
     /// <summary>
@@ -99,7 +108,7 @@ public class ExchangeMgr : Singleton<ExchangeMgr>
     public void Exchange(int index)
     {
         // The index is the slot position in the shop, counted in the order the server sends.
-        Mod.NetManager.Send(CExchange.CreateBuilder().SetIndex(index).Build());
+        OnlineMgr.Ins.Send(new CExchange { index = index });
     }
 
     /// <summary>
@@ -118,7 +127,7 @@ public class ExchangeMgr : Singleton<ExchangeMgr>
     public void Browse()
     {
         // Only the server records the browsed flag, and a later item snapshot returns it.
-        Mod.NetManager.Send(CSetBrowsed.one);
+        OnlineMgr.Ins.Send(new CReviewItemInfo());
     }
 
 }

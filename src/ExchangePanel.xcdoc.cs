@@ -51,6 +51,11 @@ public class ExchangePanel : View
     // onInit
     protected override void onInit()
     {
+        Bind(btn_back, OnClickBack);
+        Bind(btn_refresh, OnClickRefresh);
+        Bind(m_confirm.btn_ok, OnClickExchange);
+        Bind(m_confirm.btn_cancel, OnClickCancel);
+        m_confirm.btn_ok.AddComponent<AttachHandler>();
     }
 
     // onDestroy
@@ -61,11 +66,20 @@ public class ExchangePanel : View
     // onShow
     protected override void onShow(object param = null, Type childView = null)
     {
+        ExchangeEvent.OnItemInfoChanged += OnItemInfoChanged;
+        ExchangeEvent.OnExchanged += OnExchanged;
+        m_confirm.gameObject.SetActive(false);
+        m_mask.SetActive(false);
+        if (!ExchangeMgr.Instance.IsBrowsed)
+            ExchangeMgr.Instance.Browse();
+        fillExchangeGrids();
     }
 
     // onHide
     protected override void onHide(Type childView = null)
     {
+        ExchangeEvent.OnItemInfoChanged -= OnItemInfoChanged;
+        ExchangeEvent.OnExchanged -= OnExchanged;
     }
     /************初始化************/
 
@@ -73,6 +87,7 @@ public class ExchangePanel : View
     //兵贿商店物品信息改变回调
     private void OnItemInfoChanged()
     {
+        fillExchangeGrids();
     }
 
     /// <summary>
@@ -93,23 +108,44 @@ public class ExchangePanel : View
     //兑换成功回调
     private void OnExchanged(int index)
     {
+        ExchangeMgr.Instance.ListExchangeInfo[index].isSold = true;
+        fillExchangeGrids();
+        OnClickCancel(null);
     }
     /************Event回调************/
 
     //填充grid
     private void fillExchangeGrid(GExchangeGrid gHeroFragExchangeGrid, int index)
     {
+        ExchangeInfo info = ExchangeMgr.Instance.ListExchangeInfo[index];
+        SetLabelText(gHeroFragExchangeGrid.txt_item_amount, info.num);
+        SetLabelText(gHeroFragExchangeGrid.txt_price, info.price);
+        gHeroFragExchangeGrid.txt_free.SetActive(info.price == 0);
+        gHeroFragExchangeGrid.m_discount.SetActive(info.discount > 0);
+        gHeroFragExchangeGrid.m_sold_out.SetActive(info.isSold);
+        Bind(gHeroFragExchangeGrid.gameObject, info.isSold ? (UIEventListener.VoidDelegate)OnClickSoldGrid : OnClickGrid);
     }
 
 
     //填充grids
     private void fillExchangeGrids()
     {
+        GExchangeGrid[] grids = { grp_exchange_grid1, grp_exchange_grid2, grp_exchange_grid3, grp_exchange_grid4, grp_exchange_grid5, grp_exchange_grid6, grp_exchange_grid7, grp_exchange_grid8 };
+        int count = ExchangeMgr.Instance.ListExchangeInfo == null ? 0 : ExchangeMgr.Instance.ListExchangeInfo.Count;
+        for (int i = 0; i < grids.Length; i++)
+        {
+            grids[i].gameObject.SetActive(i < count);
+            if (i < count)
+                fillExchangeGrid(grids[i], i);
+        }
     }
 
     //点击兵贿商品按钮回调
     private void OnClickGrid(GameObject go)
     {
+        fillComfirmInfo(int.Parse(go.name.Substring("grp_exchange_grid".Length)) - 1);
+        m_confirm.gameObject.SetActive(true);
+        m_mask.SetActive(true);
     }
 
     //点击空的兵贿商品按钮回调
@@ -120,26 +156,36 @@ public class ExchangePanel : View
     //填充确认界面
     private void fillComfirmInfo(int index)
     {
+        ExchangeInfo info = ExchangeMgr.Instance.ListExchangeInfo[index];
+        m_confirm.btn_ok.GetComponent<AttachHandler>().attachObj = index;
+        SetLabelText(m_confirm.txt_item_amount, info.num);
+        SetLabelText(m_confirm.txt_price, info.price);
+        SetLabelText(m_confirm.txt_own_amount, ItemMgr.Instance.GetItemNum(info.itemId));
     }
 
     //点击兑换按钮回调
     private void OnClickExchange(GameObject go)
     {
+        ExchangeMgr.Instance.Exchange((int)go.GetComponent<AttachHandler>().attachObj);
     }
 
     //点击取消按钮回调
     private void OnClickCancel(GameObject go)
     {
+        m_confirm.gameObject.SetActive(false);
+        m_mask.SetActive(false);
     }
 
     //点击返回按钮回调
     private void OnClickBack(GameObject go)
     {
+        PopView();
     }
 
     //点击刷新按钮回调
     private void OnClickRefresh(GameObject go)
     {
+        ExchangeMgr.Instance.Refresh();
     }
 
 	//初始化Unity组件

@@ -13,10 +13,14 @@ public class FormAgainIntroFlowController : IntroFlowController
 
     protected override void onInit()
     {
+        IntroductionEvent.onClickAutoFormAgain = OnClickAutoFormAgain;
+        IntroductionEvent.onClickBackFormAgain = OnClickBackFormAgain;
     }
 
     protected override void onShowView()
     {
+        ViewManager.Ins.AddShowEvent(typeof(FormationPanel), OnShowFormationPanel);
+        SetHole(ENTER_FORMATION_HOLE_ID);
     }
 
     protected override void onViewClicked()
@@ -35,8 +39,13 @@ public class FormAgainIntroFlowController : IntroFlowController
 
     private void OnClickAutoFormAgain()
     {
+        IntroductionEvent.onClickAutoFormAgain = null;
+        IntroductionMgr.Instance.FinishIntroduction(cfg.IntroductionType.FormationAgain);
     }
     private void OnClickBackFormAgain()
     {
+        IntroductionEvent.onClickBackFormAgain = null;
+        ViewManager.Ins.RemoveOnShowEvent(typeof(FormationPanel), OnShowFormationPanel);
+        HidePanel();
     }
 }

@@ -15,6 +15,14 @@ public sealed partial class FormSetCompare : IComparer<int>
 	{
         mFormation = formation;
     }
+
+    // The form in use first, then the activated forms, then by id.
+    public int Compare(int x, int y)
+    {
+        int cx = x == mFormation.formId ? 0 : mFormation.activeForms.ContainsKey(x) ? 1 : 2;
+        int cy = y == mFormation.formId ? 0 : mFormation.activeForms.ContainsKey(y) ? 1 : 2;
+        return cx != cy ? cx.CompareTo(cy) : x.CompareTo(y);
+    }
 }
 
 //布阵系统界面

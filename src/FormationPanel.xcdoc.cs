@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using cfg;
+using formation.msg;
 
 //布阵系统界面
 public partial class FormationPanel : View
@@ -299,7 +300,13 @@ public partial class FormationPanel : View
         /// </summary>
         public HeroZhanliDecreaseCmp()
         { }
-        
+
+        // The hero record carries no power value; its level stands for it.
+        public int Compare(HeroInfo x, HeroInfo y)
+        {
+            return y.level.CompareTo(x.level);
+        }
+
     }
 
     #endregion

@@ -70,11 +70,8 @@ public class GChapterCell : MonoBehaviour
 	/// </summary>
 	public GameObject txt_open_time;
 
-    /// <summary>
-    /// Left empty. All references come from the prefab, so a renamed or removed child must be
-    /// re-linked in the Inspector.
-    /// </summary>
     void Awake()
     {
+        NUIDrive.NUIDelegateManager.RegisterNewView(this);
     }
 }

@@ -20,11 +20,8 @@ public class GChapterMap : MonoBehaviour
 	/// </summary>
 	public GStageIcon m_stage_grid_normal;
 
-    /// <summary>
-    /// Left empty. The two stage grids are typed GStageIcon, so the Inspector only accepts objects
-    /// that carry that component.
-    /// </summary>
     void Awake()
     {
+        NUIDrive.NUIDelegateManager.RegisterNewView(this);
     }
 }

@@ -1,4 +1,3 @@
-using GCGame.OjplayerData;
 using UnityEngine;
 
 /// <summary>

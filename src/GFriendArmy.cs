@@ -1,7 +1,9 @@
+using chapter.msg;
+using NUIDrive;
 using UnityEngine;
 
 /// <summary>
-/// Holds only Inspector-assigned GameObject references; none of the fields are documented.
+/// One borrowable army of the friend list.
 /// </summary>
 public class GFriendArmy : MonoBehaviour
 {
@@ -25,10 +27,24 @@ public class GFriendArmy : MonoBehaviour
 	public GameObject txt_name;
 	public GameObject txt_power;
 
-    /// <summary>
-    /// Left empty. This component only holds references set in the Inspector.
-    /// </summary>
     void Awake()
     {
+        NUIDelegateManager.RegisterNewView(this);
+    }
+
+    public void SetArmyInfo(FriendArmy army)
+    {
+        View.SetLabelText(txt_name, army.name);
+        View.SetLabelText(txt_level, army.level);
+        View.SetLabelText(txt_power, army.zhanli);
+        m_friendIcon.SetActive(army.isFriend);
+    }
+
+    /// <summary>
+    /// false marks the cell as the chosen one.
+    /// </summary>
+    public void SetShow(bool show)
+    {
+        m_selected_mark.SetActive(!show);
     }
 }

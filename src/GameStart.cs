@@ -72,6 +72,8 @@ public class GameStart : MonoBehaviour
         ChatMgr.Instance.Init();
         JunTuanMgr.Instance.Init();
         JunTuanZhanMgr.Instance.Init();
+        ChapterMgr.Instance.Init();
+        MonarchMgr.Instance.Init();
         LuaScriptMgr.Instance.Init();
         TimeUtil.DelayCall(SPLASH_TIME, args =>
         {

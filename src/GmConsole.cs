@@ -1,7 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using UnityEngine.UI;
+using gm.msg;
 
 public class GmConsole : View
 {
@@ -18,14 +18,36 @@ public class GmConsole : View
 
     protected override void onInit()
     {
+        history = new List<string>();
+        UIEventListener.Get(inp_cmd).onSubmit = OnSubmit;
+        SUserIsGm.handler = OnSUserIsGm;
     }
 
     protected override void onDestroy()
     {
     }
 
+    /// <summary>
+    /// The input opens once the server answers that the user is a GM.
+    /// </summary>
     protected override void onShow(object param = null, Type childView = null)
     {
+        inp_cmd.SetActive(false);
+        OnlineMgr.Ins.Send(new CCheckIsGm());
+    }
+
+    private void OnSUserIsGm(SUserIsGm msg)
+    {
+        inp_cmd.SetActive(true);
+    }
+
+    private void OnSubmit(GameObject go)
+    {
+        UIInput input = inp_cmd.GetComponent<UIInput>();
+        string cmd = input.value;
+        OnlineMgr.Ins.Send(new CGMCommand { cmd = cmd });
+        AddToHostory(cmd);
+        input.value = "";
     }
 
     protected override void onHide(Type childView = null)
@@ -41,6 +63,11 @@ public class GmConsole : View
     /// </summary>
     private void AddToHostory(string cmd)
     {
+        history.Add(cmd);
+        if (history.Count > History_Size)
+            history.RemoveAt(0);
+        curIndex = history.Count;
+        SetLabelText(txt_content, string.Join("\n", history));
     }
 
     protected override void Awake()

@@ -11,4 +11,5 @@ public class HeroEvent
 	public static HerosSelect onHerosSelect;
 	public static HeroDelegate onHeroChanged;
 	public static Utils.IntDelegate onSynthesisHero;
+	public static Utils.LongDelegate onRemoveHero;
 }

@@ -25,6 +25,9 @@ public class HeroLianXiePanel : View
     /// </summary>
     private readonly int ALREADY_ACTIVE_TIP_ID = 437;
     private readonly int NEED_EVOLVE_MORE_TIP_ID = 464;
+    private GameObject btn_back;
+    private GameObject btn_zhuying;
+    private GameObject btn_lianxie;
 
     public HeroLianXiePanel()
     {
@@ -32,18 +35,34 @@ public class HeroLianXiePanel : View
 
     protected override void onInit()
     {
+        Bind(btn_back, OnClickBack);
+        Bind(btn_zhuying, OnClickZhuYing);
+        Bind(btn_lianxie, OnClickLianXie);
     }
 
+    /// <summary>
+    /// param: the hero id and the link to activate on it.
+    /// </summary>
     protected override void onShow(object param = null, Type childView = null)
     {
+        SHeroLianXie.handler = OnSHeroLianXie;
+        if (param == null)
+            return;
+        KeyValuePair<long, int> arg = (KeyValuePair<long, int>) param;
+        mMainHeroId = arg.Key;
+        selectedLianXieId = arg.Value;
+        mMaterialHeros.Clear();
     }
 
     private void OnSHeroLianXie(SHeroLianXie msg)
     {
+        HeroMgr.Instance.GetHero(msg.targetHeroId).activeLianXie.Add(msg.lianXieId);
+        mMaterialHeros.Clear();
     }
 
     protected override void onHide(Type childView = null)
     {
+        SHeroLianXie.handler = null;
     }
 
     protected override void onDestroy()
@@ -53,14 +72,24 @@ public class HeroLianXiePanel : View
 
     private void OnClickBack(GameObject go)
     {
+        Hide();
     }
 
     private void OnClickZhuYing(GameObject go)
     {
+        List<HeroInfo> heros = HeroMgr.Instance.GetHeros();
+        heros.RemoveAll(h => h.heroId == mMainHeroId || h.locked);
+        List<HeroInfo> selected = new List<HeroInfo>();
+        ViewManager.Ins.ShowView<HeroSelectPanel>(LAYER_DIALOG, new HeroSelectArg { heros = heros, selected = selected,
+            maxNum = heros.Count, onOk = delegate { mMaterialHeros.Clear(); mMaterialHeros.AddRange(selected.ConvertAll(h => h.heroId)); } });
     }
 
     private void OnClickLianXie(GameObject go)
     {
+        if (selectedLianXieId == 0 || HeroMgr.Instance.GetHero(mMainHeroId).activeLianXie.Contains(selectedLianXieId))
+            return;
+        OnlineMgr.Ins.Send(new CHeroLianXie { lianXieId = selectedLianXieId, targetHeroId = mMainHeroId,
+            materialHeroIds = new List<long>(mMaterialHeros) });
     }
     #endregion
 }

@@ -71,6 +71,8 @@ public class HeroMgr : Singleton<HeroMgr>
     private void OnSRemoveHero(SRemoveHero msg)
     {
         mHeros.Remove(msg.heroId);
+        if (HeroEvent.onRemoveHero != null)
+            HeroEvent.onRemoveHero(msg.heroId);
     }
 
     private void OnSReviewHero(SReviewHero msg)

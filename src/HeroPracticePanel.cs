@@ -73,10 +73,17 @@ public class HeroPracticePanel : View
     #endregion
 
     public HeroPracticePanel() {
+        mHeroResult = new HeroResult();
     }
 
     protected override void onInit()
     {
+        m_heads = new GameObject[] { m_head1.gameObject, m_head2.gameObject, m_head3.gameObject, m_head4.gameObject,
+            m_head5.gameObject, m_head6.gameObject, m_head7.gameObject, m_head8.gameObject, m_head9.gameObject,
+            m_head10.gameObject, m_head11.gameObject, m_head12.gameObject };
+        foreach (GameObject head in m_heads)
+            Bind(head, onClickHeadCell);
+        Bind(btn_shengji, OnClickShengji);
     }
 
     protected override void onDestroy()
@@ -87,7 +94,18 @@ public class HeroPracticePanel : View
     {
         // Runs the same refresh as returning from a child panel, so a newly opened panel starts in
         // that state.
+        if (param != null)
+        {
+            mMainHeroId = (long) param;
+            mMaterialHeros = new List<HeroInfo>();
+        }
+        HeroPracticeEvent.OnPracticeSuccess += OnPracticeSuccess;
         OnPopBack(null);
+    }
+
+    private void OnPopBack(Type type)
+    {
+        UpdatePracticePanel();
     }
 
     private void HideEffect()
@@ -96,6 +114,7 @@ public class HeroPracticePanel : View
 
     protected override void onHide(Type childView = null)
     {
+        HeroPracticeEvent.OnPracticeSuccess -= OnPracticeSuccess;
     }
 
     #region 点击事件
@@ -106,26 +125,45 @@ public class HeroPracticePanel : View
 	}
 
 	private void OnClickShengji(GameObject go) {
+		if (mMaterialHeros.Count > 0)
+			DoShengji();
 	}
 
 	private void DoShengji() {
+		HashSet<long> ids = new HashSet<long>();
+		foreach (HeroInfo hero in mMaterialHeros)
+			ids.Add(hero.heroId);
+		OnlineMgr.Ins.Send(new CPractice { targetHeroId = mMainHeroId, materialsHeroIds = ids });
 	}
 
 	private void onClickHeadCell(GameObject go) {
+		List<HeroInfo> heros = HeroMgr.Instance.GetHeros();
+		heros.RemoveAll(h => h.heroId == mMainHeroId || h.locked);
+		ViewManager.Ins.ShowView<HeroSelectPanel>(LAYER_DIALOG, new HeroSelectArg { heros = heros,
+			selected = mMaterialHeros, maxNum = m_heads.Length, onOk = OnSelectMaterialCards });
 	}
     #endregion
 
     #region 协议消息处理
     private void OnSelectMaterialCards()
     {
+        UpdatePracticePanel();
     }
     private void OnPracticeSuccess(SPractice msg)
     {
+        if (msg.targetHeroId != mMainHeroId)
+            return;
+        fillHeroResult();
+        mMaterialHeros = new List<HeroInfo>();
+        UpdatePracticePanel();
+        ViewManager.Ins.ShowView<HeroResultPanel>(LAYER_DIALOG, mHeroResult);
     }
     #endregion
 
     private void UpdatePracticePanel() 
     {
+        FillMainHero(mMainHeroId);
+        FillMaterialCards();
     }
 
     private void OnEvolveHide(Type type)
@@ -138,10 +176,17 @@ public class HeroPracticePanel : View
 
     private void FillMaterialCards()
     {
+        for (int i = 0; i < m_heads.Length; i++)
+            FillHeroHead(m_heads[i].GetComponent<GSimpleHead>(), i < mMaterialHeros.Count ? mMaterialHeros[i] : null);
+        SetLabelText(txt_total, mMaterialHeros.Count);
     }
 
     private void FillMainHero(long heroId)
     {
+        HeroInfo hero = HeroMgr.Instance.GetHero(heroId);
+        SetLabelText(txt_cardLevel, hero.level);
+        SetLabelText(txt_level, hero.level);
+        SetLabelText(txt_exp, hero.exp);
     }
 
     /// <summary>
@@ -149,6 +194,9 @@ public class HeroPracticePanel : View
     /// </summary>
     public static void FillHeroHead(GSimpleHead cell, HeroInfo hero)
     {
+        cell.m_herohead.SetActive(hero != null);
+        cell.m_defaultFrame.SetActive(hero == null);
+        SetLabelText(cell.txt_heroName, hero != null ? "Lv." + hero.level : "");
     }
 
     private void UpdateMoney()
@@ -170,6 +218,16 @@ public class HeroPracticePanel : View
 
     private void fillHeroResult()
     {
+        HeroInfo hero = HeroMgr.Instance.GetHero(mMainHeroId);
+        mHeroResult.type = HeroResult.Type.Upgrade;
+        mHeroResult.materials = mMaterialHeros;
+        mHeroResult.heroId = hero.heroId;
+        mHeroResult.heroTypeId = hero.typeId;
+        mHeroResult.level = hero.level;
+        mHeroResult.exp = hero.exp;
+        mHeroResult.evolve = hero.evolveLevel;
+        mHeroResult.xiuLianLevel = hero.xiuLianLevel;
+        mHeroResult.addOn = hero.addOn;
     }
 
     private void PlayClick()

@@ -94,6 +94,7 @@ public class HeroResultPanel : View
 
     protected override void onInit()
     {
+        Bind(m_mask, OnClickMask);
     }
 
     protected override void onDestroy()
@@ -102,6 +103,8 @@ public class HeroResultPanel : View
 
     protected override void onShow(object param = null, Type childView = null)
     {
+        mHeroResult = (HeroResult) param;
+        fillInfo();
     }
 
     protected override void onHide(Type childView = null)
@@ -110,6 +113,7 @@ public class HeroResultPanel : View
 
     private void OnClickMask(GameObject go)
     {
+        Hide();
     }
 
     /// <summary>
@@ -125,6 +129,9 @@ public class HeroResultPanel : View
 
     private void fillInfo()
     {
+        mMaterialCardCount = mHeroResult.materials.Count;
+        SetLabelText(txt_cur_level, mHeroResult.level);
+        SetLabelText(m_level_upgrade.txt_after, mHeroResult.level);
     }
 
     private void reset()

@@ -61,31 +61,72 @@ public class HeroSearchMgr : Singleton<HeroSearchMgr>
 		}
 	}
 
+	public List<DropDetail> Drops
+	{
+		get { return _drops; }
+	}
+
+	public int GetFreeTime(int id)
+	{
+		int value;
+		mDicFreeTime.TryGetValue(id, out value);
+		return value;
+	}
+
 	public void Init()
 	{
+		mDicFreeTime = new Dictionary<int, int>();
+		SSearchInfo.handler = OnSSearchInfo;
+		SFreeSearchTimesChanged.handler = OnSFreeSearchTimesChanged;
+		SSearchHero.handler = OnSSearchHero;
+		SSearchTimeChanged.handler = OnYBSearchTimeChanged;
+		OnlineEvent.OnCloseSession += OnCloseSession;
 	}
 
 	private void OnCloseSession()
 	{
+		mDicFreeTime.Clear();
+		_drops = null;
 	}
 
 	private void OnSSearchInfo(SSearchInfo msg)
 	{
+		mDicFreeTime = msg.freeSearchTimes;
+		_yuanBaoSearchTimes = msg.singleBaoshiSearchTimes;
+		_vipSearchTimes = msg.singleVipSearchTimes;
+		_nextFreeLeftTime = msg.freeBaoShiSearchTimeLeft;
+		if (HeroSearchEvent.OnYuanBaoSearchTimesChanged != null)
+			HeroSearchEvent.OnYuanBaoSearchTimesChanged();
 	}
 
 	private void OnSFreeSearchTimesChanged(SFreeSearchTimesChanged msg)
 	{
+		mDicFreeTime[msg.searchId] = msg.value;
+		if (HeroSearchEvent.OnFreeTimeChanged != null)
+			HeroSearchEvent.OnFreeTimeChanged(msg.searchId, msg.value);
 	}
 
 	private void OnSSearchHero(SSearchHero msg)
 	{
+		_drops = msg.drops;
+		if (HeroSearchEvent.OnSearchHeros != null)
+			HeroSearchEvent.OnSearchHeros();
 	}
 
+	/// <summary>
+	/// A single search with no free-times counter is the baoshi search, free once its timer ran out.
+	/// </summary>
 	public void SearchHeros(int id, int num)
 	{
+		OnlineMgr.Ins.Send(new CSearchHero { searchId = id, num = num,
+			isFreeBaoShiSearch = num == 1 && !mDicFreeTime.ContainsKey(id) && _nextFreeLeftTime <= 0 });
 	}
 
 	private void OnYBSearchTimeChanged(SSearchTimeChanged msg)
 	{
+		_yuanBaoSearchTimes = msg.baoShiSearchTime;
+		_vipSearchTimes = msg.vipSearchTime;
+		if (HeroSearchEvent.OnYuanBaoSearchTimesChanged != null)
+			HeroSearchEvent.OnYuanBaoSearchTimesChanged();
 	}
 }

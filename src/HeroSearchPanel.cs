@@ -54,6 +54,8 @@ public class HeroSearchPanel : View
 	/// </summary>
 	private int _curShowDropIdx;
 
+	private int _selectedIdx;
+
 	private List<ItemMgr.ItemDescInfo> _drops;
 
 	private GameObject btn_back;
@@ -151,10 +153,26 @@ public class HeroSearchPanel : View
 	
 	public HeroSearchPanel()
 	{
+		// SearchHeroCfg rows: copper, silver, gem and vip search, then their ten-at-a-time rows.
+		_searchIds = new[] { 1, 2, 3, 4 };
+		_tenSearchIds = new[] { 5, 6, 7, 8 };
 	}
 
 	protected override void onInit()
 	{
+		Bind(btn_back, OnClickBack);
+		GSearchLabel[] labels = { m_copper, m_silver, m_gem, m_vip };
+		for (int i = 0; i < labels.Length; i++)
+		{
+			int idx = i;
+			Bind(labels[i].gameObject, go => OnClickSearchLabel(idx));
+		}
+		Bind(m_confirm.btn_one_at_a_time, go => OnClickSearch(false));
+		Bind(m_confirm.btn_ten_at_a_time, go => OnClickSearch(true));
+		Bind(m_confirm_mask, OnCloseConfirmBox);
+		Bind(btn_result_yes, OnCloseResult);
+		Bind(btn_result_again, go => OnClickSearch(false));
+		Bind(btn_result_ten, go => OnClickSearch(true));
 	}
 
 	protected override void onDestroy()
@@ -163,46 +181,74 @@ public class HeroSearchPanel : View
 
 	protected override void onShow(object param = null, Type childView = null)
 	{
+		HeroSearchEvent.OnSearchHeros += OnSearchHeros;
+		HeroSearchEvent.OnFreeTimeChanged += OnFreeTimeChanged;
+		HeroSearchEvent.OnYuanBaoSearchTimesChanged += OnDataChange;
+		m_results.SetActive(false);
+		OnCloseConfirmBox(null);
+		FillSearchLabels();
 	}
 
 	protected override void onHide(Type childView = null)
 	{
+		HeroSearchEvent.OnSearchHeros -= OnSearchHeros;
+		HeroSearchEvent.OnFreeTimeChanged -= OnFreeTimeChanged;
+		HeroSearchEvent.OnYuanBaoSearchTimesChanged -= OnDataChange;
 	}
 
 	private void OnDataChange()
 	{
+		FillSearchLabels();
 	}
 
 	private void OnClickBack(GameObject go)
 	{
+		Hide();
 	}
 
 	private void FillSearchLabels()
 	{
+		GSearchLabel[] labels = { m_copper, m_silver, m_gem, m_vip };
+		for (int i = 0; i < labels.Length; i++)
+			FillSearchLabel(i, labels[i]);
 	}
 
 	private void OnClickSearchLabel(int idx)
 	{
+		_selectedIdx = idx;
+		m_confirm.gameObject.SetActive(true);
+		m_confirm_mask.SetActive(true);
+		UpdateConfirm();
 	}
 
 	private void FillSearchLabel(int idx, GSearchLabel g)
 	{
+		UpdateFreeStatus(idx, g);
+		if (idx >= 2)
+			SetLabelText(g.txt_times, idx == 2 ? HeroSearchMgr.Instance.YuanBaoSearchTimes : HeroSearchMgr.Instance.VipSearchTimes);
 	}
 
 	private void UpdateFreeStatus(int idx, GSearchLabel g)
 	{
+		int free = HeroSearchMgr.Instance.GetFreeTime(_searchIds[idx]);
+		g.m_Free.SetActive(free > 0);
+		SetLabelText(g.txt_free, free);
 	}
 
 	private void UpdateConfirm()
 	{
+		m_confirm.m_this_time_free.SetActive(HeroSearchMgr.Instance.GetFreeTime(_searchIds[_selectedIdx]) > 0);
 	}
 
 	private void OnClickSearch(bool ten)
 	{
+		HeroSearchMgr.Instance.SearchHeros(ten ? _tenSearchIds[_selectedIdx] : _searchIds[_selectedIdx], ten ? 10 : 1);
 	}
 
 	private void OnCloseConfirmBox(GameObject go)
 	{
+		m_confirm.gameObject.SetActive(false);
+		m_confirm_mask.SetActive(false);
 	}
 
 	private void ProcessCannotSearch()
@@ -215,18 +261,29 @@ public class HeroSearchPanel : View
 
 	private void OnFreeTimeChanged(int id, int num)
 	{
+		FillSearchLabels();
 	}
 
 	private void OnSearchHeros()
 	{
+		OnCloseConfirmBox(null);
+		FillResults();
 	}
 
 	private void OnCloseResult(GameObject go)
 	{
+		m_results.SetActive(false);
 	}
 
 	private void FillResults()
 	{
+		_drops = new List<ItemMgr.ItemDescInfo>();
+		foreach (DropDetail drop in HeroSearchMgr.Instance.Drops)
+			if (drop.dropHeroes != null)
+				foreach (KeyValuePair<int, int> pair in drop.dropHeroes)
+					_drops.Add(new ItemMgr.ItemDescInfo { id = pair.Key, num = pair.Value });
+		m_results.SetActive(true);
+		FillDrops();
 	}
 
 	private void ResetDrops()
@@ -239,6 +296,16 @@ public class HeroSearchPanel : View
 
 	private void FillDrops()
 	{
+		GSearchResultCard[] cards = { m_card1, m_card2, m_card3, m_card4, m_card5, m_card6, m_card7, m_card8, m_card9, m_card10, m_card11 };
+		for (_curShowDropIdx = 0; _curShowDropIdx < cards.Length; _curShowDropIdx++)
+		{
+			cards[_curShowDropIdx].gameObject.SetActive(_curShowDropIdx < _drops.Count);
+			if (_curShowDropIdx < _drops.Count)
+			{
+				SetLabelText(cards[_curShowDropIdx].txt_name, _drops[_curShowDropIdx].id);
+				SetLabelText(cards[_curShowDropIdx].txt_num, _drops[_curShowDropIdx].num);
+			}
+		}
 	}
 
 	private void HideHeroCard()

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 public class HeroSelectPanel : View
@@ -13,11 +14,11 @@ public class HeroSelectPanel : View
     private static List<HeroInfo> selectedHeros = null;
 
     private HeroSelectArg mSelectArg;
-    private readonly BetterList<HeroInfo> mHeros;
+    private readonly BetterList<HeroInfo> mHeros = new BetterList<HeroInfo>();
     /// <summary>
     /// A HashSet, so tapping the same hero twice never adds it twice.
     /// </summary>
-    private static readonly HashSet<HeroInfo> mSelected;
+    private static readonly HashSet<HeroInfo> mSelected = new HashSet<HeroInfo>();
     private GameObject mLastSelected;
     private GameObject btn_back;
     private GameObject txt_rebirth_hint;
@@ -34,6 +35,10 @@ public class HeroSelectPanel : View
 
     protected override void onInit()
     {
+        Bind(btn_ok, OnClickOk);
+        Bind(btn_back, OnClickBack);
+        foreach (GHeroSelectHead head in m_cell.GetComponentsInChildren<GHeroSelectHead>(true))
+            Bind(head.gameObject, OnClickHeroHead);
     }
 
     protected override void onDestroy()
@@ -42,33 +47,77 @@ public class HeroSelectPanel : View
 
     protected override void onShow(object param = null, Type childView = null)
     {
+        mSelectArg = (HeroSelectArg) param;
+        selectedHeros = mSelectArg.selected;
+        mSelected.Clear();
+        mSelected.UnionWith(selectedHeros);
+        FillHeros();
     }
 
     protected override void onHide(Type childView = null)
     {
     }
 
+    /// <summary>
+    /// Fills line i; the prefab holds one line, so the first heads of the list are shown.
+    /// </summary>
     private void FillCell(GameObject cell, int i)
     {
+        GHeroSelectHead[] heads = cell.GetComponentsInChildren<GHeroSelectHead>(true);
+        for (int j = 0; j < heads.Length; j++)
+        {
+            int idx = i * heads.Length + j;
+            heads[j].gameObject.SetActive(idx < mHeros.size);
+            if (idx >= mHeros.size)
+                continue;
+            SetLabelText(heads[j].txt_level, mHeros[idx].level);
+            heads[j].m_select.SetActive(mSelected.Contains(mHeros[idx]));
+        }
     }
 
     private void FillHeros()
     {
+        mHeros.Clear();
+        foreach (HeroInfo hero in mSelectArg.heros)
+            mHeros.Add(hero);
+        FillCell(m_cell.gameObject, 0);
+        SetLabelText(txt_num, mSelected.Count + "/" + mSelectArg.maxNum);
     }
 
     private void OnClickHeroHead(GameObject go)
     {
+        HeroInfo hero = mHeros[Array.IndexOf(m_cell.GetComponentsInChildren<GHeroSelectHead>(true), go.GetComponent<GHeroSelectHead>())];
+        if (!mSelected.Remove(hero) && mSelected.Count < mSelectArg.maxNum)
+            mSelected.Add(hero);
+        FillHeros();
     }
 
     private void OnClickOk(GameObject go)
     {
+        selectedHeros.Clear();
+        selectedHeros.AddRange(mHeros.Where(mSelected.Contains));
+        Hide();
+        if (mSelectArg.onOk != null)
+            mSelectArg.onOk();
     }
 
     private void OnClickBack(GameObject go)
     {
+        Hide();
     }
 
     protected override void Awake()
     {
     }
+}
+
+/// <summary>
+/// What HeroSelectPanel offers (heros), the list it fills with the picks on ok, and the callback then.
+/// </summary>
+public class HeroSelectArg
+{
+    public List<HeroInfo> heros;
+    public List<HeroInfo> selected;
+    public int maxNum;
+    public Utils.VoidDelegate onOk;
 }

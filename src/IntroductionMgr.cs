@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using cfg;
 using introduction.msg;
 
 /// <summary>
@@ -26,34 +27,62 @@ public abstract class IntroFlowController
 
     public void OnShowView(IntroductionPanel panel)
     {
+        this.panel = panel;
+        if (!isInit)
+        {
+            isInit = true;
+            onInit();
+        }
+        onShowView();
     }
 
     public void OnViewClicked()
     {
+        onViewClicked();
     }
 
     protected void SetDialogs(List<string> list)
     {
+        dialogs = list;
     }
 
+    /// <summary>
+    /// Shows the next page of dialogs; each page shows once.
+    /// </summary>
     protected void ShowDialog()
     {
+        if (dialogs == null || dialogs.Count == 0) return;
+        panel.ShowDialog(dialogs[0]);
+        dialogs.RemoveAt(0);
     }
 
     protected void HideDialog()
     {
+        panel.HideDialog();
     }
 
     protected void SetHole(int holeId)
     {
+        panel.SetHole(holeId);
     }
 
     protected void HideHole()
     {
+        panel.HideHole();
     }
 
     protected void HidePanel()
     {
+        panel.Hide();
+    }
+
+    /// <summary>
+    /// Reports the tutorial of this type finished and closes the overlay.
+    /// </summary>
+    protected void Finish(int introductionType)
+    {
+        IntroductionMgr.Instance.FinishIntroduction(introductionType);
+        HidePanel();
     }
 }
 
@@ -146,6 +175,18 @@ public class IntroductionMgr : Singleton<IntroductionMgr>
 
     public void Init()
     {
+        SIntroductionProgress.handler = OnSIntroductionProgress;
+        SFinishIntroduction.handler = OnFinishIntroduction;
+    }
+
+    /// <summary>
+    /// Progress of the tutorial of this type, or -2 when none of that type is open.
+    /// </summary>
+    public int GetProgress(int introductionType)
+    {
+        int id, progress;
+        if (mDicIntroductionType2Id == null || !mDicIntroductionType2Id.TryGetValue(introductionType, out id)) return -2;
+        return mDicIntroductionId2Progress.TryGetValue(id, out progress) ? progress : -2;
     }
 
     /// <summary>
@@ -153,13 +194,31 @@ public class IntroductionMgr : Singleton<IntroductionMgr>
     /// </summary>
     public void FinishIntroduction(int introductionType)
     {
+        int id;
+        if (mDicIntroductionType2Id == null || !mDicIntroductionType2Id.TryGetValue(introductionType, out id)) return;
+        CFinishIntroduction msg = new CFinishIntroduction();
+        msg.introductionId = id;
+        OnlineMgr.Ins.Send(msg);
     }
 
+    /// <summary>
+    /// The progress of each open tutorial id; its IntroductionCfg row gives its type.
+    /// </summary>
     private void OnSIntroductionProgress(SIntroductionProgress msg)
     {
+        mDicIntroductionId2Progress = new Dictionary<int, int>(msg.progress);
+        mDicIntroductionType2Id = new Dictionary<int, int>();
+        foreach (int id in msg.progress.Keys)
+        {
+            IntroductionCfg cfg = IntroductionCfg.Get(id);
+            if (cfg != null) mDicIntroductionType2Id[cfg.type] = id;
+        }
     }
 
     private void OnFinishIntroduction(SFinishIntroduction msg)
     {
+        IntroductionCfg cfg = IntroductionCfg.Get(msg.introductionId);
+        mDicIntroductionId2Progress.Remove(msg.introductionId);
+        if (cfg != null) mDicIntroductionType2Id.Remove(cfg.type);
     }
 }

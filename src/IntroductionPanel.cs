@@ -23,6 +23,10 @@ public class IntroductionPanel : View
 
 	protected override void onInit()
 	{
+		gHole = m_hole;
+		bc = GetComponent<BoxCollider>();
+		Bind(gameObject, OnClickPanel);
+		Bind(m_dialog, OnClickDialog);
 	}
 
 	protected override void onDestroy()
@@ -35,10 +39,17 @@ public class IntroductionPanel : View
 
 	protected override void onShow(object param = null, Type childView = null)
 	{
+		controller = param as IntroFlowController;
+		HideDialog();
+		HideHole();
+		if (controller != null)
+			controller.OnShowView(this);
 	}
 
 	void OnClickDialog(GameObject go)
 	{
+		if (controller != null)
+			controller.OnViewClicked();
 	}
 
 	protected override void onHide(Type childView = null)
@@ -50,22 +61,30 @@ public class IntroductionPanel : View
 	/// </summary>
 	public void EnableBoxCollidar()
 	{
+		if (bc != null) bc.enabled = true;
 	}
 
 	public void DisableBoxCollidar()
 	{
+		if (bc != null) bc.enabled = false;
 	}
 
 	public void HideDialog()
 	{
+		m_dialog.SetActive(false);
+		txt_dialog.SetActive(false);
 	}
 
 	public void FinishDisplayText()
 	{
+		if (displayText != null) displayText.Finish();
 	}
 
 	public void ShowDialog(string text)
 	{
+		m_dialog.SetActive(true);
+		txt_dialog.SetActive(true);
+		SetLabelText(txt_dialog, text);
 	}
 
 	/// <summary>
@@ -73,14 +92,18 @@ public class IntroductionPanel : View
 	/// </summary>
 	public void SetHole(int holeId)
 	{
+		SetHole(gHole, holeId);
 	}
 
 	public void HideHole()
 	{
+		gHole.gameObject.SetActive(false);
 	}
 
 	void OnClickPanel(GameObject go)
 	{
+		if (controller != null)
+			controller.OnViewClicked();
 	}
 
 	protected override void Awake()

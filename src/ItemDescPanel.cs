@@ -25,6 +25,7 @@ public class ItemDescPanel : View
 
     protected override void onInit()
 	{
+		Bind(gameObject, OnClickClose);
 	}
 
 	protected override void onDestroy()
@@ -33,6 +34,8 @@ public class ItemDescPanel : View
 
 	protected override void onShow(object param = null, System.Type childView = null)
 	{
+		mItemId = (int)param;
+		StartCoroutine(fillInfo());
 	}
 
 	protected override void onHide(System.Type childView = null)
@@ -41,11 +44,19 @@ public class ItemDescPanel : View
 
 	void OnClickClose(GameObject go)
 	{
+		Hide();
 	}
 
+	/// <summary>
+	/// Fills the name, description and held amount a frame after the show.
+	/// </summary>
 	IEnumerator fillInfo()
 	{
 		yield return null;
+		cfg.ItemsCfg item = cfg.ItemsCfg.Get(mItemId);
+		SetLabelText(txt_item_name, item.name);
+		SetLabelText(txt_item_desc, item.description);
+		SetLabelText(txt_item_amount, ItemMgr.Instance.GetItemNum(mItemId));
 	}
 
 	protected override void Awake()

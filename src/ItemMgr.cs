@@ -42,18 +42,36 @@ public partial class ItemMgr : Singleton<ItemMgr>
 
 	public void Init()
 	{
+		SItems.handler = OnSItems;
+		SItemChanged.handler = OnSItemChanged;
+		SUseItem.handler = OnSUseItem;
+		OnlineEvent.OnCloseSession -= OnCloseSession;
+		OnlineEvent.OnCloseSession += OnCloseSession;
 	}
 
 	void OnCloseSession()
 	{
+		items = null;
 	}
 
 	void OnSItems(SItems msg)
 	{
+		items = new Dictionary<int, int>(msg.items);
 	}
 
+	/// <summary>
+	/// num is the item's new count; an item at 0 leaves the package.
+	/// </summary>
 	void OnSItemChanged(SItemChanged msg)
 	{
+		if (items == null)
+			items = new Dictionary<int, int>();
+		if (msg.num > 0)
+			items[msg.itemId] = msg.num;
+		else
+			items.Remove(msg.itemId);
+		if (ItemEvent.itemChangedEvent != null)
+			ItemEvent.itemChangedEvent(msg.itemId, msg.num);
 	}
 
 	/// <summary>
@@ -85,10 +103,34 @@ public partial class ItemMgr : Singleton<ItemMgr>
 
 	void OnSUseItem(SUseItem msg)
 	{
+		special_useItem_success = msg.special_useItem_success;
+		if (ItemEvent.OnUseItem != null)
+			ItemEvent.OnUseItem(msg.itemId, msg.dropDetail);
 	}
 
 	public void UseItem(int itemId)
 	{
+		CUseItem msg = new CUseItem();
+		msg.itemId = itemId;
+		OnlineMgr.Ins.Send(msg);
+	}
+
+	/// <summary>
+	/// Ids of the items held, in id order.
+	/// </summary>
+	public List<int> GetItemIds()
+	{
+		List<int> ids = items == null ? new List<int>() : new List<int>(items.Keys);
+		ids.Sort();
+		return ids;
+	}
+
+	public int GetItemNum(int itemId)
+	{
+		int num = 0;
+		if (items != null)
+			items.TryGetValue(itemId, out num);
+		return num;
 	}
 
 	/*==========sort ItemDescList function start========*/

@@ -16,14 +16,20 @@ public class JiBanIntroFlowController : IntroFlowController
 
     protected override void onInit()
     {
+        IntroductionEvent.onClickJiban = OnClickJiban;
     }
 
     protected override void onShowView()
     {
+        index = DEFAULT;
+        SetHole(JIBAN_HOLE_ID);
     }
 
     private void OnClickJiban()
     {
+        index = FINISH_CLICK_JIBAN;
+        IntroductionEvent.onClickJiban = null;
+        Finish(cfg.IntroductionType.OpenJiBan);
     }
 
     protected override void onViewClicked()

@@ -37,7 +37,16 @@ public class JunTuanApplyConditionPanel : View
 
     protected override void onInit()
 	{
-	}
+    	Bind(btn_close, OnClickClose);
+    	Bind(btn_confirm, OnClickConfirm);
+    	GameObject[] checks = { m_ck, m_ck_0, m_ck_1, m_ck_2 };
+    	GameObject[] btns = { btn_level, btn_zhanli, btn_autoLevel, btn_autoZhanli };
+    	for (int i = 0; i < btns.Length; i++)
+    	{
+    		GameObject ck = checks[i];
+    		Bind(btns[i], go => ck.SetActive(!ck.activeSelf));
+    	}
+    }
 
 	protected override void onDestroy()
 	{
@@ -45,18 +54,23 @@ public class JunTuanApplyConditionPanel : View
 
 	protected override void onShow(object param = null, System.Type childView = null)
 	{
+		JunTuanEvent.OnSetAutoApply += OnSetAutoApply;
+		FillInfo();
 	}
 
 	protected override void onHide(System.Type childView = null)
 	{
+		JunTuanEvent.OnSetAutoApply -= OnSetAutoApply;
 	}
 
 	void OnClickClose(GameObject go)
 	{
+		Hide();
 	}
 
 	void OnClickConfirm(GameObject go)
 	{
+		JunTuanMgr.Instance.SetAutoApply(Read(m_ck_1, m_autoLevelInput), Read(m_ck_2, m_autoZhanliInput), Read(m_ck, m_levelInput), Read(m_ck_0, m_zhanliInput));
 	}
 
 	/// <summary>
@@ -64,10 +78,29 @@ public class JunTuanApplyConditionPanel : View
 	/// </summary>
 	void OnSetAutoApply()
 	{
+		FillInfo();
 	}
 
 	void FillInfo()
 	{
+		JunTuanMgr mgr = JunTuanMgr.Instance;
+		Show(m_ck, m_levelInput, mgr.ApplyLevel);
+		Show(m_ck_0, m_zhanliInput, mgr.ApplyZhanli);
+		Show(m_ck_1, m_autoLevelInput, mgr.AutoApplyLevel);
+		Show(m_ck_2, m_autoZhanliInput, mgr.AutoApplyZhanli);
+	}
+
+	// A condition that is not ticked is sent as 0.
+	static int Read(GameObject ck, GameObject input)
+	{
+		int v;
+		return ck.activeSelf && int.TryParse(input.GetComponent<UIInput>().value, out v) ? v : 0;
+	}
+
+	static void Show(GameObject ck, GameObject input, int value)
+	{
+		ck.SetActive(value > 0);
+		input.GetComponent<UIInput>().value = value > 0 ? value.ToString() : "";
 	}
 
 	protected override void Awake()

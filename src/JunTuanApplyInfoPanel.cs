@@ -40,7 +40,14 @@ public class JunTuanApplyInfoPanel : View
 
     protected override void onInit()
 	{
-	}
+    	uiScrollPanel2 = m_scroll.GetComponent<UIScrollPanel2>();
+    	uiScrollPanel2.OnFillItem = FillCell;
+    	m_cell.gameObject.SetActive(false);
+    	Bind(btn_close, OnClickClose);
+    	Bind(btn_agree, OnClickAgree);
+    	Bind(btn_reject, OnClickReject);
+    	Bind(btn_setApplyCond, OnClickSetApplyCond);
+    }
 
 	protected override void onDestroy()
 	{
@@ -48,50 +55,80 @@ public class JunTuanApplyInfoPanel : View
 
 	protected override void onShow(object param = null, System.Type childView = null)
 	{
+		SReviewApplyInfo.handler += OnSReviewApplyInfo;
+		SDenyApply.handler += OnSDenyApply;
+		SConfirmApply.handler += OnSConfirmApply;
+		JunTuanMgr.Instance.ReviewApplyInfo();
 	}
 
 	protected override void onHide(System.Type childView = null)
 	{
+		SReviewApplyInfo.handler -= OnSReviewApplyInfo;
+		SDenyApply.handler -= OnSDenyApply;
+		SConfirmApply.handler -= OnSConfirmApply;
 	}
 
 	void OnClickClose(GameObject go)
 	{
+		Hide();
 	}
 
 	void UpdateCell(GameObject go, int index)
 	{
+		go.GetComponent<GApplyInfo>().m_selected.SetActive(list[index].roleId == memberId);
 	}
 
 	void FillCell(GameObject go, int index)
 	{
+		JunTuanMember m = list[index];
+		GApplyInfo c = go.GetComponent<GApplyInfo>();
+		SetLabelText(c.txt_name, m.name);
+		SetLabelText(c.txt_level, m.level);
+		SetLabelText(c.txt_zhanli, m.zhanli);
+		Bind(go, OnClickCell);
+		UpdateCell(go, index);
 	}
 
 	void OnClickCell(GameObject go)
 	{
+		memberId = list[uiScrollPanel2.viewItems.IndexOf(go)].roleId;
+		for (int i = 0; i < list.Count; i++)
+			UpdateCell(uiScrollPanel2.viewItems[i], i);
 	}
 
 	void OnClickAgree(GameObject go)
 	{
+		if (memberId == 0) return; // EMPTY_AGREE_MEMBER
+		JunTuanMgr.Instance.ConfirmApply(memberId);
 	}
 
 	void OnClickReject(GameObject go)
 	{
+		if (memberId == 0) return; // EMPTY_DENY_MEMBER
+		JunTuanMgr.Instance.DenyApply(memberId);
 	}
 
 	void OnClickSetApplyCond(GameObject go)
 	{
+		ViewManager.Ins.ShowView<JunTuanApplyConditionPanel>(LAYER_DIALOG);
 	}
 
 	void OnSReviewApplyInfo(SReviewApplyInfo msg)
 	{
+		list = msg.members;
+		memberId = 0;
+		SetLabelText(txt_num, list.Count);
+		JunTuanKickMemberPanel.FillMembers(uiScrollPanel2, m_cell.gameObject, list.Count);
 	}
 
 	void OnSDenyApply(SDenyApply msg)
 	{
+		RemoveApplyInfo();
 	}
 
 	void OnSConfirmApply(SConfirmApply msg)
 	{
+		RemoveApplyInfo();
 	}
 
 	/// <summary>
@@ -99,6 +136,10 @@ public class JunTuanApplyInfoPanel : View
 	/// </summary>
 	void RemoveApplyInfo()
 	{
+		list.RemoveAll(m => m.roleId == memberId);
+		memberId = 0;
+		SetLabelText(txt_num, list.Count);
+		JunTuanKickMemberPanel.FillMembers(uiScrollPanel2, m_cell.gameObject, list.Count);
 	}
 
 	protected override void Awake()

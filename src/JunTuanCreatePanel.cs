@@ -1,6 +1,5 @@
 using System;
 using juntuan.msg;
-using juntuan2.service;
 using UnityEngine;
 
 public class JunTuanCreatePanel : View {
@@ -30,6 +29,9 @@ public class JunTuanCreatePanel : View {
 
 	protected override void onInit ()
 	{
+		uiInput = m_input.GetComponent<UIInput>();
+		Bind(btn_create, OnClickCreate);
+		Bind(m_mask, OnClickMask);
 	}
 
 	protected override void onDestroy ()
@@ -38,20 +40,27 @@ public class JunTuanCreatePanel : View {
 
 	protected override void onShow (object param = null, Type childView = null)
 	{
+		JunTuanEvent.OnCreateJunTuan += OnCreateJunTuan;
 	}
 
 	protected override void onHide (Type childView = null)
 	{
+		JunTuanEvent.OnCreateJunTuan -= OnCreateJunTuan;
 	}
 
 	private void OnClickMask (GameObject go)
 	{
+		Hide();
 	}
 
 	private void OnClickCreate(GameObject go) {
+		string name = uiInput.value.Trim();
+		if (name.Length == 0 || name.Length > 4) return; // EMPTY_NAME, EXCEED_JUN_TUAN_NAME_LENGTH_TIP
+		JunTuanMgr.Instance.CreateJunTuan(name);
 	}
 	
 	private void OnCreateJunTuan(string name) {
+		Hide();
 	}
 
 	protected override void Awake ()

@@ -1,6 +1,5 @@
 using System;
 using juntuan.msg;
-using juntuan2.service;
 using UnityEngine;
 
 public class JunTuanFarmPanel : View {

@@ -1,6 +1,5 @@
 using System;
 using juntuan.msg;
-using juntuan2.service;
 using UnityEngine;
 
 public class JunTuanManagementPanel : View {
@@ -27,6 +26,10 @@ public class JunTuanManagementPanel : View {
 
 	protected override void onInit ()
 	{
+		Bind(btn_shift, OnClickShift);
+		Bind(btn_kick, OnClickKick);
+		Bind(btn_change, OnClickChange);
+		Bind(m_mask, OnClickClose);
 	}
 
 	protected override void onShow (object param = null, Type childView = null)
@@ -39,10 +42,14 @@ public class JunTuanManagementPanel : View {
 
 	private void OnClickKick(GameObject go)
 	{
+		Hide();
+		ViewManager.Ins.ShowView<JunTuanKickMemberPanel>(LAYER_DIALOG);
 	}
 	
 	private void OnClickChange(GameObject go)
 	{
+		Hide();
+		ViewManager.Ins.ShowView<JunTuanChangeJobPanel>(LAYER_DIALOG);
 	}
 
 	protected override void onHide (Type childView = null)
@@ -51,10 +58,13 @@ public class JunTuanManagementPanel : View {
 
 	private void OnClickClose (GameObject go)
 	{
-    }
+		Hide();
+	}
 
 	private void OnClickShift (GameObject go)
 	{
+		Hide();
+		ViewManager.Ins.ShowView<JunTuanShiftTuanZhangPanel>(LAYER_DIALOG);
 	}
 
 	protected override void Awake ()

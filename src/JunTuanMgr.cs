@@ -94,7 +94,7 @@ public class JunTuanMgr : Singleton<JunTuanMgr>
 	}
 
 	/// <summary>
-	/// Write-only setters; the values are read through other members of this class.
+	/// The setters are empty; the values come from the server's guild messages.
 	/// </summary>
 	public bool IsInJunTuan
 	{
@@ -103,12 +103,25 @@ public class JunTuanMgr : Singleton<JunTuanMgr>
 
 	public int Job
 	{
+		get { return job; }
 		set { }
 	}
 
 	public string JunTuanName
 	{
+		get { return junTuanName; }
 		set { }
+	}
+
+	public List<JunTuanMember> Members { get { return junTuanMembers; } }
+
+	public int MemberSize { get { return mMemberSize; } }
+
+	public int Zhanli { get { return mZhanli; } }
+
+	public HashSet<string> AppliedJunTuanNames
+	{
+		get { return appliedJunTuanNames; }
 	}
 
 	public List<JunTuanFuliRecord> ListFuliRecord
@@ -131,26 +144,80 @@ public class JunTuanMgr : Singleton<JunTuanMgr>
 
 	public void Init()
 	{
+		SDenyApply.handler = OnSDenyApply;
+		SConfirmApply.handler = OnSConfirmApply;
+		SJunTuanInfo.handler = OnSJunTuanInfo;
+		SNewApplier.handler = OnSNewApplier;
+		SSetAutoApply.handler = OnSSetAutoApply;
+		SCreateJunTuan.handler = OnSCreateJunTuan;
+		SReviewApplyInfo.handler = OnSReviewApplyInfo;
+		SGetJunTuanList.handler = OnSGetJunTuanList;
+		SKickOffMember.handler = OnSKickOffMember;
+		SShiftTuanZhang.handler = OnSShiftTuanZhang;
+		SChangeMemberJob.handler = OnSChangeMemberJob;
+		SReviewJunTuanMember.handler = OnSReviewJunTuanMember;
+		SApplyJunTuan.handler = OnSApplyJunTuan;
+		SCancelApply.handler = OnSCancelApply;
+		SGetFuli.handler = OnSGetFuli;
+		SWuZiChanged.handler = OnSWuziChanged;
+		SUpgradeKeji.handler = OnSUpgradeKeji;
+		SQuitJunTuan.handler = OnSQuitJunTuan;
+		SSetGongGao.handler = OnSSetGonggao;
+		SJoinJunTuanMember.handler = OnSJoinJunTuanMember;
+		SLeaveMember.handler = OnSLeaveMember;
+		SGetFuliRecord.handler = OnSGetFuliRecord;
+		SGetJianSheRecord.handler = OnSGetJianSheRecord;
+		SClearFuli.handler = OnSClearFuli;
 	}
 
 	void OnSDenyApply(SDenyApply msg)
 	{
+		appliers.Remove(msg.memberId);
+		NotifyApplyHint();
 	}
 
 	void OnSConfirmApply(SConfirmApply msg)
 	{
+		appliers.Remove(msg.memberId);
+		NotifyApplyHint();
 	}
 
 	void OnSJunTuanInfo(SJunTuanInfo msg)
 	{
+		isInJunTuan = true;
+		junTuanName = msg.name;
+		job = msg.job;
+		_tuanzhangName = msg.tuanZhangName;
+		mMemberSize = msg.memberSize;
+		_gonggao = msg.gonggao;
+		_wuziAmount = msg.wuzi;
+		_rank = msg.rank;
+		mZhanli = msg.zhanli;
+		appliers = msg.applies;
+		mDicJunTuanKeJi = msg.keji;
+		appliedJunTuanNames = msg.appliedJunTuan;
+		mDicFuliInfo = msg.fuliInfo;
+		_autoApplyLevel = msg.autoApplyLevel;
+		_autoApplyZhanli = msg.autoApplyZhanli;
+		_applyLevel = msg.applyLevel;
+		_applyZhanli = msg.applyZhanli;
+		NotifyApplyHint();
+		if (JunTuanEvent.OnJoinJunTuan != null) JunTuanEvent.OnJoinJunTuan();
 	}
 
 	void OnSNewApplier(SNewApplier msg)
 	{
+		appliers.Add(msg.roleId);
+		NotifyApplyHint();
 	}
 
 	void OnSSetAutoApply(SSetAutoApply msg)
 	{
+		_autoApplyLevel = msg.autoApplyLevel;
+		_autoApplyZhanli = msg.autoApplyZhanli;
+		_applyLevel = msg.applyLevel;
+		_applyZhanli = msg.applyZhanli;
+		if (JunTuanEvent.OnSetAutoApply != null) JunTuanEvent.OnSetAutoApply();
 	}
 
 	public string TuanzhangName
@@ -161,55 +228,116 @@ public class JunTuanMgr : Singleton<JunTuanMgr>
 
 	void OnSCreateJunTuan(SCreateJunTuan msg)
 	{
+		isInJunTuan = true;
+		junTuanName = msg.name;
+		job = JunTuanMember.TUANZHANG;
+		if (JunTuanEvent.OnCreateJunTuan != null) JunTuanEvent.OnCreateJunTuan(msg.name);
 	}
 
 	private void OnSReviewApplyInfo(SReviewApplyInfo msg)
 	{
+		appliers = new HashSet<long>(msg.members.ConvertAll(m => m.roleId));
+		NotifyApplyHint();
 	}
 
 	//有新的申请信息
 	void NotifyApplyHint()
 	{
+		if (showApplyHint == appliers.Count > 0) return;
+		showApplyHint = appliers.Count > 0;
+		if (JunTuanEvent.RefreshApplyHint != null) JunTuanEvent.RefreshApplyHint();
 	}
 
 	void OnSGetJunTuanList(SGetJunTuanList msg)
 	{
+		if (JunTuanEvent.showJunTuanList != null) JunTuanEvent.showJunTuanList(msg.juntuans, msg.total);
 	}
 
 	public void GetJunTuanList()
 	{
+		OnlineMgr.Ins.Send(new CGetJunTuanList());
 	}
+
+	public void SearchJunTuan(string name) { OnlineMgr.Ins.Send(new CSearchJunTuan { name = name }); }
+
+	public void CreateJunTuan(string name) { OnlineMgr.Ins.Send(new CCreateJunTuan { name = name }); }
+
+	public void ReviewApplyInfo() { OnlineMgr.Ins.Send(new CReviewApplyInfo()); }
+
+	public void ConfirmApply(long memberId) { OnlineMgr.Ins.Send(new CConfirmApply { memberId = memberId }); }
+
+	public void DenyApply(long memberId) { OnlineMgr.Ins.Send(new CDenyApply { memberId = memberId }); }
+
+	public void SetAutoApply(int autoApplyLevel, int autoApplyZhanli, int applyLevel, int applyZhanli)
+	{
+		OnlineMgr.Ins.Send(new CSetAutoApply { autoApplyLevel = autoApplyLevel, autoApplyZhanli = autoApplyZhanli, applyLevel = applyLevel, applyZhanli = applyZhanli });
+	}
+
+	public void KickOffMember(long memberId) { OnlineMgr.Ins.Send(new CKickOffMember { memberId = memberId }); }
+
+	public void ChangeMemberJob(long memberId, bool levelup) { OnlineMgr.Ins.Send(new CChangeMemberJob { memberId = memberId, levelup = levelup }); }
+
+	public void ShiftTuanZhang(long memberId) { OnlineMgr.Ins.Send(new CShiftTuanZhang { memberId = memberId }); }
 
 	void OnSKickOffMember(SKickOffMember msg)
 	{
+		RemoveMember(msg.memberId);
+		if (JunTuanEvent.OnKickOffMember != null) JunTuanEvent.OnKickOffMember(msg.memberId);
+		NotifyRefreshMember();
 	}
 
 	void OnSShiftTuanZhang(SShiftTuanZhang msg)
 	{
+		foreach (JunTuanMember m in junTuanMembers ?? new List<JunTuanMember>())
+			if (m.roleId == msg.fromRole || m.roleId == msg.toRole)
+				m.job = m.roleId == msg.toRole ? JunTuanMember.TUANZHANG : JunTuanMember.TUANYUAN;
+		// Only the guild leader hands over, so a leader here is the fromRole.
+		if (job == JunTuanMember.TUANZHANG) job = JunTuanMember.TUANYUAN;
+		if (JunTuanEvent.OnSShiftTuanZhang != null) JunTuanEvent.OnSShiftTuanZhang();
+		NotifyRefreshMember();
+	}
+
+	void RemoveMember(long roleId)
+	{
+		if (junTuanMembers != null) junTuanMembers.RemoveAll(m => m.roleId == roleId);
+		mMemberSize--;
 	}
 
 	void NotifyRefreshMember()
 	{
+		if (JunTuanEvent.RefreshMemberList != null) JunTuanEvent.RefreshMemberList();
 	}
 
 	void OnSChangeMemberJob(SChangeMemberJob msg)
 	{
+		JunTuanMember member = junTuanMembers == null ? null : junTuanMembers.Find(m => m.roleId == msg.memberId);
+		if (member != null) member.job = msg.job;
+		if (JunTuanEvent.OnSChangeMemberJob != null) JunTuanEvent.OnSChangeMemberJob(msg.memberId);
+		NotifyRefreshMember();
 	}
 
 	void OnSReviewJunTuanMember(SReviewJunTuanMember msg)
 	{
+		junTuanMembers = msg.members;
+		mMemberSize = msg.members.Count;
+		if (JunTuanEvent.OnReviewMember != null) JunTuanEvent.OnReviewMember();
 	}
 
 	public void ReviewMembers()
 	{
+		OnlineMgr.Ins.Send(new CReviewJunTuanMember());
 	}
 
 	void OnSApplyJunTuan(SApplyJunTuan msg)
 	{
+		appliedJunTuanNames.Add(msg.name);
+		if (JunTuanEvent.OnSApplyJunTuan != null) JunTuanEvent.OnSApplyJunTuan(msg.name);
 	}
 
 	void OnSCancelApply(SCancelApply msg)
 	{
+		appliedJunTuanNames.Remove(msg.name);
+		if (JunTuanEvent.OnSCancelApply != null) JunTuanEvent.OnSCancelApply(msg.name);
 	}
 
 	/// <summary>
@@ -217,38 +345,52 @@ public class JunTuanMgr : Singleton<JunTuanMgr>
 	/// </summary>
 	public void ApplyJunTuan(string name)
 	{
+		OnlineMgr.Ins.Send(new CApplyJunTuan { name = name });
 	}
 
 	public void CancelApply(string name)
 	{
+		OnlineMgr.Ins.Send(new CCancelApply { name = name });
 	}
 
 	public void GetFuli(int fuliId)
 	{
+		OnlineMgr.Ins.Send(new CGetFuli { id = fuliId });
 	}
 
 	void OnSGetFuli(SGetFuli msg)
 	{
+		if (JunTuanEvent.OnGetFuli != null) JunTuanEvent.OnGetFuli(msg.id);
 	}
 
 	void OnSWuziChanged(SWuZiChanged msg)
 	{
+		_wuziAmount = msg.num;
+		if (JunTuanEvent.OnWuziChanged != null) JunTuanEvent.OnWuziChanged(msg.num);
 	}
 
 	public void UpgradeKeji(int type, int itemNum)
 	{
+		OnlineMgr.Ins.Send(new CUpgradeKeji { type = type, itemNum = itemNum });
 	}
 
 	void OnSUpgradeKeji(SUpgradeKeji msg)
 	{
+		if (mDicJunTuanKeJi == null) mDicJunTuanKeJi = new Dictionary<int, JunTuanKeJi>();
+		mDicJunTuanKeJi[msg.type] = msg.keji;
+		if (JunTuanEvent.OnUpgradeKeji != null) JunTuanEvent.OnUpgradeKeji(msg.type);
 	}
 
 	public void Quit()
 	{
+		OnlineMgr.Ins.Send(new CQuitJunTuan());
 	}
 
 	void OnSQuitJunTuan(SQuitJunTuan msg)
 	{
+		HideJunTuanRelatePanel(QUIT_TIP);
+		ResetJunTuanInfo();
+		if (JunTuanEvent.OnQuit != null) JunTuanEvent.OnQuit();
 	}
 
 	/// <summary>
@@ -256,6 +398,10 @@ public class JunTuanMgr : Singleton<JunTuanMgr>
 	/// </summary>
 	void HideJunTuanRelatePanel(int tip)
 	{
+		foreach (System.Type t in new[] { typeof(JunTuanPanel), typeof(JunTuanManagementPanel), typeof(JunTuanKickMemberPanel), typeof(JunTuanChangeJobPanel),
+			typeof(JunTuanShiftTuanZhangPanel), typeof(JunTuanApplyInfoPanel), typeof(JunTuanApplyConditionPanel), typeof(JunTuanFuliPanel),
+			typeof(JunTuanJianshePanel), typeof(JunTuanFarmPanel), typeof(JuntuanLogPanel) })
+			ViewManager.Ins.HideView(t);
 	}
 
 	/// <summary>
@@ -264,14 +410,34 @@ public class JunTuanMgr : Singleton<JunTuanMgr>
 	/// </summary>
 	void ResetJunTuanInfo()
 	{
+		isInJunTuan = false;
+		junTuanName = null;
+		job = 0;
+		mMemberSize = 0;
+		mZhanli = 0;
+		junTuanMembers = null;
+		appliedJunTuanNames = new HashSet<string>();
+		mDicJunTuanKeJi = null;
+		mDicFuliInfo = null;
+		appliers = new HashSet<long>();
+		_wuziAmount = 0;
+		_rank = 0;
+		_tuanzhangName = null;
+		_gonggao = null;
+		_listFuliRecord = null;
+		_listJiansheRecord = null;
+		NotifyApplyHint();
 	}
 
 	public void SetGonggao(string gonggao)
 	{
+		OnlineMgr.Ins.Send(new CSetGongGao { text = gonggao });
 	}
 
 	public void OnSSetGonggao(SSetGongGao msg)
 	{
+		_gonggao = msg.text;
+		if (JunTuanEvent.OnSetGonggao != null) JunTuanEvent.OnSetGonggao();
 	}
 
 	public string Gonggao
@@ -282,29 +448,43 @@ public class JunTuanMgr : Singleton<JunTuanMgr>
 
 	void OnSJoinJunTuanMember(SJoinJunTuanMember msg)
 	{
+		if (junTuanMembers != null) junTuanMembers.Add(msg.member);
+		mMemberSize++;
+		NotifyRefreshMember();
 	}
 
 	void OnSLeaveMember(SLeaveMember msg)
 	{
+		RemoveMember(msg.memberId);
+		NotifyRefreshMember();
 	}
 
 	public void GetFuliRecord()
 	{
+		OnlineMgr.Ins.Send(new CGetFuliRecord());
 	}
 
 	public void GetJiansheRecord()
 	{
+		OnlineMgr.Ins.Send(new CGetJianSheRecord());
 	}
 
 	void OnSGetFuliRecord(SGetFuliRecord msg)
 	{
+		_listFuliRecord = msg.records;
+		if (JunTuanEvent.OnGetFuliRecord != null) JunTuanEvent.OnGetFuliRecord();
 	}
 
 	void OnSGetJianSheRecord(SGetJianSheRecord msg)
 	{
+		_listJiansheRecord = msg.records;
+		if (JunTuanEvent.OnGetJiansheRecord != null) JunTuanEvent.OnGetJiansheRecord();
 	}
 
 	void OnSClearFuli(SClearFuli msg)
 	{
+		if (mDicFuliInfo != null)
+			foreach (FuliInfo info in mDicFuliInfo.Values) info.num = 0;
+		if (JunTuanEvent.OnClearFuli != null) JunTuanEvent.OnClearFuli();
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using juntuan.msg;
-using juntuan2.service;
 using UnityEngine;
 
 public class JunTuanPanel : View {
@@ -109,6 +108,24 @@ public class JunTuanPanel : View {
 
 	protected override void onInit ()
 	{
+		Bind(btn_back, OnClickBack);
+		Bind(btn_xinxi_off, OnClickBtnXinxi);
+		Bind(btn_chengyuan_off, OnClickBtnChengyuan);
+		Bind(btn_jianshe_off, OnClickBtnJianshe);
+		Bind(btn_fuli_off, OnClickBtnFuli);
+		Bind(btn_gonggao_edit, OnClickGonggaoEdit);
+		Bind(btn_gonggao_ok, OnClickGonggaoOk);
+		Bind(btn_close_gonggao_edit, OnClickCloseGonggaoEdit);
+		Bind(btn_shenqing_list, OnClickShenqingList);
+		Bind(btn_quit, OnClickQuit);
+		Bind(btn_manager, OnClickManager);
+		Bind(btn_log_jianshe, OnClickJiansheLog);
+		Bind(btn_log_fuli, OnClickFuliLog);
+		Bind(m_nongchang, OnClickFuli);
+		Bind(m_tiejiangpu, OnClickFuli);
+		foreach (GameObject jianzhu in new[] { m_shuaizhang, m_diaoxiang, m_majiu, m_zhanzheng, m_wuzi, m_fangyu })
+			Bind(jianzhu, OnClickJianzhu);
+		m_cell.gameObject.SetActive(false);
 	}
 
 	protected override void onDestroy ()
@@ -117,11 +134,16 @@ public class JunTuanPanel : View {
 
 	protected override void onShow (object param = null, Type childView = null)
 	{
-        // Three things happen on every show, in this order: the factory info request goes out
-        // first, then the apply state is initialised, then the info tab is selected.
-        JuntuanService.getInstance().reqJuntuanFactoryInfo();
+		JunTuanEvent.RefreshApplyHint += OnRefreshApplyHint;
+		JunTuanEvent.RefreshMemberList += OnRefreshList;
+		JunTuanEvent.OnReviewMember += OnReviewMember;
+		JunTuanEvent.OnSetGonggao += OnSetGonggao;
+		JunTuanEvent.OnWuziChanged += OnWuziChanged;
+        // Three things happen on every show, in this order: the guild info request goes out
+        // first, then the applicant list is requested, then the info tab is selected.
+        JunTuanMgr.Instance.ReviewMembers();
         // 请求军团信息
-        JuntuanService.getInstance().InitApply();
+        JunTuanMgr.Instance.ReviewApplyInfo();
 		// The info tab is always the first tab selected on show, whichever tab was open when the
 		// panel was last hidden.
 		setButtons (Function.xinxi);
@@ -129,37 +151,66 @@ public class JunTuanPanel : View {
 
     protected override void onHide(Type childView = null)
     {
+		JunTuanEvent.RefreshApplyHint -= OnRefreshApplyHint;
+		JunTuanEvent.RefreshMemberList -= OnRefreshList;
+		JunTuanEvent.OnReviewMember -= OnReviewMember;
+		JunTuanEvent.OnSetGonggao -= OnSetGonggao;
+		JunTuanEvent.OnWuziChanged -= OnWuziChanged;
     }
 	
 	private void OnClickBack (GameObject go)
 	{
+		Hide();
 	}
 	
 	private void OnClickBtnJianshe (GameObject go)
 	{
+		setButtons(Function.jianshe);
 	}
 	
 	private void OnRefreshList(){
+		fillMembers();
 	}
 
     private void OnRefreshApplyHint()
     {
+    	m_new_hint.SetActive(JunTuanMgr.Instance.ShowApplyHint);
     }
 	
 	private void OnClickBtnChengyuan (GameObject go)
 	{
+		setButtons(Function.chengyuan);
 	}
 	
 	private void OnClickBtnXinxi (GameObject go)
 	{
+		setButtons(Function.xinxi);
 	}
 	
 	private void OnClickBtnFuli (GameObject go)
 	{
+		setButtons(Function.fuli);
 	}
 	
 	private void setButtons (Function function)
 	{
+		mFunction = function;
+		btn_xinxi_on.SetActive(function == Function.xinxi);
+		btn_xinxi_off.SetActive(function != Function.xinxi);
+		btn_chengyuan_on.SetActive(function == Function.chengyuan);
+		btn_chengyuan_off.SetActive(function != Function.chengyuan);
+		btn_jianshe_on.SetActive(function == Function.jianshe);
+		btn_jianshe_off.SetActive(function != Function.jianshe);
+		btn_fuli_on.SetActive(function == Function.fuli);
+		btn_fuli_off.SetActive(function != Function.fuli);
+		m_xinxi.SetActive(function == Function.xinxi);
+		m_chengyuan.SetActive(function == Function.chengyuan);
+		m_jianshe.SetActive(function == Function.jianshe);
+		m_fuli.SetActive(function == Function.fuli);
+		if (function == Function.xinxi) fillXinxi();
+		else if (function == Function.chengyuan) fillMembers();
+		else if (function == Function.fuli) fillFuli();
+		else fillJianshe();
 	}
 	
     private void reviewMembers()
@@ -167,10 +218,29 @@ public class JunTuanPanel : View {
     }
 	private void fillMembers ()
 	{
+		foreach (Transform t in scp_member.transform) Destroy(t.gameObject);
+		SetLabelText(txt_juntuan_name_chengyuan, JunTuanMgr.Instance.JunTuanName);
+		SetLabelText(txt_member_num_chengyuan, JunTuanMgr.Instance.MemberSize);
+		if (JunTuanMgr.Instance.Members == null) return;
+		for (int i = 0; i < JunTuanMgr.Instance.Members.Count; i++)
+		{
+			GameObject cell = NGUITools.AddChild(scp_member, m_cell.gameObject);
+			cell.SetActive(true);
+			fillMember(cell, i);
+		}
 	}
 	
 	private void fillMember (GameObject cell, int index)
 	{
+		JunTuanMember member = JunTuanMgr.Instance.Members[index];
+		GJunTuanMemberCell c = cell.GetComponent<GJunTuanMemberCell>();
+		SetLabelText(c.txt_role_name, member.name);
+		SetLabelText(c.txt_role_level, member.level);
+		SetLabelText(c.txt_zhanli, member.zhanli);
+		c.m_tuanzhang.SetActive(member.job == JunTuanMember.TUANZHANG);
+		c.m_futuanzhang.SetActive(member.job == JunTuanMember.FUTUANZHANG);
+		c.m_jingying.SetActive(member.job == JunTuanMember.JINGYING);
+		c.m_tuanyuan.SetActive(member.job == JunTuanMember.TUANYUAN);
 	}
 	
 	private void OnClickHeroHead (GameObject go)
@@ -179,14 +249,26 @@ public class JunTuanPanel : View {
 
 	private void OnReviewMember()
 	{
+		if (mFunction == Function.chengyuan) fillMembers();
+		else fillXinxi();
 	}
 
 	private void OnClickManager(GameObject go)
 	{
+		ViewManager.Ins.ShowView<JunTuanManagementPanel>(LAYER_DIALOG);
 	}
 	
 	private void fillXinxi ()
 	{
+		JunTuanMgr mgr = JunTuanMgr.Instance;
+		SetLabelText(txt_juntuan_name_info, mgr.JunTuanName);
+		SetLabelText(txt_tuanzhang_name, mgr.TuanzhangName);
+		SetLabelText(txt_notice, mgr.Gonggao);
+		SetLabelText(txt_rank, mgr.Rank);
+		SetLabelText(txt_member_num_xinxi, mgr.MemberSize);
+		SetLabelText(txt_zhanli, mgr.Zhanli);
+		fillWuziInXinxi();
+		OnRefreshApplyHint();
 	}
 	
 	private void Update() 
@@ -195,6 +277,7 @@ public class JunTuanPanel : View {
 
 	private void fillFuli ()
 	{
+		fillWuziInFuli();
 	}
 
 	private void fillJianshe()
@@ -203,6 +286,8 @@ public class JunTuanPanel : View {
 
 	private void OnClickQuit(GameObject go)
 	{
+		if (JunTuanMgr.Instance.Job == JunTuanMember.TUANZHANG) return; // TXT_TUANZHANG_CANNOT_QUIT
+		JunTuanMgr.Instance.Quit();
 	}
 													
 	private void OnQuit()
@@ -211,38 +296,50 @@ public class JunTuanPanel : View {
 													
 	private void OnClickGonggaoEdit(GameObject go)
 	{
+		m_gonggao_edit.SetActive(true);
+		m_gonggao_input.GetComponent<UIInput>().value = JunTuanMgr.Instance.Gonggao;
 	}
 
 	private void OnClickShenqingList(GameObject go)
 	{
+		ViewManager.Ins.ShowView<JunTuanApplyInfoPanel>(LAYER_DIALOG);
 	}
 
 	private void OnClickJianzhu(GameObject go)
 	{
+		ViewManager.Ins.ShowView<JunTuanJianshePanel>(LAYER_DIALOG);
 	}
 													
 	private void OnClickGonggaoOk(GameObject go)
 	{
+		JunTuanMgr.Instance.SetGonggao(m_gonggao_input.GetComponent<UIInput>().value);
 	}
 	
 	private void OnSetGonggao()
 	{
+		SetLabelText(txt_notice, JunTuanMgr.Instance.Gonggao);
+		m_gonggao_edit.SetActive(false);
 	}
 
 	private void OnClickFuli(GameObject go)
 	{
+		ViewManager.Ins.ShowView<JunTuanFuliPanel>(LAYER_DIALOG);
 	}
 													
 	private void OnWuziChanged(int wuzi)
 	{
+		fillWuziInFuli();
+		fillWuziInXinxi();
 	}
 													
 	private void fillWuziInFuli()
 	{
+		SetLabelText(txt_wuzi_amount_fuli, JunTuanMgr.Instance.WuziAmount);
 	}
 													
     private void fillWuziInXinxi()
-    {      
+    {
+    	SetLabelText(txt_wuzi_amount_xinxi, JunTuanMgr.Instance.WuziAmount);
     }
 
     private void OnGetFuli(int fuliId)
@@ -255,14 +352,17 @@ public class JunTuanPanel : View {
 	
 	private void OnClickCloseGonggaoEdit(GameObject go)
 	{
+		m_gonggao_edit.SetActive(false);
 	}
 
 	private void OnClickJiansheLog(GameObject go)
 	{
+		ViewManager.Ins.ShowView<JuntuanLogPanel>(LAYER_DIALOG, JuntuanLogPanel.Function.jianshe);
 	}
 	
 	private void OnClickFuliLog(GameObject go)
 	{
+		ViewManager.Ins.ShowView<JuntuanLogPanel>(LAYER_DIALOG, JuntuanLogPanel.Function.fuli);
 	}
 	
 	private void OnClearFuli(){

@@ -26,6 +26,11 @@ public class JunTuanZhanMgr : Singleton<JunTuanZhanMgr>
 
 	public void Init()
 	{
+		SJuntuanzhanPhase.handler = OnSJuntuanzhanPhase;
+		SJtzStartSetFormation.handler = OnSJtzStartSetFormation;
+		SJuntuanzhanRound.handler = OnSJuntuanzhanRound;
+		SGetJuntuanzhanInfo.handler = OnSGetJuntuanzhanInfo;
+		SJuntuanzhanBuyNums.handler = OnSJuntuanzhanBuyNums;
 	}
 
 	// 当前阶段
@@ -48,15 +53,57 @@ public class JunTuanZhanMgr : Singleton<JunTuanZhanMgr>
 	public HashSet<long> DeadHeros { get { return m_deadHeros; } private set { } }
 
 	// 重新打开对战界面
-	public void ReShowDuizhanPanel() { }
+	public void ReShowDuizhanPanel() { ViewManager.Ins.ShowChildView<JuntuanDuizhanPanel>(DuizhanParent); }
 
-	private void OnSJuntuanzhanPhase(SJuntuanzhanPhase msg) { }
+	private void OnSJuntuanzhanPhase(SJuntuanzhanPhase msg)
+	{
+		m_phase = msg.phase;
+		m_phaseBegin = msg.phaseBegin;
+		if (JunTuanZhanEvent.OnPhaseChanged != null) JunTuanZhanEvent.OnPhaseChanged();
+	}
 
-	private void OnSJtzStartSetFormation(SJtzStartSetFormation msg) { }
+	private void OnSJtzStartSetFormation(SJtzStartSetFormation msg) { m_deadHeros = msg.deadHeros; }
 
-	private void OnSJuntuanzhanRound(SJuntuanzhanRound msg) { }
+	private void OnSJuntuanzhanRound(SJuntuanzhanRound msg)
+	{
+		m_round = msg.round;
+		m_prepare = msg.prepare;
+	}
 
-	private void OnSGetJuntuanzhanInfo(SGetJuntuanzhanInfo msg) { }
+	private void OnSGetJuntuanzhanInfo(SGetJuntuanzhanInfo msg)
+	{
+		m_round = msg.round;
+		m_prepare = msg.prepare;
+	}
 
-	private void OnSJuntuanzhanBuyNums(SJuntuanzhanBuyNums msg) { }
+	private void OnSJuntuanzhanBuyNums(SJuntuanzhanBuyNums msg) { mBuyNums = msg; }
+
+	public void Baoming(string juntuan) { OnlineMgr.Ins.Send(new CJuntuanzhanBaoming { juntuan = juntuan }); }
+
+	public void GetJuntuanzhanFenzu(int phase) { OnlineMgr.Ins.Send(new CGetJuntuanzhanFenzu { phase = phase }); }
+
+	public void GetJuntuanzhanGongfang(string juntuan) { OnlineMgr.Ins.Send(new CGetJuntuanzhanGongfang { juntuan = juntuan }); }
+
+	public void SetJuntuanzhanGongfang(string juntuan, long roleId, int gongfang)
+	{
+		OnlineMgr.Ins.Send(new CSetJuntuanzhanGongfang { juntuan = juntuan, roleId = roleId, gongfang = gongfang });
+	}
+
+	public void AttackRole(int fenzuId, long targetRoleId) { OnlineMgr.Ins.Send(new CJuntuanzhanAttackRole { fenzuId = fenzuId, targetRoleId = targetRoleId }); }
+
+	public void BuyLiansheng(int fenzuId) { OnlineMgr.Ins.Send(new CJtzBuyLiansheng { fenzuId = fenzuId }); }
+
+	public void BuyHuifu(int fenzuId) { OnlineMgr.Ins.Send(new CJtzBuyHuifu { fenzuId = fenzuId }); }
+
+	public void StartSetFormation(int fenzuId) { OnlineMgr.Ins.Send(new CJtzStartSetFormation { fenzuId = fenzuId }); }
+
+	public void SetFormation(int fenzuId, formation.msg.Formation formation) { OnlineMgr.Ins.Send(new CJtzSetFormation { fenzuId = fenzuId, formation = formation }); }
+
+	public void GetJuntuanzhanInfo(int fenzuId) { OnlineMgr.Ins.Send(new CGetJuntuanzhanInfo { fenzuId = fenzuId }); }
+
+	public void GetJuntuanzhanRoleInfo(int fenzuId, long showRoleId) { OnlineMgr.Ins.Send(new CGetJuntuanzhanRoleInfo { fenzuId = fenzuId, showRoleId = showRoleId }); }
+
+	public void GetSelfJuntuanzhanInfo() { OnlineMgr.Ins.Send(new CGetSelfJuntuanzhanInfo()); }
+
+	public void CloseJuntuanzhanUI(int fenzuId) { OnlineMgr.Ins.Send(new CCloseJuntuanzhanUI { fenzuId = fenzuId }); }
 }

@@ -1,6 +1,5 @@
 using System;
 using juntuan.msg;
-using juntuan2.service;
 using UnityEngine;
 
 public class JuntuanDuizhanPanel : View {
@@ -38,7 +37,19 @@ public class JuntuanDuizhanPanel : View {
 	
 	protected override void onInit ()
 	{
-    }
+		Bind(btn_close, go => { JunTuanZhanMgr.Instance.CloseJuntuanzhanUI(mFenzuId); Hide(); });
+		Bind(btn_attack, OnClickAttack);
+		Bind(m_buyLiansheng.btn_ok, OnClickBuyLiansheng);
+		Bind(m_buyLiansheng.btn_cancel, OnClickCancelBuyLiansheng);
+		foreach (GDuizhanJuntuan g in new[] { m_juntuan1, m_juntuan2 })
+		{
+			Bind(g.btn_liansheng, OnClickLiansheng);
+			Bind(g.btn_huifu, OnClickHuifu);
+			Bind(g.btn_buzhen, OnClickBuzhen);
+			g.m_cell.gameObject.SetActive(false);
+		}
+		m_buyLiansheng.gameObject.SetActive(false);
+	}
 	
 	protected override void onDestroy ()
 	{
@@ -46,16 +57,31 @@ public class JuntuanDuizhanPanel : View {
 	
 	protected override void onShow (object param = null, Type childView = null)
 	{
-    }
+		if (param != null) mFenzuId = (int)param;
+		SGetJuntuanzhanInfo.handler += OnSGetJuntuanzhanInfo;
+		SJtzBuyLiansheng.handler += OnSJtzBuyLiansheng;
+		SJtzBuyHuifu.handler += OnSJtzBuyHuifu;
+		SJuntuanzhanRoleDie.handler += OnSJuntuanzhanRoleDie;
+		JunTuanZhanMgr.Instance.GetJuntuanzhanInfo(mFenzuId);
+	}
 
     protected override void onHide(Type childView = null)
     {
+    	SGetJuntuanzhanInfo.handler -= OnSGetJuntuanzhanInfo;
+    	SJtzBuyLiansheng.handler -= OnSJtzBuyLiansheng;
+    	SJtzBuyHuifu.handler -= OnSJtzBuyHuifu;
+    	SJuntuanzhanRoleDie.handler -= OnSJuntuanzhanRoleDie;
     }
 
 	// Called when a player dies
 	private void OnSJuntuanzhanRoleDie(SJuntuanzhanRoleDie msg)
 	{
-    }
+		if (mInfo == null || msg.fenzuId != mFenzuId) return;
+		foreach (JtzJuntuanInfo j in mInfo.juntuans)
+			foreach (JtzMember m in j.roles)
+				if (m.roleId == msg.loseRoleId) m.dead = true;
+		UpdateAllInfo();
+	}
 
     // Called when records are updated
     private void OnSJuntuanzhanRecord(SJuntuanzhanRecord msg)
@@ -72,6 +98,10 @@ public class JuntuanDuizhanPanel : View {
 
     private void OnSGetJuntuanzhanInfo(SGetJuntuanzhanInfo msg)
     {
+    	mFenzuId = msg.fenzuId;
+    	mInfo = msg;
+    	mIsSelf = msg.juntuans.Exists(j => j.juntuanName == JunTuanMgr.Instance.JunTuanName);
+    	UpdateAllInfo();
     }
 
     private void SortMembers()
@@ -80,11 +110,13 @@ public class JuntuanDuizhanPanel : View {
 	
 	private void OnSJtzBuyLiansheng(SJtzBuyLiansheng msg)
 	{
+		if (msg.resultCode == SJtzBuyLiansheng.SUCCESS) LianshengBuyNum++;
 	}
 
 	private void OnSJtzBuyHuifu(SJtzBuyHuifu msg)
 	{
-    }
+		if (msg.resultCode == SJtzBuyHuifu.SUCCESS) HuifuBuyNum++;
+	}
 
     private void OnSJtzHeroHpChanged(SJtzHeroHpChanged msg)
     {
@@ -96,6 +128,13 @@ public class JuntuanDuizhanPanel : View {
 
     private void UpdateAllInfo()
     {
+    	GDuizhanJuntuan[] sides = { m_juntuan1, m_juntuan2 };
+    	for (int i = 0; i < sides.Length; i++)
+    	{
+    		sides[i].m_lunkong.SetActive(i >= mInfo.juntuans.Count);
+    		if (i < mInfo.juntuans.Count) FillJuntuanMemberInfo(sides[i], mInfo.juntuans[i]);
+    	}
+    	FillCenterInfo();
     }
 
     private void OnPhaseChanged()
@@ -108,6 +147,22 @@ public class JuntuanDuizhanPanel : View {
 
     private void FillJuntuanMemberInfo(GDuizhanJuntuan gJuntuan, JtzJuntuanInfo membersInfo)
     {
+    	SetLabelText(gJuntuan.txt_name, membersInfo.juntuanName);
+    	bool self = membersInfo.juntuanName == JunTuanMgr.Instance.JunTuanName;
+    	gJuntuan.btn_buzhen.SetActive(self);
+    	gJuntuan.btn_huifu.SetActive(self);
+    	gJuntuan.btn_liansheng.SetActive(self);
+    	foreach (Transform t in gJuntuan.scp_members.transform) Destroy(t.gameObject);
+    	foreach (JtzMember m in membersInfo.roles)
+    	{
+    		GameObject go = NGUITools.AddChild(gJuntuan.scp_members, gJuntuan.m_cell.gameObject);
+    		go.name = m.roleId.ToString();
+    		go.SetActive(true);
+    		go.GetComponent<GJuntuanZhanCell>().m_dead.SetActive(m.dead);
+    		go.GetComponent<GJuntuanZhanCell>().m_select.SetActive(m.roleId == mSelectedRoleId);
+    		long roleId = m.roleId;
+    		Bind(go, c => { mSelectedRoleId = roleId; UpdateAllInfo(); JunTuanZhanMgr.Instance.GetJuntuanzhanRoleInfo(mFenzuId, roleId); });
+    	}
     }
 
     private void UpdateJuntuanMemberDead(GDuizhanJuntuan gJuntuan, JtzJuntuanInfo membersInfo)
@@ -128,6 +183,10 @@ public class JuntuanDuizhanPanel : View {
 
     private void FillCenterInfo()
     {
+    	SetLabelText(txt_chang, mInfo.round);
+    	SetLabelText(txt_left_time, mInfo.remainTime);
+    	m_waitting.SetActive(mInfo.prepare);
+    	btn_attack.SetActive(mIsSelf && !mInfo.prepare);
     }
 
     private void FillRecords()
@@ -136,26 +195,33 @@ public class JuntuanDuizhanPanel : View {
 
     private void OnClickAttack(GameObject go)
     {
+    	if (mSelectedRoleId != 0) JunTuanZhanMgr.Instance.AttackRole(mFenzuId, mSelectedRoleId);
     }
 
     private void OnClickLiansheng(GameObject go)
     {
+    	m_buyLiansheng.gameObject.SetActive(true);
     }
 
     private void OnClickCancelBuyLiansheng(GameObject go)
     {
+    	m_buyLiansheng.gameObject.SetActive(false);
     }
 
     private void OnClickBuyLiansheng(GameObject go)
     {
+    	m_buyLiansheng.gameObject.SetActive(false);
+    	JunTuanZhanMgr.Instance.BuyLiansheng(mFenzuId);
     }
 
     private void OnClickBuzhen(GameObject go)
     {
+    	JunTuanZhanMgr.Instance.StartSetFormation(mFenzuId);
     }
 
     private void OnClickHuifu(GameObject go)
     {
+    	JunTuanZhanMgr.Instance.BuyHuifu(mFenzuId);
     }
 
 	protected override void Awake ()

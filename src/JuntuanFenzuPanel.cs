@@ -1,6 +1,5 @@
 using System;
 using juntuan.msg;
-using juntuan2.service;
 using UnityEngine;
 
 public class JuntuanFenzuPanel : View {
@@ -36,6 +35,12 @@ public class JuntuanFenzuPanel : View {
 
     protected override void onInit()
     {
+    	Bind(btn_close, go => Hide());
+    	foreach (GameObject tab in m_offBtns)
+    		Bind(tab, OnClickTab);
+    	mScrollPanel = scp_fenzus.GetComponent<UIScrollPanel2>();
+    	mScrollPanel.OnFillItem = FillCell;
+    	m_cell.gameObject.SetActive(false);
     }
 	
 	protected override void onDestroy ()
@@ -44,36 +49,64 @@ public class JuntuanFenzuPanel : View {
 
     protected override void onShow(object param = null, Type childView = null)
 	{
-        // The service is fetched once here so that both the request and the phase it sends come
-        // from the same instance.
-        JuntuanzhanService svr = JuntuanzhanService.getInstance();
-        // Groups are requested for the service's current phase. Any tab switching to other phases
+        SGetJuntuanzhanFenzu.handler += OnSGetJuntuanzhanFenzu;
+        // Groups are requested for the current war phase. Any tab switching to other phases
         // happens after this first request.
-        svr.sGetJuntuanzhanFenzu(svr.CurState.phase);
+        JunTuanZhanMgr.Instance.GetJuntuanzhanFenzu(JunTuanZhanMgr.Instance.Phase);
     }
 
     protected override void onHide(Type childView = null)
     {
+    	SGetJuntuanzhanFenzu.handler -= OnSGetJuntuanzhanFenzu;
     }
 
     // Called when the server is returning the group info
     private void OnSGetJuntuanzhanFenzu(SGetJuntuanzhanFenzu msg)
     {
+    	mFenzu = msg;
+    	SwitchTab(msg.phase);
+    	FillContent();
     }
 
     private void FillCell(GameObject go, int index)
     {
+    	JuntuanzhanFenzu f = mFenzu.fenzus[index];
+    	GJuntuanFenzuCell c = go.GetComponent<GJuntuanFenzuCell>();
+    	string self = JunTuanMgr.Instance.JunTuanName;
+    	SetLabelText(c.txt_name1, f.juntuan1);
+    	SetLabelText(c.txt_zhanli1, f.juntuanZhanli1);
+    	SetLabelText(c.txt_name2, f.juntuan2);
+    	SetLabelText(c.txt_zhanli2, f.juntuanZhanli2);
+    	c.m_lunkong.SetActive(string.IsNullOrEmpty(f.juntuan2));
+    	c.m_win1.SetActive(f.is1win);
+    	c.m_lose1.SetActive(f.is2win);
+    	c.m_win2.SetActive(f.is2win);
+    	c.m_lose2.SetActive(f.is1win);
+    	c.m_bg_self.SetActive(f.juntuan1 == self || f.juntuan2 == self);
+    	c.m_bg_other.SetActive(!c.m_bg_self.activeSelf);
+    	Bind(c.btn_guanzhan, b => ViewManager.Ins.ShowView<JuntuanDuizhanPanel>(LAYER_DIALOG, f.fenzuId));
     }
 
 	private void SwitchTab(int phase) {
+		mCurPhase = phase;
+		for (int i = 0; i < m_onBtns.Length; i++)
+		{
+			m_onBtns[i].SetActive(JunTuanZhanPhase.TOP16 + i == phase);
+			m_offBtns[i].SetActive(JunTuanZhanPhase.TOP16 + i != phase);
+		}
 	}
 
 	private void FillContent()
 	{
+		bool empty = mFenzu.fenzus == null || mFenzu.fenzus.Count == 0;
+		txt_tip.SetActive(empty);
+		m_notBegin.SetActive(mCurPhase < JunTuanZhanPhase.TOP16);
+		JunTuanKickMemberPanel.FillMembers(mScrollPanel, m_cell.gameObject, empty ? 0 : mFenzu.fenzus.Count);
 	}
 
 	private void OnClickTab(GameObject go)
 	{
+		JunTuanZhanMgr.Instance.GetJuntuanzhanFenzu(JunTuanZhanPhase.TOP16 + Array.IndexOf(m_offBtns, go));
 	}
 
 	protected override void Awake()

@@ -1,6 +1,5 @@
 using System;
 using juntuan.msg;
-using juntuan2.service;
 using UnityEngine;
 
 public class JuntuanGongFangPanel : View {
@@ -23,6 +22,10 @@ public class JuntuanGongFangPanel : View {
 	
 	protected override void onInit ()
 	{
+		Bind(btn_close, go => Hide());
+		mScrollPanel = scp_memberList.GetComponent<UIScrollPanel2>();
+		mScrollPanel.OnFillItem = FillCell;
+		m_cell.gameObject.SetActive(false);
 	}
 	
 	protected override void onDestroy ()
@@ -31,21 +34,55 @@ public class JuntuanGongFangPanel : View {
 
 	protected override void onShow (object param = null, Type childView = null)
 	{
-		// The member list is requested with a fixed argument of 0 on every show.
-		JuntuanzhanService.getInstance ().sGetJuntuanzhanGongfang (0);
+		SGetJuntuanzhanGongfang.handler += OnSGetJuntuanzhanGongfang;
+		SSetJuntuanzhanGongfang.handler += OnSSetJuntuanzhanGongfang;
+		// The member list of the player's own guild is requested on every show.
+		JunTuanZhanMgr.Instance.GetJuntuanzhanGongfang (JunTuanMgr.Instance.JunTuanName);
 	}
 
     protected override void onHide(Type childView = null)
     {
+    	SGetJuntuanzhanGongfang.handler -= OnSGetJuntuanzhanGongfang;
+    	SSetJuntuanzhanGongfang.handler -= OnSSetJuntuanzhanGongfang;
     }
 
     // Called when the member list is returned
     private void OnSGetJuntuanzhanGongfang(SGetJuntuanzhanGongfang msg)
     {
+    	if (msg.resultCode != SGetJuntuanzhanGongfang.SUCCESS) return;
+    	mGongFang = msg;
+    	FillList();
     }
 
     private void OnSSetJuntuanzhanGongfang(SSetJuntuanzhanGongfang msg)
     {
+    	if (msg.resultCode != SSetJuntuanzhanGongfang.SUCCESS) return;
+    	mGongFang.gongRoles.Remove(msg.roleId);
+    	mGongFang.fangRoles.Remove(msg.roleId);
+    	if (msg.gongfang == CSetJuntuanzhanGongfang.Gong) mGongFang.gongRoles.Add(msg.roleId);
+    	if (msg.gongfang == CSetJuntuanzhanGongfang.Fang) mGongFang.fangRoles.Add(msg.roleId);
+    	FillList();
+    }
+
+    private void FillList()
+    {
+        SetLabelText(txt_heroNum, mGongFang.gongRoles.Count + "/" + mGongFang.fangRoles.Count);
+        JunTuanKickMemberPanel.FillMembers(mScrollPanel, m_cell.gameObject, JunTuanMgr.Instance.Members.Count);
+    }
+
+    private void FillCell(GameObject go, int index)
+    {
+        JunTuanMember m = JunTuanMgr.Instance.Members[index];
+        GJuntuanGongfangCell c = go.GetComponent<GJuntuanGongfangCell>();
+        SetLabelText(c.txt_name, m.name);
+        SetLabelText(c.txt_level, m.level);
+        SetLabelText(c.txt_vip, m.vipLevel);
+        SetLabelText(c.txt_zhanli, m.zhanli);
+        c.rdb_gong.GetComponent<UIToggle>().value = mGongFang.gongRoles.Contains(m.roleId);
+        c.rdb_fang.GetComponent<UIToggle>().value = mGongFang.fangRoles.Contains(m.roleId);
+        string juntuan = JunTuanMgr.Instance.JunTuanName;
+        Bind(c.rdb_gong, b => JunTuanZhanMgr.Instance.SetJuntuanzhanGongfang(juntuan, m.roleId, CSetJuntuanzhanGongfang.Gong));
+        Bind(c.rdb_fang, b => JunTuanZhanMgr.Instance.SetJuntuanzhanGongfang(juntuan, m.roleId, CSetJuntuanzhanGongfang.Fang));
     }
 
     protected override void Awake()

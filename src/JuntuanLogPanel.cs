@@ -1,6 +1,5 @@
 using System;
 using juntuan.msg;
-using juntuan2.service;
 using UnityEngine;
 
 public class JuntuanLogPanel : View {
@@ -46,6 +45,8 @@ public class JuntuanLogPanel : View {
 	
 	protected override void onInit ()
 	{
+		Bind(btn_close, OnClickClose);
+		m_cell.gameObject.SetActive(false);
 	}
 	
 	protected override void onDestroy ()
@@ -54,27 +55,49 @@ public class JuntuanLogPanel : View {
 	
 	protected override void onShow (object param = null, Type childView = null)
 	{
+		mFunction = (Function)param;
+		m_log_jianshe.SetActive(mFunction == Function.jianshe);
+		m_log_fuli.SetActive(mFunction == Function.fuli);
+		JunTuanEvent.OnGetFuliRecord += OnGetFuliRecord;
+		JunTuanEvent.OnGetJiansheRecord += OnGetJiansheRecord;
+		if (mFunction == Function.fuli) JunTuanMgr.Instance.GetFuliRecord();
+		else JunTuanMgr.Instance.GetJiansheRecord();
 	}
 	
 	protected override void onHide (Type childView = null)
 	{
+		JunTuanEvent.OnGetFuliRecord -= OnGetFuliRecord;
+		JunTuanEvent.OnGetJiansheRecord -= OnGetJiansheRecord;
 	}
 	
     protected void OnClickClose(GameObject go)
     {
+    	Hide();
     }
 
     private void OnGetFuliRecord()
     {
+    	fillLogs();
     }
 
     private void OnGetJiansheRecord()
     {
+    	fillLogs();
     }
     													
 	private void fillLogs ()
 	{
-    }
+		foreach (Transform t in scp_log.transform) Destroy(t.gameObject);
+		System.Collections.Generic.List<string> logs = mFunction == Function.fuli
+			? JunTuanMgr.Instance.ListFuliRecord.ConvertAll(r => r.name + " " + r.id)
+			: JunTuanMgr.Instance.ListJiansheRecord.ConvertAll(r => r.name + " " + r.type + " " + r.itemNum + " " + r.oldLevel + "-" + r.newLevel);
+		foreach (string log in logs)
+		{
+			GameObject go = NGUITools.AddChild(scp_log, m_cell.gameObject);
+			go.SetActive(true);
+			SetLabelText(go.GetComponent<GJuntuanLogCell>().txt_log, log);
+		}
+	}
 
 	protected override void Awake ()
 	{

@@ -21,7 +21,11 @@ public class JuntuanzhanMainPanel : View
 
     protected override void onInit()
     {
-
+    	Bind(btn_close, OnClickClose);
+    	Bind(btn_kaishi, OnClickKaishi);
+    	Bind(btn_duizhen, OnClickDuizhen);
+    	Bind(btn_baoming, OnClickBaoming);
+    	Bind(btn_gongfang, OnClickGongfang);
     }
 
     protected override void onDestroy()
@@ -31,19 +35,25 @@ public class JuntuanzhanMainPanel : View
 
     protected override void onShow(object param = null, Type childView = null)
     {
+    	JunTuanZhanEvent.OnPhaseChanged += OnPhaseChanged;
+    	SJuntuanzhanBaoming.handler += OnSJuntuanzhanBaoming;
+    	OnPhaseChanged();
     }
 
     protected override void onHide(Type childView = null)
     {
-
+    	JunTuanZhanEvent.OnPhaseChanged -= OnPhaseChanged;
+    	SJuntuanzhanBaoming.handler -= OnSJuntuanzhanBaoming;
     }
 
     private void OnPhaseChanged()
     {
+    	btn_baoming.SetActive(JunTuanZhanMgr.Instance.Phase == JunTuanZhanPhase.BAOMING);
     }
 
     private void OnClickGongfang(GameObject go)
     {
+    	ViewManager.Ins.ShowView<JuntuanGongFangPanel>(LAYER_DIALOG);
     }
 
     /// <summary>
@@ -51,18 +61,22 @@ public class JuntuanzhanMainPanel : View
     /// </summary>
     void OnSJuntuanzhanBaoming(SJuntuanzhanBaoming msg)
     {
+    	if (msg.resultCode == SJuntuanzhanBaoming.SUCCESS) btn_baoming.SetActive(false);
     }
 
     private void OnClickDuizhen(GameObject go)
     {
+    	ViewManager.Ins.ShowView<JuntuanFenzuPanel>(LAYER_DIALOG);
     }
 
     private void OnClickBaoming(GameObject go)
     {
+    	JunTuanZhanMgr.Instance.Baoming(JunTuanMgr.Instance.JunTuanName);
     }
 
     private void OnClickKaishi(GameObject go)
     {
+    	JunTuanZhanMgr.Instance.GetSelfJuntuanzhanInfo();
     }
 
 
@@ -74,6 +88,6 @@ public class JuntuanzhanMainPanel : View
 
     void OnClickClose(GameObject go)
     {
-          
+    	Hide();
     }
 }

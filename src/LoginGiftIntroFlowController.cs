@@ -18,15 +18,19 @@ public class LoginGiftIntroFlowController : IntroFlowController
 
     protected override void onInit()
     {
-       
+        IntroductionEvent.onClickMainPanelLoginGift = OnClickMainPanelLoginGift;
+        IntroductionEvent.onGetLoginGift = OnGetLoginGift;
     }
 
     protected override void onShowView()
     {
+        SetHole(MAIN_PANEL_HOLE_WITHOUT_ZHENGZHAN);
     }
 
     private void OnClickGetLoginGift()
     {
+        IntroductionEvent.onGetLoginGift = null;
+        Finish(cfg.IntroductionType.LoginGift);
     }
 
     protected override void onViewClicked()
@@ -35,6 +39,9 @@ public class LoginGiftIntroFlowController : IntroFlowController
 
     private void OnClickMainPanelLoginGift()
     {
+        IntroductionEvent.onClickMainPanelLoginGift = null;
+        SetHole(GET_LOGIN_GIFT_HOLE_ID);
+        ReceiveEventDispatcher.addEventListener(ReceiveEventDispatcher.ReceiveEventType.HIDE_LOGIN_REWARD_VIEW, OnHideLoginRewardPanel);
     }
 
 
@@ -60,5 +67,6 @@ public class LoginGiftIntroFlowController : IntroFlowController
 
     private void OnGetLoginGift()
     {
+        HideHole();
     }
 }

@@ -2,6 +2,7 @@ using System;
 using UnityEngine;
 using System.Collections.Generic;
 using Share;
+using cfg;
 
 public class LoginPanel : View
 {
@@ -79,14 +80,46 @@ public class LoginPanel : View
 
     protected override void onInit()
     {
+        LoginEvent.OnUpdateReady += OnUpdateReady;
+        LoginEvent.OnUpdateFinished += OnUpdateFinished;
+        LoginEvent.OnServerListUpdateFinished += OnServerListUpdateFinished;
+        LoginEvent.OnUpdateFailed += OnUpdateFailed;
+        LoginEvent.OnNeedInstallNewClient += OnNeedInstallNewClient;
+        LoginEvent.OnAuthSucc += OnAuthSucc;
+        Bind(btn_logout, OnClickLogout);
+        Bind(btn_ok, delegate (GameObject go) { m_msgbox.SetActive(false); });
+        m_server_list.SetActive(false);
+        m_msgbox.SetActive(false);
     }
 
     protected override void onDestroy()
     {
+        LoginEvent.OnUpdateReady -= OnUpdateReady;
+        LoginEvent.OnUpdateFinished -= OnUpdateFinished;
+        LoginEvent.OnServerListUpdateFinished -= OnServerListUpdateFinished;
+        LoginEvent.OnUpdateFailed -= OnUpdateFailed;
+        LoginEvent.OnNeedInstallNewClient -= OnNeedInstallNewClient;
+        LoginEvent.OnAuthSucc -= OnAuthSucc;
+        EventDelegate.Remove(PlatformLoginPanel.OnPanelHideEvents, OnPlatformLoginPanelHide);
+    }
+
+    // Destroyed with its scene, the panel unhooks as well.
+    void OnDestroy()
+    {
+        onDestroy();
+    }
+
+    static string text(int id)
+    {
+        return Strings.Get(id).content;
     }
 
     protected override void onShow(object param = null, Type childView = null)
     {
+        EventDelegate.Add(btn_login.GetComponent<UIEventTrigger>().onClick, OnClickLogin);
+        EventDelegate.Add(btn_account_manage.GetComponent<UIEventTrigger>().onClick, OnClickAccountManage);
+        EventDelegate.Add(btn_arrow.GetComponent<UIEventTrigger>().onClick, OnClickSelectedServer);
+        mUpdateFinished = mUpdateServerListFinished = false;
         // Fill the list before updateCurrentServer so the current server can be resolved from it.
         fillServerList();
         updateCurrentServer();
@@ -128,24 +161,68 @@ public class LoginPanel : View
         EventDelegate.Remove(PlatformLoginPanel.OnPanelHideEvents, OnPlatformLoginPanelHide);
     }
 
+    /// <summary>
+    /// Signed in to the platform: the game server picked on this panel is joined; OnlineMgr logs in
+    /// once connected.
+    /// </summary>
     void OnAuthSucc()
     {
+        ServerCfg server = ServerMgr.Instance.CurrentServer;
+        ServerMgr.Instance.SaveServerId(server.id);
+        m_waiting.SetActive(true);
+        SetLabelText(txt_waiting, server.name);
+        OnlineMgr.Ins.Connect(server.host, server.port);
     }
     void FillHistoryServerList()
     {
+        List<ServerCfg> history = ServerMgr.Instance.HistoryServers.ConvertAll(ServerMgr.Instance.Get).FindAll(cfg => cfg != null);
+        m_cell_0.gameObject.SetActive(history.Count > 0);
+        fillCellServerList(m_cell_0.gameObject, 0, history);
+        EventDelegate.Add(m_cell_0.GetComponent<UIEventTrigger>().onClick, OnSelectServer);
+        for (int i = 2; i < history.Count && i < SHOW_MAX_HISTORY_SERVER_pair * 2; i += 2)
+        {
+            GameObject cell = NGUITools.AddChild(scp_history_list, m_cell_0.gameObject);
+            fillCellServerList(cell, i, history);
+            EventDelegate.Add(cell.GetComponent<UIEventTrigger>().onClick, OnClickServerCell);
+        }
     }
 
+    /// <summary>
+    /// m_cell shows the first pair of servers; each further pair is a copy of it in scp_server_list.
+    /// </summary>
     void fillServerList()
     {
+        for (int i = scp_server_list.transform.childCount - 1; i >= 0; i--)
+            NGUITools.Destroy(scp_server_list.transform.GetChild(i).gameObject);
+        List<ServerCfg> list = ServerMgr.Instance.ListServerCfg;
+        fillCellServerList(m_cell.gameObject, 0, list);
+        EventDelegate.Add(m_cell.GetComponent<UIEventTrigger>().onClick, OnClickServerCell);
+        for (int i = 2; i < list.Count; i += 2)
+            fillCellServerList(NGUITools.AddChild(scp_server_list, m_cell.gameObject), i, list);
     }
 
     
     private void fillCellServerList(GameObject cell, int index, List<ServerCfg> listServerCfg)
     {
+        GServerCell pair = cell.GetComponent<GServerCell>();
+        fillCellServerList_one(pair.m_server_cell_L, index < listServerCfg.Count ? listServerCfg[index] : null);
+        fillCellServerList_one(pair.m_server_cell_R, index + 1 < listServerCfg.Count ? listServerCfg[index + 1] : null);
     }
 
+    /// <summary>
+    /// An entry keeps its server as its listener's parameter; a click on it picks that server.
+    /// </summary>
     public void fillCellServerList_one(GServerCellOne cellOne, ServerCfg serverCfg )
     {
+        cellOne.gameObject.SetActive(serverCfg != null);
+        if (serverCfg == null)
+            return;
+        int[] status = { TXT_TUIJIAN, TXT_PUTONG, TXT_FANMANG, TXT_HUOBAO, TXT_WEIHU, TXT_XINFU };
+        SetLabelText(cellOne.txt_server_name, serverCfg.name + " " + text(status[serverCfg.status]));
+        cellOne.m_new_server.SetActive(status[serverCfg.status] == TXT_XINFU);
+        UIEventListener listener = UIEventListener.Get(cellOne.gameObject);
+        listener.parameter = serverCfg;
+        listener.onClick = OnClickServerCell;
     }
 
     void OnPlatformLoginPanelHide(Type type)
@@ -158,74 +235,147 @@ public class LoginPanel : View
         this.scheduler.LoopTime<LoginPanel>(0.1f, delegate() { PlatformLoginPanel.CallPlatformLogin(this); });
     }
     
+    /// <summary>
+    /// A click on an entry, or on a pair (its left entry), makes that server the current one.
+    /// </summary>
     void OnClickServerCell(GameObject go)
     {
+        GServerCell pair = go.GetComponent<GServerCell>();
+        ServerCfg server = UIEventListener.Get(pair != null ? pair.m_server_cell_L.gameObject : go).parameter as ServerCfg;
+        ServerMgr.Instance.SaveServerId(server.id);
+        ServerMgr.Instance.SelectedServer = true;
+        updateCurrentServer();
+        m_server_list.SetActive(false);
+        m_main_info.SetActive(true);
     }
     void OnClickLogin(GameObject go)
     {
+        // Nothing goes out before the data and the server list are up to date.
+        if (!mUpdateFinished || !mUpdateServerListFinished)
+            return;
+        if (PlatformMgr.Instance.UserId != null)
+        {
+            OnAuthSucc();
+            return;
+        }
+        m_waiting.SetActive(true);
+        EventDelegate.Add(PlatformLoginPanel.OnPanelHideEvents, OnPlatformLoginPanelHide);
+        PlatformMgr.Instance.ShowLoginPanel();
     }
 
     void OnClickAccountManage(GameObject go)
     {
+        PlatformMgr.Instance.ShowUserCenter();
     }
 
+    /// <summary>
+    /// The current server's line opens the server list.
+    /// </summary>
     void OnClickSelectedServer(GameObject go)
     {
+        m_server_list.SetActive(true);
+        m_main_info.SetActive(false);
     }
 
     void OnSelectServer(GameObject go)
     {
+        OnClickServerCell(go);
     }
 
     void updateCurrentServer()
     {
+        ServerCfg server = ServerMgr.Instance.CurrentServer;
+        SetLabelText(txt_current_server_name, server != null ? server.name : "");
     }
     
     void OnUpdateReady()
     {
+        m_main_info.SetActive(false);
+        m_update.SetActive(true);
+        SetLabelText(txt_progress, text(TXT_UPDATE_TIP));
+        mLastTime = Time.realtimeSinceStartup;
+        OnUpdate();
     }
 
     void OnNeedInstallNewClient()
     {
+        showMessage(text(TXT_NEED_INSTALL_NEW_CLIENT));
+        Bind(btn_ok, OnClickQuit);
     }
 
     void OnUpdate()
     {
+        LoginMgr.Instance.StartUpdate();
     }
     void OnQuit()
     {
+        PlatformMgr.Instance.Exit();
     }
 
     void OnUpdateFinished()
     {
+        mUpdateFinished = true;
+        updateWorkFinished();
     }
 
     void OnServerListUpdateFinished()
     {
+        mUpdateServerListFinished = true;
+        fillServerList();
+        updateCurrentServer();
+        updateWorkFinished();
     }
 
+    /// <summary>
+    /// Once both are up to date, the update view gives way to the login.
+    /// </summary>
     void updateWorkFinished()
     {
+        bool done = mUpdateFinished && mUpdateServerListFinished;
+        if (done && mUpdating)
+        {
+            m_update.SetActive(false);
+            m_main_info.SetActive(true);
+        }
+        SetLabelText(txt_version, text(TXT_VERSION) + (done ? "" : " " + text(TXT_GETTING_VERSION)));
     }
 
     void Update()
     {
+        if (!m_update.activeSelf || Time.realtimeSinceStartup - mLastTime < UPDATE_TIME_INTERVAL)
+            return;
+        fillUpdateProgress(LoginMgr.Instance.UpdateBytes, Time.realtimeSinceStartup - mLastTime);
+        mLastTime = Time.realtimeSinceStartup;
     }
 
     void fillUpdateProgress(int downloadedBytes, float deltaTime)
     {
+        SetLabelText(txt_progress, (downloadedBytes >> 10) + " KB");
     }
 
     void OnUpdateFailed()
     {
+        // The local data still serves: the login stays open.
+        showMessage(text(TXT_UPDATE_FAILED));
+        m_update.SetActive(false);
+        mUpdateFinished = mUpdateServerListFinished = true;
+        updateWorkFinished();
+    }
+
+    void showMessage(string msg)
+    {
+        m_msgbox.SetActive(true);
+        SetLabelText(txt_msg, msg);
     }
 
     void OnClickQuit(GameObject go)
     {
+        OnQuit();
     }
 
     void OnClickLogout(GameObject go)
     {
+        PlatformMgr.Instance.Logout();
     }
 
     protected override void Awake()

@@ -1,6 +1,6 @@
 using System;
 using UnityEngine;
-using UnityEngine.UI;
+using welfare.msg;
 
 public class LoginRewardPanel:View
 {
@@ -40,25 +40,32 @@ public class LoginRewardPanel:View
 	}
 	protected override void onInit()
 	{
-
+		Bind(btn_receive, onReceiveClick);
 	}
 	protected override void onShow(object param = null, Type childView = null)
 	{
-
+		WelfareEvent.OnRefreshLogin += OnSLoginGetAward;
+		showReward();
 	}
 
 	protected override void onHide(Type childView = null)
 	{
-
+		WelfareEvent.OnRefreshLogin -= OnSLoginGetAward;
 	}
 
 	void OnSLoginGetAward()
 	{
+		showReward();
 	}
 
 	//计算当前奖票
 	private void showReward()
 	{
+		WelfareMgr mgr = WelfareMgr.Instance;
+		int left = Mathf.Max(0, Mathf.CeilToInt(mgr.canGetTime - Time.time));
+		SetLabelText(txt_days, mgr.nextRewardId);
+		SetLabelText(txt_left_time, string.Format("{0:D2}:{1:D2}:{2:D2}", left / 3600, left / 60 % 60, left % 60));
+		btn_receive.SetActive(!mgr.rewardEnd && left == 0);
 	}
 	private void fillReward()
 	{
@@ -70,6 +77,7 @@ public class LoginRewardPanel:View
 	}
 	private void onReceiveClick(GameObject go)
 	{
+		OnlineMgr.Ins.Send(new CLoginGetAward());
 	}
 	/// <summary>
 	/// Static handler, so it cannot read this panel's fields; anything it needs must come from the

@@ -22,12 +22,18 @@ public sealed class NotificationMgr : Singleton<NotificationMgr>
 
     public void Init()
     {
-    
+        SNotification.handler = OnSNotification;
     }
 
+    /// <summary>
+    /// Shows the notification's message with its parameters filled in.
+    /// </summary>
     private void OnSNotification(SNotification msg)
     {
-    
+        string text = msg.notification.message;
+        if (msg.notification.paramsList != null)
+            text = string.Format(text, msg.notification.paramsList.ToArray());
+        ViewManager.Ins.ShowView<UIMessageBox>(View.LAYER_ALERT, text);
     }
 
     /// <summary>

@@ -158,6 +158,11 @@ public sealed class OnlineMgr : Manager
 
     public void DoLogin()
     {
+        // A relogin hands back the key of the earlier login; a first login starts with the platform's.
+        if (onlineStatus == OnlineStatus.Relogining)
+            Send(new CRelogin { userId = UserId, sessionKey = PlatformMgr.Instance.SessionKey }, false);
+        else
+            Send(new CLogin { userId = PlatformMgr.Instance.UserId, sessionKey = PlatformMgr.Instance.SessionKey }, false);
     }
 
     public void DoLogout()
@@ -338,27 +343,66 @@ public sealed class OnlineMgr : Manager
 
     private void onSLogin(SLogin msg)
     {
+        if (msg.code != 0)
+        {
+            DoLogout();
+            ViewManager.Ins.ShowModalView<UIMessageBox>(View.LAYER_ALERT, "login failed: " + msg.code);
+            return;
+        }
+        UserId = msg.userId;
+        // A user without a role creates one first; CreateRolePanel sends CCreateRole.
+        if (msg.roleId == 0)
+        {
+            onlineStatus = OnlineStatus.Creating;
+            ViewManager.Ins.ShowView<CreateRolePanel>(View.LAYER_DIALOG);
+        }
+        else
+            Send(new CLoginRole { roleId = msg.roleId }, false);
     }
 
     private void onSCreateRole(SCreateRole msg)
     {
+        // Codes 1 to 4 are the refusals that CreateRolePanel shows.
+        if (msg.code >= SCreateRole.EMPTY_NAME && msg.code <= SCreateRole.CONTAINS_SENSITIVE_WORD)
+            return;
+        IsNewUser = true;
+        onlineStatus = OnlineStatus.Logining;
+        Send(new CLoginRole { roleId = msg.roleId }, false);
     }
 
     private void onSLoginRole(SLoginRole msg)
     {
+        ViewManager.Ins.HideView<CreateRolePanel>();
     }
 
     private void onLoginFinished(SLoginFinished msg)
     {
+        onlineStatus = OnlineStatus.Online;
+        hasLogined = true;
+        hasReconnected_bool = false;
+        ViewManager.Ins.HideView<LoginPanel>();
+        ViewManager.Ins.ShowView<UIMainMenu>(View.LAYER_TOP_MAIN);
+        if (OnlineEvent.onLoginFinished != null)
+            OnlineEvent.onLoginFinished();
     }
 
     private void OnReloginFailed(SReLoginFailed msg)
     {
+        // The old key is stale: the same link makes a full login.
+        hasLogined = false;
+        onlineStatus = OnlineStatus.Logining;
+        DoLogin();
     }
 
     //服务器接受重连成功
     private void onReLoginFinished(SReLoginFinished msg)
     {
+        onlineStatus = OnlineStatus.Online;
+        hasReconnected_bool = false;
+        mReconnectNum = 0;
+        ViewManager.Ins.HideView<ReconnectPanel>();
+        if (OnlineEvent.onReloginFinished != null)
+            OnlineEvent.onReloginFinished();
     }
 
     //检查网络超时
@@ -412,6 +456,7 @@ public sealed class OnlineMgr : Manager
     //服务器通知回到登陆界面
     private void OnSBackToLogin(SBackToLogin msg)
     {
+        LoginMgr.Instance.BackToLogin();
     }
 
     public override void onUnknownMessage(Session session, int type, int size, Octets buffer)

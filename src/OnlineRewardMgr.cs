@@ -25,8 +25,24 @@ public class OnlineRewardMgr : Singleton<OnlineRewardMgr>
     {
     }
 
+    public int NextRewardId
+    {
+        get { return mNextRewardId; }
+    }
+
+    /// <summary>
+    /// Seconds left now, counted down from the last sync.
+    /// </summary>
+    public float RemainTime
+    {
+        get { return Mathf.Max(0, mRemainTime - (Time.time - mSyncDataTime)); }
+    }
+
     public void Init()
     {
+        SOnlineReward.handler = OnOnlineRewardData;
+        OnlineEvent.OnCloseSession -= OnCloseSession;
+        OnlineEvent.OnCloseSession += OnCloseSession;
     }
 
     /// <summary>
@@ -34,15 +50,27 @@ public class OnlineRewardMgr : Singleton<OnlineRewardMgr>
     /// </summary>
     public void OnCloseSession()
     {
+        TimeUtil.CancelCall(mTimerId);
+        mNextRewardId = 0;
+        mRemainTime = 0;
     }
 
     private void OnOnlineRewardData(SOnlineReward data)
     {
+        mNextRewardId = data.awardId;
+        mRemainTime = data.timeleft * 60;
+        mSyncDataTime = Time.time;
+        TimeUtil.CancelCall(mTimerId);
+        mTimerId = TimeUtil.LoopCall(1, OnTimer);
+        if (OnlineRewardEvent.onRewardChanged != null)
+            OnlineRewardEvent.onRewardChanged();
     }
 
     #region 在线时长
     private void OnTimer(params object[] args)
     {
+        if (OnlineRewardEvent.onRemainTimeChanged != null)
+            OnlineRewardEvent.onRemainTimeChanged();
     }
     #endregion
 }

@@ -103,14 +103,22 @@ public class OnlineRewardPanel : View
 
     protected override void onInit()
     {
+        Bind(btn_get, OnClickGet);
+        Bind(m_Sprite, OnClickHide);
     }
 
     protected override void onShow(object param = null, Type childView = null)
     {
+        mHiding = false;
+        OnlineRewardEvent.onRemainTimeChanged += onRemainTimeChanged;
+        OnlineRewardEvent.onRewardChanged += onRewardChanged;
+        UpdateAll();
     }
 
     protected override void onHide(Type childView = null)
     {
+        OnlineRewardEvent.onRemainTimeChanged -= onRemainTimeChanged;
+        OnlineRewardEvent.onRewardChanged -= onRewardChanged;
     }
 
     protected override void onDestroy()
@@ -119,14 +127,24 @@ public class OnlineRewardPanel : View
 
     private void UpdateAll()
     {
+        int left = Mathf.CeilToInt(OnlineRewardMgr.Instance.RemainTime);
+        SetLabelText(txt_time, string.Format("{0:D2}:{1:D2}", left / 60, left % 60));
     }
 
     private void OnClickHide(GameObject go)
     {
+        if (!mHiding)
+            Hide();
     }
 
+    // 时间到了才能领
     private void OnClickGet(GameObject go)
     {
+        if (mHiding || OnlineRewardMgr.Instance.RemainTime > 0)
+            return;
+        mHiding = true;
+        OnlineMgr.Ins.Send(new CGetOnlineAward { awardId = OnlineRewardMgr.Instance.NextRewardId });
+        StartCoroutine(DelayedHideCor());
     }
 
     /// <summary>
@@ -144,10 +162,12 @@ public class OnlineRewardPanel : View
 
     private void onRemainTimeChanged()
     {
+        UpdateAll();
     }
 
     private void onRewardChanged()
     {
+        UpdateAll();
     }
 
 	protected override void Awake()

@@ -14,10 +14,12 @@ public class OpenHeroChapterIntroFlowController : IntroFlowController
 
     protected override void onInit()
     {
+        IntroductionEvent.onClickHeroChapter = OnClickHeroChapter;
     }
 
     protected override void onShowView()
     {
+        SetHole(HERO_CHAPTER_HOLE_ID);
     }
 
     protected override void onViewClicked()
@@ -27,5 +29,7 @@ public class OpenHeroChapterIntroFlowController : IntroFlowController
 
     private void OnClickHeroChapter()
     {
+        IntroductionEvent.onClickHeroChapter = null;
+        Finish(cfg.IntroductionType.OpenHeroChapter);
     }
 }

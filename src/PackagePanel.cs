@@ -56,6 +56,10 @@ public class PackagePanel : View
 
     protected override void onInit()
 	{
+		mUiScrollPanel = scp_items.GetComponent<UIScrollPanel>();
+		m_cell.gameObject.SetActive(false);
+		Bind(btn_use, OnClickUse);
+		Bind(btn_back, OnClickBack);
 	}
 
 	protected override void onDestroy()
@@ -64,14 +68,21 @@ public class PackagePanel : View
 
 	protected override void onShow(object param = null, System.Type childView = null)
 	{
+		ItemEvent.itemChangedEvent += OnItemChanged;
+		ItemEvent.OnUseItem += OnUseItem;
+		fillItems();
+		selectFirstItem();
 	}
 
 	protected override void onHide(System.Type childView = null)
 	{
+		ItemEvent.itemChangedEvent -= OnItemChanged;
+		ItemEvent.OnUseItem -= OnUseItem;
 	}
 
 	void OnClickBack(GameObject go)
 	{
+		Hide();
 	}
 
 	// 使用秘籍
@@ -81,6 +92,8 @@ public class PackagePanel : View
 
 	void OnClickUse(GameObject go)
 	{
+		if (mSelectItemId != 0)
+			ItemMgr.Instance.UseItem(mSelectItemId);
 	}
 
 	void OnClickJianghun(GameObject go)
@@ -93,38 +106,86 @@ public class PackagePanel : View
 
 	void filter()
 	{
+		mListItemIds.Clear();
+		mListItemIds.AddRange(ItemMgr.Instance.GetItemIds());
 	}
 
 	void OnItemChanged(int itemId, int amount)
 	{
+		fillItems();
+		if (mListItemIds.Contains(mSelectItemId))
+		{
+			updateSelect();
+			fillItemDesc(mSelectItemId);
+		}
+		else
+			selectFirstItem();
 	}
 
 	void OnUseItem(int itemId, DropDetail dropDetail)
 	{
+		ViewManager.Ins.ShowView<RewardTip>(LAYER_ALERT, dropDetail);
 	}
 
 	private void fillItemGrid(GPackageItemGrid gPackageItemGrid, int itemId)
 	{
+		gPackageItemGrid.name = itemId.ToString();
+		SetLabelText(gPackageItemGrid.txt_item_name, cfg.ItemsCfg.Get(itemId).name);
+		SetLabelText(gPackageItemGrid.txt_item_num, ItemMgr.Instance.GetItemNum(itemId));
+		Bind(gPackageItemGrid.gameObject, OnClickItemGrid);
 	}
 
 	void fillItems()
 	{
+		filter();
+		foreach (Transform child in scp_items.transform)
+			Destroy(child.gameObject);
+		// Three items a row, one row a copy of m_cell.
+		for (int i = 0; i < mListItemIds.Count; i += 3)
+		{
+			GameObject row = NGUITools.AddChild(scp_items, m_cell.gameObject);
+			row.SetActive(true);
+			row.transform.localPosition = new Vector3(0, -i / 3 * mUiScrollPanel.cellHeight, 0);
+			GPackageCell cell = row.GetComponent<GPackageCell>();
+			GPackageItemGrid[] grids = { cell.grp_item_grid_1, cell.grp_item_grid_2, cell.grp_item_grid_3 };
+			for (int k = 0; k < grids.Length; k++)
+			{
+				grids[k].gameObject.SetActive(i + k < mListItemIds.Count);
+				if (i + k < mListItemIds.Count)
+					fillItemGrid(grids[k], mListItemIds[i + k]);
+			}
+		}
 	}
 
 	void OnClickItemGrid(GameObject go)
 	{
+		mSelectItemId = int.Parse(go.name);
+		updateSelect();
+		fillItemDesc(mSelectItemId);
 	}
 
 	void updateSelect()
 	{
+		foreach (GPackageItemGrid grid in scp_items.GetComponentsInChildren<GPackageItemGrid>())
+			grid.m_select.SetActive(grid.name == mSelectItemId.ToString());
 	}
 
 	void fillItemDesc(int itemId)
 	{
+		m_item_desc.SetActive(itemId != 0);
+		if (itemId == 0)
+			return;
+		cfg.ItemsCfg item = cfg.ItemsCfg.Get(itemId);
+		SetLabelText(txt_item_name, item.name);
+		SetLabelText(txt_item_desc, item.description);
+		SetLabelText(txt_item_num, ItemMgr.Instance.GetItemNum(itemId));
 	}
 
 	void selectFirstItem()
 	{
+		mSelectItemId = mListItemIds.Count > 0 ? mListItemIds[0] : 0;
+		updateSelect();
+		fillItemDesc(mSelectItemId);
 	}
 
 	void UpdateComposeHint()

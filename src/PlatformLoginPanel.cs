@@ -18,6 +18,10 @@ public partial class PlatformLoginPanel : View
      GameObject m_mask_spring;
     protected override void onInit()
     {
+        mUserName = inp_username.GetComponent<UIInput>();
+        mPassword = inp_password.GetComponent<UIInput>();
+        Bind(btn_ok, OnClickLogin);
+        Bind(m_mask_spring, OnClickPanel);
     }
 
     protected override void onDestroy()
@@ -26,6 +30,7 @@ public partial class PlatformLoginPanel : View
 
     protected override void onShow(object param = null, Type childView = null)
     {
+        mOnClickLogin = param as Utils.VoidDelegate;
         UserCfg _ucfg = UserMgr.Instance.UserCfg;
         
         // Stored credentials are filled in only when the last login used an account and
@@ -54,6 +59,7 @@ public partial class PlatformLoginPanel : View
     {
         // Dropped on hide so a later show does not call a stale login callback.
         mOnClickLogin = null;   
+        EventDelegate.Execute(OnPanelHideEvents, GetType());
     }
 
     void Update()
@@ -64,10 +70,21 @@ public partial class PlatformLoginPanel : View
 
     void OnClickLogin(GameObject go)
     {
+        UserCfg cfg = UserMgr.Instance.UserCfg;
+        cfg.LastLoginType = UserMgr.LOGIN_TYPE_ACCOUNT;
+        cfg.AccountConfig.Account = mUserName.value;
+        cfg.AccountConfig.Password = mPassword.value;
+        cfg.AccountConfig.RememberCounter = 1;
+        sLoginRequested = true;
+        if (mOnClickLogin != null)
+            mOnClickLogin();
+        Hide();
     }
 
+    // A click beside the window closes it without signing in.
     void OnClickPanel(GameObject go)
     {
+        Hide();
     }
 
     #endregion

@@ -45,24 +45,41 @@ public class PlatformMgr : Singleton<PlatformMgr>
     /// </summary>
     private HashSet<int> iosPlatformIds;
 
+    /// <summary>
+    /// The signed-in platform user (null before sign-in) and the key the game server login carries.
+    /// </summary>
+    public string UserId { get; private set; }
+    public string SessionKey { get; private set; }
+
     public PlatformMgr()
     {
     }
 
     public void Init()
     {
+        mPlatform = auth.msg.client.PlatformIds.PP;
+        UserId = SessionKey = null;
+        // The SDK answers by messages to this object.
+        new GameObject(MessagerName).AddComponent<SdkMessager>();
     }
 
     public void ShowLoginPanel()
     {
+        ViewManager.Ins.ShowModalView<PlatformLoginPanel>(View.LAYER_ALERT);
     }
 
     public void ShowUserCenter()
     {
+        PPSdk.ShowCenter();
     }
 
+    /// <summary>
+    /// Signed out on the platform: the game session ends too.
+    /// </summary>
     public void OnPlatformLogoff()
     {
+        UserId = SessionKey = null;
+        OnlineMgr.Ins.DoLogout();
     }
 
     public void OnPlatformData(Octets data)
@@ -72,10 +89,13 @@ public class PlatformMgr : Singleton<PlatformMgr>
     //显示支付界面
     public void ShowPayView(string productDesc, int moneyInFen, int productId, string serverId)
     {
+        PPSdk.Pay(serverId + "_" + UserId + "_" + productId + "_" + System.DateTime.Now.Ticks, productDesc, moneyInFen);
     }
 
     public void SetLoginData(Octets data)
     {
+        mLoginData = data;
+        SessionKey = System.Text.Encoding.UTF8.GetString(data.getBytes());
     }
 
     public void ShowPlatformToolbar()
@@ -107,6 +127,7 @@ public class PlatformMgr : Singleton<PlatformMgr>
 
     public void Logout()
     {
+        PPSdk.Logout();
     }
 
     public void SubmitExtraData()
@@ -132,16 +153,20 @@ public class PlatformMgr : Singleton<PlatformMgr>
     /// </summary>
     public void SetReady(bool isReady)
     {
+        mIsReady = isReady;
     }
 
     private void OnLoginFinished()
     {
+        if (LoginEvent.OnAuthSucc != null)
+            LoginEvent.OnAuthSucc();
     }
 
     #region SDK通知
     public void OnLoginSuccess( string userId)
     {
-        
+        UserId = userId;
+        OnLoginFinished();
     }
 
     public void OnRegisterSuccess( string userId)
@@ -151,6 +176,7 @@ public class PlatformMgr : Singleton<PlatformMgr>
     //成功
     public void OnPaySuccess(string userId, string orderId, int fen, string currency)
     {
+        Debug.Log("paid " + orderId + ": " + fen + " " + currency);
     }
     #endregion
 }

@@ -152,36 +152,79 @@ public class RankPanel : View {
 	#region 监听函数
 
 	protected override void onInit() {
+		btnOffs = new[] { btn_level_off, btn_zhanli_off, btn_tianti_off, btn_biwu_off, btn_juntuanOff, btn_juntuanzhanOff };
+		btnOns = new[] { btn_level_on, btn_zhanli_on, btn_tianti_on, btn_biwu_on, btn_juntuanOn, btn_juntuanzhanOn };
+		basicPanels = new[] { m_level_panel, m_zhanliPanel, m_tianti_Panel, m_biwu_Panel, m_juntuanPanel, m_juntuanzhanPanel };
+		scrollLevel = Scroll(m_scrollLevel, m_cell_3, FillLevelCell);
+		scrollZhanli = Scroll(m_scrollZhanli, m_cell_4, FillZhanliCell);
+		scrollTianTi = Scroll(m_scrollTianti, m_cell_1, FillTianTi);
+		scrollBiwu = Scroll(m_scrollBiwu, m_cell_2, FillBiwu);
+		scrollJunTuan = Scroll(m_scrollJunTuan, m_cell, FillJunTuanCell);
+		scrollJunTuanZhan = Scroll(m_scrollJunTuanZhan, m_cell_0, FillJunTuanZhanCell);
+		Bind(btn_close, OnClickClose);
+		Bind(btn_level_off, OnClickLevelOff);
+		Bind(btn_zhanli_off, OnClickZhanliOff);
+		Bind(btn_tianti_off, OnClickTianTiOff);
+		Bind(btn_biwu_off, OnClickBiwuOff);
+		Bind(btn_juntuanOff, OnClickJunTuanOff);
+		Bind(btn_juntuanzhanOff, OnClickJunTuanZhanOff);
+		STopLevel.handler = OnSTopLevel;
+		STopZhanli.handler = OnSTopZhanli;
+		STopTianTi.handler = OnSTopTianTi;
+		STopBiwu.handler = OnSTopBiwu;
+		STopJunTuan.handler = OnSTopJunTuan;
+		STopJunTuanZhan.handler = OnSTopJunTuanZhan;
+	}
+
+	private static UIScrollPanel2 Scroll(GameObject go, MonoBehaviour cell, UIScrollPanel2.FillCell fill) {
+		cell.gameObject.SetActive(false);
+		UIScrollPanel2 scroll = go.GetComponent<UIScrollPanel2>();
+		scroll.OnFillItem = fill;
+		return scroll;
 	}
 
 	protected override void onDestroy() {
 	}
 
 	protected override void onShow(object param = null, Type childView = null) {
+		OnClickLevelOff(null);
 	}
 
 	protected override void onHide(Type childView = null) {
 	}
 
 	private void OnClickClose(GameObject go) {
+		Hide();
 	}
 
 	private void OnClickLevelOff(GameObject go) {
+		UpdateButtonAndPanel(INDEX_LEVEL_RANK);
+		OnlineMgr.Ins.Send(new CTopLevel());
 	}
 
 	private void OnClickZhanliOff(GameObject go) {
+		UpdateButtonAndPanel(INDEX_ZHANLI_RANK);
+		OnlineMgr.Ins.Send(new CTopZhanli());
 	}
 
 	private void OnClickJunTuanOff(GameObject go) {
+		UpdateButtonAndPanel(INDEX_JUNTUAN_RANK);
+		OnlineMgr.Ins.Send(new CTopJunTuan());
 	}
 
 	private void OnClickTianTiOff(GameObject go) {
+		UpdateButtonAndPanel(INDEX_TIANTI_RANK);
+		OnlineMgr.Ins.Send(new CTopTianTi());
 	}
 
 	private void OnClickBiwuOff(GameObject go) {
+		UpdateButtonAndPanel(INDEX_BIWU_RANK);
+		OnlineMgr.Ins.Send(new CTopBiwu());
 	}
 
 	private void OnClickJunTuanZhanOff(GameObject go) {
+		UpdateButtonAndPanel(INDEX_JUNTUANZHAN_RANK);
+		OnlineMgr.Ins.Send(new CTopJunTuanZhan());
 	}
 
 	#endregion
@@ -189,36 +232,58 @@ public class RankPanel : View {
 	#region 填充
 
 	private void FillTianTi() {
+		JunTuanKickMemberPanel.FillMembers(scrollTianTi, m_cell_1.gameObject, sTopTianTi.topPlayers.Count);
 	}
 
 	private void FillBiwu() {
+		SetLabelText(txt_biwuRank, sTopBiwu.rank);
+		JunTuanKickMemberPanel.FillMembers(scrollBiwu, m_cell_2.gameObject, sTopBiwu.topPlayers.Count);
 	}
 
 	private void FillJunTuanZhan() {
+		JunTuanKickMemberPanel.FillMembers(scrollJunTuanZhan, m_cell_0.gameObject, sTopJunTuanZhan.juntuanInfo.Count);
 	}
 
 	private void FillLevelCell(GameObject cell, int index) {
+		FillLevelRankCell(cell.GetComponent<GLevelRankCell>(), sTopLevel.topPlayers[index], index);
 	}
 
 	private void FillZhanliCell(GameObject cell, int index) {
+		FillZhanliRankCell(cell.GetComponent<GZhanliRankCell>(), sTopZhanli.topPlayers[index], index);
 	}
 
 	private void FillTianTi(GameObject cell, int index) {
+		FillTianTiRankCell(cell.GetComponent<GTianTiRankCell>(), sTopTianTi.topPlayers[index], index);
 	}
 
 	private void FillBiwu(GameObject cell, int index) {
+		FillBiwuRankCell(cell.GetComponent<GBWRankCell>(), sTopBiwu.topPlayers[index], index);
 	}
 
 	private void FillBiwuRankCell(GBWRankCell gRankCell, RoleBasicInfo roleBasicInfo, int index) {
+		FillRole(gRankCell.txt_rank, gRankCell.txt_name, gRankCell.txt_level, gRankCell.txt_junTuanName, roleBasicInfo, index);
+		SetLabelText(gRankCell.txt_zhanli, roleBasicInfo.zhanli);
 	}
 
 	private void FillTianTiRankCell(GTianTiRankCell gRankCell, RoleBasicInfo roleBasicInfo, int index) {
+		FillRole(gRankCell.txt_rank, gRankCell.txt_name, gRankCell.txt_level, gRankCell.txt_junTuanName, roleBasicInfo, index);
+		SetLabelText(gRankCell.txt_zhanli, roleBasicInfo.zhanli);
 	}
 
 	private void FillZhanliRankCell(GZhanliRankCell gRankCell, RoleBasicInfo roleBasicInfo, int index) {
+		FillRole(gRankCell.txt_rank, gRankCell.txt_name, gRankCell.txt_level, gRankCell.txt_junTuanName, roleBasicInfo, index);
+		SetLabelText(gRankCell.txt_zhanli, roleBasicInfo.zhanli);
 	}
 
 	private void FillLevelRankCell(GLevelRankCell gRankCell, RoleBasicInfo roleBasicInfo, int index) {
+		FillRole(gRankCell.txt_rank, gRankCell.txt_name, gRankCell.txt_level, gRankCell.txt_junTuanName, roleBasicInfo, index);
+	}
+
+	private static void FillRole(GameObject rank, GameObject name, GameObject level, GameObject junTuan, RoleBasicInfo info, int index) {
+		SetLabelText(rank, index + 1);
+		SetLabelText(name, info.name);
+		SetLabelText(level, info.level);
+		SetLabelText(junTuan, info.juntuan);
 	}
 
 	private void OnClickHead(GameObject go) {
@@ -228,21 +293,47 @@ public class RankPanel : View {
 	/// Shows the on button and panel for rankIndex and the off state for the others.
 	/// </summary>
 	private void UpdateButtonAndPanel(int rankIndex) {
+		index = rankIndex;
+		for (int i = 0; i < btnOns.Length; i++) {
+			btnOns[i].SetActive(i == rankIndex);
+			btnOffs[i].SetActive(i != rankIndex);
+			basicPanels[i].SetActive(i == rankIndex);
+		}
 	}
 
 	private void FillZhanli() {
+		SetLabelText(txt_zhanliRank, sTopZhanli.rank);
+		SetLabelText(txt_zhanli, sTopZhanli.maxZhanli);
+		JunTuanKickMemberPanel.FillMembers(scrollZhanli, m_cell_4.gameObject, sTopZhanli.topPlayers.Count);
 	}
 
 	private void FillJunTuanCell(GameObject go, int index) {
+		FillJunTuanRow(go.GetComponent<GJunTuanRankCell>(), sTopJunTuan.topJunTuans[index]);
 	}
 
 	private void FillJunTuanZhanCell(GameObject go, int index) {
+		JunTuanInfo info = sTopJunTuanZhan.juntuanInfo[index];
+		GJunTuanZhanRankCell cell = go.GetComponent<GJunTuanZhanRankCell>();
+		SetLabelText(cell.txt_rank, info.rank);
+		SetLabelText(cell.txt_name, info.name);
+		SetLabelText(cell.txt_tuanZhangName, info.tuanzhangName);
+		SetLabelText(cell.txt_zhanli, info.zhanli);
+	}
+
+	private static void FillJunTuanRow(GJunTuanRankCell cell, JunTuanInfo info) {
+		SetLabelText(cell.txt_rank, info.rank);
+		SetLabelText(cell.txt_name, info.name);
+		SetLabelText(cell.txt_tuanZhangName, info.tuanzhangName);
+		SetLabelText(cell.txt_zhanli, info.zhanli);
 	}
 
 	private void FillJunTuan() {
+		JunTuanKickMemberPanel.FillMembers(scrollJunTuan, m_cell.gameObject, sTopJunTuan.topJunTuans.Count);
 	}
 
 	private void FillLevel() {
+		SetLabelText(txt_levelRank, sTopLevel.rank);
+		JunTuanKickMemberPanel.FillMembers(scrollLevel, m_cell_3.gameObject, sTopLevel.topPlayers.Count);
 	}
 	#endregion
 
@@ -250,24 +341,36 @@ public class RankPanel : View {
 
 
 	private void OnSTopLevel(STopLevel msg) {
+		sTopLevel = msg;
+		FillLevel();
 	}
 
 	private void OnSTopJunTuan(STopJunTuan msg) {
+		sTopJunTuan = msg;
+		FillJunTuan();
 	}
 
 	private void OnSTopJunTuanZhan(STopJunTuanZhan msg) {
+		sTopJunTuanZhan = msg;
+		FillJunTuanZhan();
 	}
 
 	private void OnSTopTianTi(STopTianTi msg) {
+		sTopTianTi = msg;
+		FillTianTi();
 	}
 
 	private void FillTianBasic() {
 	}
 
 	private void OnSTopBiwu(STopBiwu msg) {
+		sTopBiwu = msg;
+		FillBiwu();
 	}
 
 	private void OnSTopZhanli(STopZhanli msg) {
+		sTopZhanli = msg;
+		FillZhanli();
 	}
 	#endregion
 

@@ -18,6 +18,8 @@ public class ReconnectPanel : View
     
     protected override void onInit()
     {
+        Bind(btn_back, OnClickBack);
+        Bind(btn_relogin, OnClickRelogin);
     }
 
     protected override void onDestroy()
@@ -38,6 +40,8 @@ public class ReconnectPanel : View
     /// </summary>
     void OnClickBack(GameObject go)
     {
+        Hide();
+        LoginMgr.Instance.BackToLogin();
     }
 
     /// <summary>
@@ -45,6 +49,8 @@ public class ReconnectPanel : View
     /// </summary>
     void OnClickRelogin(GameObject go)
     {
+        Hide();
+        OnlineMgr.Ins.DoReconnect();
     }
     #endregion
     

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
+using cfg;
+using packages.msg;
 using UnityEngine;
-using UnityEngine.UI;
 
 public class RewardTip : View
 {
@@ -31,6 +33,24 @@ public class RewardTip : View
 
     protected override void onShow(object param = null, Type childView = null)
     {
+        reset();
+        DropDetail drop = param as DropDetail;
+        GRewardTip[] tips = { grp_reward_tip_1, grp_reward_tip_2, grp_reward_tip_3, grp_reward_tip_4, grp_reward_tip_5 };
+        int n = 0;
+        foreach (Dictionary<int, int> kind in new[] { drop.dropItems, drop.dropProps, drop.dropEquips, drop.dropHeroes })
+        {
+            if (kind == null)
+                continue;
+            foreach (KeyValuePair<int, int> pair in kind)
+            {
+                if (n == tips.Length)
+                    break;
+                ItemsCfg item = kind == drop.dropItems ? ItemsCfg.Get(pair.Key) : null;
+                tips[n].gameObject.SetActive(true);
+                SetLabelText(tips[n++].txt_tip, (item != null ? item.name : pair.Key.ToString()) + " x" + pair.Value);
+            }
+        }
+        UnityUtils.DelayCall(Hide, SHOW_DURATION + MOVE_DURATION);
     }
 
     protected override void onHide(Type childView = null)
@@ -39,6 +59,8 @@ public class RewardTip : View
 
     void reset()
     {
+        foreach (GRewardTip tip in new[] { grp_reward_tip_1, grp_reward_tip_2, grp_reward_tip_3, grp_reward_tip_4, grp_reward_tip_5 })
+            tip.gameObject.SetActive(false);
     }
 
     protected override void Awake()

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using cfg;
 using monarch.msg;
 using UnityEngine;
@@ -135,14 +136,35 @@ public class RoleInfoPanel2 : View
 
 	protected override void onInit()
 	{
+		Bind(btn_back, OnClickBack);
+		Bind(btn_chang_head, OnClickChangeHead);
+		Bind(btn_preview_rank, OnPreviewrank);
+		Bind(btn_system_setting, OnSystemSetting);
+		// The rank title claims the rank's salary.
+		Bind(txt_zhiwei, GetSalary);
+		Bind(btn_use_skill, OnUseSkill);
+		Bind(btn_upgrade, OnSkillUpgrade);
+		Bind(btn_reset, OnReset);
+		Bind(btn_help, OnShowHelp);
+		Bind(btn_help_close, OnCloseHelp);
+		SConfirmAvatar.handler = OnSConfirmAvatar;
+		SGetSalaryMilitary.handler = OnSGetSalaryMilitary;
+		SSkillUse.handler = OnSSkillUse;
+		SSkillUpgrade.handler = OnSSkillUpgrade;
+		SSkillChoose.handler = OnSSkillChoose;
+		MonarchMgr.Instance.onSkillExpChanged += OnSkillExpChanged;
+		MonarchMgr.Instance.onMilitaryRankChanged += OnMilitaryRankChanged;
 	}
 
 	protected override void onDestroy()
 	{
+		MonarchMgr.Instance.onSkillExpChanged -= OnSkillExpChanged;
+		MonarchMgr.Instance.onMilitaryRankChanged -= OnMilitaryRankChanged;
 	}
 
 	protected override void onShow(object param = null, Type childView = null)
 	{
+		FillRoleInfo();
 	}
 
 	protected override void onHide(Type childView = null)
@@ -151,10 +173,12 @@ public class RoleInfoPanel2 : View
 
 	private void OnShowHelp(GameObject go)
 	{
+		m_help.SetActive(true);
 	}
 
 	private void OnCloseHelp(GameObject go)
 	{
+		m_help.SetActive(false);
 	}
 
 	private void OnSkillResetNumChanged()
@@ -163,14 +187,18 @@ public class RoleInfoPanel2 : View
 
 	private void OnSkillExpChanged()
 	{
+		SetLabelText(txt_cur_exp, MonarchMgr.Instance.Info.skillExp);
 	}
 
 	private void OnMilitaryRankChanged()
 	{
+		FillRoleRank();
 	}
 
 	private void OnSConfirmAvatar(SConfirmAvatar msg)
 	{
+		MonarchMgr.Instance.Info.avatarId = msg.avatarId;
+		FillRoleHead();
 	}
 
 	private void PlayClick()
@@ -179,6 +207,7 @@ public class RoleInfoPanel2 : View
 
 	private void OnClickChangeHead(GameObject go)
 	{
+		OnlineMgr.Ins.Send(new CChangeAvatar());
 	}
 
 	private void OnPreviewrank(GameObject go)
@@ -191,58 +220,107 @@ public class RoleInfoPanel2 : View
 
 	private void GetSalary(GameObject go)
 	{
+		OnlineMgr.Ins.Send(new CGetSalaryMilitary());
 	}
 
 	private void OnClickBack(GameObject go)
 	{
+		Hide();
 	}
 
 	private void OnSGetSalaryMilitary(SGetSalaryMilitary msg)
 	{
+		MonarchMgr.Instance.Info.militaryRankAward = false;
 	}
 
 	private void FillRoleInfo()
 	{
+		FillRoleHead();
+		FillRoleRank();
+		OnSkillExpChanged();
+		FillRoleSkill();
 	}
 
 	private void FillRoleSkill()
 	{
+		GMainHeroSkill[] slots = { grp_skill1, grp_skill2, grp_skill3, grp_skill4, grp_skill5 };
+		List<MonarchSkill> skills = MonarchMgr.Instance.Info.skills;
+		for (int i = 0; i < slots.Length; i++)
+		{
+			slots[i].gameObject.SetActive(i < skills.Count);
+			if (i >= skills.Count)
+				continue;
+			Bind(slots[i].gameObject, SelecteSkill);
+			UIEventListener.Get(slots[i].gameObject).parameter = new Attach { SelectedIdx = i, MonarchSkill = skills[i] };
+		}
+		m_noskilltip.SetActive(skills.Count == 0);
+		m_detail.SetActive(skills.Count > 0);
+		if (skills.Count > 0)
+			SelecteSkill(slots[Mathf.Min(_selectedIdx, skills.Count - 1)].gameObject);
 	}
 
 	private void SelecteSkill(GameObject go)
 	{
+		Attach a = (Attach)UIEventListener.Get(go).parameter;
+		_selectedSkill = go;
+		_selectedIdx = a.SelectedIdx;
+		_selectedSkillId = a.MonarchSkill.skillId;
+		_selectedSkillcategory = a.MonarchSkill.skillCategory;
+		ShowSkillDetail();
 	}
 
 	private void ShowSkillDetail()
 	{
+		MonarchSkill skill = MonarchMgr.Instance.GetSkill(_selectedSkillId);
+		SetLabelText(txt_cold_time, skill == null ? 0 : skill.CD_remainTime);
 	}
 
 	private void OnUseSkill(GameObject go)
 	{
+		OnlineMgr.Ins.Send(new CSkillUse { skillId = _selectedSkillId });
 	}
 
 	private void OnSSkillUse(SSkillUse msg)
 	{
+		MonarchSkill skill = MonarchMgr.Instance.GetSkill(msg.skillId);
+		if (skill != null)
+			skill.CD_remainTime = msg.remainTime;
+		ShowSkillDetail();
 	}
 
 	private void OnSSkillUpgrade(SSkillUpgrade msg)
 	{
+		MonarchSkill skill = MonarchMgr.Instance.GetSkill(msg.oldSkillId);
+		if (skill != null)
+		{
+			skill.skillId = msg.skillId;
+			skill.CD_remainTime = msg.remainTime;
+		}
+		FillRoleSkill();
 	}
 
 	private void OnSSkillChoose(SSkillChoose msg)
 	{
+		List<MonarchSkill> skills = MonarchMgr.Instance.Info.skills;
+		int i = skills.FindIndex(s => s.skillId == msg.oldSkillId);
+		if (i >= 0)
+			skills[i] = msg.newSkill;
+		FillRoleSkill();
 	}
 
 	private void OnSkillUpgrade(GameObject go)
 	{
+		OnlineMgr.Ins.Send(new CSkillUpgrade { skillId = _selectedSkillId });
 	}
 
 	private void OnReset(GameObject go)
 	{
+		OnlineMgr.Ins.Send(new CSkillReset { skillId = _selectedSkillId });
 	}
 
 	private void FillRoleRank()
 	{
+		SetLabelText(txt_gongji, MonarchMgr.Instance.Info.militaryRankExp);
 	}
 
 	private void FillRoleHead()

@@ -73,6 +73,10 @@ public class RoleSkillReset : View
 
 	protected override void onInit()
 	{
+		Bind(btn_exchange, OnExchange);
+		Bind(btn_cancel, OnCancel);
+		Bind(btn_back, OnCancel);
+		Bind(btn_done, OnConfirm);
 	}
 
 	protected override void onDestroy()
@@ -81,6 +85,9 @@ public class RoleSkillReset : View
 
 	protected override void onShow(object param = null, Type childView = null)
 	{
+		_skills = (SSkillReset)param;
+		_selectedSkillId = 0;
+		FillPanel();
 	}
 
 	protected override void onHide(Type childView = null)
@@ -89,26 +96,46 @@ public class RoleSkillReset : View
 
 	private void OnCancel(GameObject go)
 	{
+		Hide();
 	}
 
 	private void FillPanel()
 	{
+		GResetSkill[] slots = { grp_skill1, grp_skill2, grp_skill3 };
+		for (int i = 0; i < slots.Length; i++)
+		{
+			slots[i].gameObject.SetActive(i < _skills.skillIds.Count);
+			if (i >= _skills.skillIds.Count)
+				continue;
+			Bind(slots[i].gameObject, OnSelecteSkill);
+			UIEventListener.Get(slots[i].gameObject).parameter = _skills.skillIds[i];
+		}
+		m_desc.SetActive(false);
 	}
 
 	private void OnSelecteSkill(GameObject go)
 	{
+		MonarchSkill skill = (MonarchSkill)UIEventListener.Get(go).parameter;
+		_selectedSkill = go;
+		_selectedSkillId = skill.skillId;
+		_selectedSkillcategory = skill.skillCategory;
+		ShowSkillDetail();
 	}
 
 	private void ShowSkillDetail()
 	{
+		m_desc.SetActive(true);
 	}
 
 	private void OnExchange(GameObject go)
 	{
+		OnlineMgr.Ins.Send(new CSkillChoose { oldSkillId = _skills.skillId, skillId = _selectedSkillId });
+		Hide();
 	}
 
 	private void OnConfirm(GameObject go)
 	{
+		m_desc.SetActive(false);
 	}
 
 	protected override void Awake()

@@ -1,12 +1,7 @@
 using cfg;
-using Logic.Core;
 using packages.msg;
 using UnityEngine;
 using System.Collections.Generic;
-using Common;
-using Logic.Page;
-using PlayerModule;
-using Logic.Utils;
 
 /// <summary>
 /// A. 结算界面有五个阶段(layout相关的)
@@ -74,6 +69,13 @@ public class SaodangPanel : View
     #endregion
 
     #region 扫荡奖励
+
+    private class Drop
+    {
+        public int id;
+        public int num;
+        public int type;
+    }
 
     private class DropItem
     {
@@ -176,57 +178,71 @@ public class SaodangPanel : View
     /// </summary>
     protected override void onInit()
     {
-        GameObject title_result = mRoot.FindChild("anim/title_result");
+        GameObject title_result = mRoot.FindChild("anim/title_result").gameObject;
         title_result.GetComponent<Localize>().enabled = false;
         title_result.GetComponent<UILabel>().text = L.Get(cMsgID.MsgID_Saodang_Result_Item);
 
-        GameObject btn_back = mRoot.FindChild("btn_back");
+        GameObject btn_back = mRoot.FindChild("btn_back").gameObject;
         btn_back.GetComponent<Localize>().enabled = false;
         btn_back.GetComponent<ButtonLabel>().text = L.Get(cMsgID.MsgID_Saodang_Back);
 
-        GameObject sp = mRoot.FindChild("anim/clmn_0/panel_tips/clmn/bg (1)");
+        GameObject sp = mRoot.FindChild("anim/clmn_0/panel_tips/clmn/bg (1)").gameObject;
         sp.GetComponent<Localize>().enabled = false;
         // The sprite name is taken from the localisation table, so each language can supply its
         // own background.
         sp.GetComponent<UISprite>().spriteName = L.Get("xd_panel_bg") ;
 
-        GameObject sp_tip = mRoot.FindChild("anim/clmn_0/panel_tips/clmn/bg (1)/sp_vline");
+        GameObject sp_tip = mRoot.FindChild("anim/clmn_0/panel_tips/clmn/bg (1)/sp_vline").gameObject;
         sp_tip.GetComponent<Localize>().enabled = false;
-        sp_tip.GetComponent<UITexture>().mainTexture = LoadHelper.LoadTexture(L.Get("xd_btn_znpx")) as Texture2D;
+        Utils.AddTextureComponent(sp_tip, L.Get("xd_btn_znpx"));
 
-        GameObject scp = mRoot.FindChild("anim/clmn_0/panel_tips/clmn/bg (1)/scp_rewards");
+        GameObject scp = mRoot.FindChild("anim/clmn_0/panel_tips/clmn/bg (1)/scp_rewards").gameObject;
         // The scroll panel pulls cells through this callback by index, which must stay within
         // listItem.Count.
         scp.GetComponent<UIScrollPanel2>().OnFillItem = fillRewards2_FillFunc;
         for (int index = 0; index < this.grp_1_0.transform.childCount; index++)
         {
-            this.grp_1_0.transform.GetChild(index).GetComponent<GBasicReward>().OnPress(false);
+            UICamera.Notify(this.grp_1_0.transform.GetChild(index).gameObject, "OnPress", false);
         }
         for (int index = 0; index < this.grp_2_0.transform.childCount; index++)
         {
-            this.grp_2_0.transform.GetChild(index).GetComponent<GBasicReward>().OnPress(false);
+            UICamera.Notify(this.grp_2_0.transform.GetChild(index).gameObject, "OnPress", false);
         }
         for (int index = 0; index < this.grp_3_0.transform.childCount; index++)
         {
-            this.grp_3_0.transform.GetChild(index).GetComponent<GBasicReward>().OnPress(false);
+            UICamera.Notify(this.grp_3_0.transform.GetChild(index).gameObject, "OnPress", false);
         }
         for (int index = 0; index < this.grp_4.transform.childCount; index++)
         {
-            this.grp_4.transform.GetChild(index).GetComponent<GBasicReward>().OnPress(false);
+            UICamera.Notify(this.grp_4.transform.GetChild(index).gameObject, "OnPress", false);
         }
-        AddClickListener(btn_back);
+        Bind(btn_back, OnClick);
     }
 
     protected override void onDestroy()
     {
-        AudioManager.Instance.StopSound(mSaodangSoundInstanceId);
-        AudioManager.Instance.StopSound(mWinSoundInstanceId);
-        AudioManager.Instance.StopSound(mExpSoundInstanceId);
-        AudioManager.Instance.StopSound(mMoneySoundInstanceId);
+        BattleSoundMgr.Instance.StopSound(mSaodangSoundInstanceId);
+        BattleSoundMgr.Instance.StopSound(mWinSoundInstanceId);
+        BattleSoundMgr.Instance.StopSound(mExpSoundInstanceId);
+        BattleSoundMgr.Instance.StopSound(mMoneySoundInstanceId);
+        mCloseHandlers();
     }
 
+    /// <summary>
+    /// param: the SweepResult to show; its drops fill the reward cell.
+    /// </summary>
     protected override void onShow(object param = null, System.Type childView = null)
     {
+        sweepReward = new SweepReward();
+        sweepReward.type = 1;
+        sweepReward.dropDetail = ((SweepResult)param).Win ?? new DropDetail();
+        PackagingItem();
+        fillRewards2();
+        for (int i = 0; i < listItem.Count; i++)
+        {
+            fillRewards2_FillFunc(m_cell.gameObject, i);
+        }
+        base.onShow(param, childView);
     }
 
     protected override void onHide(System.Type childView = null)
@@ -242,7 +258,7 @@ public class SaodangPanel : View
         string gos = go.name;
         if (string.Compare(gos, "btn_back") == 0)
         {
-            mGui.CloseToHome();
+            PopView();
         }
     }
 
@@ -274,14 +290,14 @@ public class SaodangPanel : View
         item.FillItem(index, id, num, type);
         // The icon asset loaded for a cell is released when the cell closes so it is not held
         // after the panel goes away.
-        item.AddCloseHandler(delegate ()
+        mCloseHandlers += delegate ()
         {
             if (item.resourceAsset != null)
             {
-                LoadHelper.Release(item.resourceAsset);
+                LoadMgr.Instance.ReleaseResource(item.resourceAsset);
                 item.resourceAsset = null;
             }
-        });
+        };
     }
 
     private void fillRewards1()
@@ -289,17 +305,12 @@ public class SaodangPanel : View
         // Fills sweepReward with fixed placeholder amounts and empty drop lists; type stays 0.
         this.sweepReward = new SweepReward();
         sweepReward.dropDetail = new DropDetail();
-        sweepReward.dropDetail.itemId = 0;
-        sweepReward.dropDetail.gemId = 0;
-        sweepReward.dropDetail.equipId = 0;
-        sweepReward.dropDetail.equipStartId = 0;
-        sweepReward.dropDetail.equipEndId = 0;
-        sweepReward.dropDetail.heros = new List<Drop>();
-        sweepReward.dropDetail.drops = new List<Drop>();
-        sweepReward.dropDetail.exp = 1;
-        sweepReward.dropDetail.money = 2;
-        sweepReward.dropDetail.hunli = 3;
-        sweepReward.dropDetail.soulStone = 4;
+        sweepReward.dropDetail.dropHeroes = new Dictionary<int, int>();
+        sweepReward.dropDetail.dropItems = new Dictionary<int, int>();
+        sweepReward.dropDetail.dropProps = new Dictionary<int, int>();
+        sweepReward.dropDetail.dropProps[DropType.Exp] = 1;
+        sweepReward.dropDetail.dropProps[DropType.Money] = 2;
+        sweepReward.dropDetail.dropProps[DropType.HunLi] = 3;
     }
 
     /// <summary>
@@ -309,12 +320,21 @@ public class SaodangPanel : View
     private void PackagingItem()
     {
         DropDetail dropDetail = sweepReward.dropDetail;
+        List<Drop> heros = toDrops(dropDetail.dropHeroes, DropType.Hero);
+        List<Drop> drops = toDrops(dropDetail.dropItems, DropType.Item);
+        drops.AddRange(toDrops(dropDetail.dropEquips, DropType.Equip));
+        int exp = 0, money = 0;
+        if (dropDetail.dropProps != null)
+        {
+            dropDetail.dropProps.TryGetValue(DropType.Exp, out exp);
+            dropDetail.dropProps.TryGetValue(DropType.Money, out money);
+        }
         listItem = new List<DropItem>();
         if (sweepReward.type == 0)
         {
-            for (int i = 0; i < dropDetail.heros.Count; i++)
+            for (int i = 0; i < heros.Count; i++)
             {
-                listItem.Add(new DropItem(dropDetail.heros[i].id, dropDetail.heros[i].num, 1));
+                listItem.Add(new DropItem(heros[i].id, heros[i].num, 1));
             }
         }
         else
@@ -326,43 +346,43 @@ public class SaodangPanel : View
             // Reads heros[i] for i below dropHeroNum, so dropHeroNum must not exceed heros.Count.
             for (int i = 0; i < this.dropHeroNum; i++)
             {
-                listItem.Add(new DropItem(dropDetail.heros[i].id, dropDetail.heros[i].num, 1));
+                listItem.Add(new DropItem(heros[i].id, heros[i].num, 1));
             }
 
             // When dropHeroNum exceeds the hero count, the gap is filled with item 31 entries.
             // Otherwise this loop does not run.
-            for (int j = 0; j < this.dropHeroNum - dropDetail.heros.Count; j++)
+            for (int j = 0; j < this.dropHeroNum - heros.Count; j++)
             {
                 listItem.Add(new DropItem(31, 1, 1));
             }
         }
 
-        for (int i = 0; i < dropDetail.drops.Count; i++)
+        for (int i = 0; i < drops.Count; i++)
         {
             // Any item-type drop switches the panel straight to the waiting-for-click phase.
-            if (Logic.Utils.cfg.Property.DROP_ITEM == dropDetail.drops[i].type)
+            if (DropType.Item == drops[i].type)
             {
                 this.mPhase = SaodangPanel.Phase.WaittingClick;
             }
 
-            Drop drop = dropDetail.drops[i];
+            Drop drop = drops[i];
             listItem.Add(new DropItem(drop.id, drop.num, drop.type));
         }
         // Exp and money are shown at five times the server value as type-2 entries with ids 1 and
         // 2. For example, exp 1 is shown as 5.
-        if (dropDetail.exp > 0)
+        if (exp > 0)
         {
             Drop drop = new Drop();
             drop.id = 1;
-            drop.num = dropDetail.exp * 5;
+            drop.num = exp * 5;
             drop.type = 2;
             listItem.Add(new DropItem(drop.id, drop.num, drop.type));
         }
-        if (dropDetail.money > 0)
+        if (money > 0)
         {
             Drop drop = new Drop();
             drop.id = 2;
-            drop.num = dropDetail.money * 5;
+            drop.num = money * 5;
             drop.type = 2;
             listItem.Add(new DropItem(drop.id, drop.num, drop.type));
         }
@@ -374,11 +394,24 @@ public class SaodangPanel : View
         }
     }
 
+    private static List<Drop> toDrops(Dictionary<int, int> map, int type)
+    {
+        List<Drop> list = new List<Drop>();
+        if (map != null)
+        {
+            foreach (KeyValuePair<int, int> pair in map)
+            {
+                list.Add(new Drop { id = pair.Key, num = pair.Value, type = type });
+            }
+        }
+        return list;
+    }
+
     private void fillReward(GBattleResultRewardGrid gBattleResultRewardGrid, int id, int num, int dropType)
     {
         gBattleResultRewardGrid.gameObject.SetActive(true);
-        gBattleResultRewardGrid.m_icon.gameObject.SetActive(true);
-        gBattleResultRewardGrid.m_qiangliang.gameObject.SetActive(false);
+        gBattleResultRewardGrid.m_reward_icon.gameObject.SetActive(true);
+        gBattleResultRewardGrid.m_frag_mask.gameObject.SetActive(false);
 
         this.SetActiveGameObject(this.m_rewards, false);
 
@@ -389,13 +422,13 @@ public class SaodangPanel : View
         {
             switch (dropType)
             {
-                case Logic.Utils.cfg.Property.TYPE_WUXUN:
+                case DropType.GongJi:
                     type = 0;
                     break;
-                case Logic.Utils.cfg.Property.TYPE_JUNLI:
+                case DropType.NaiLi:
                     type = 1;
-                    LoadHelper.LoadSprite(gBattleResultRewardGrid.m_icon, "system_atlas", "ico_yins_junling_m",
-                         false, false, delegate (Asset asset)
+                    LoadSprite(gBattleResultRewardGrid.m_reward_icon, "system_atlas", "ico_yins_junling_m",
+                         false, false, delegate (string asset)
                          {
                              // Icon loads are async. The callback drops the asset if the panel
                              // root is gone by the time it arrives.
@@ -406,17 +439,17 @@ public class SaodangPanel : View
                              SetResourceAsset(asset);
                          });
                     break;
-                case Logic.Utils.cfg.Property.ONLY_HERO:
+                case DropType.Hero:
                     type = 2;
                     // An unknown hero id returns early, leaving the grid active with no button or
                     // count.
-                    HeroType heroType = ProtoTables.GetHeroByID(id);
+                    HeroCfg heroType = HeroCfg.Get(id);
                     if(heroType == null)
                     {
                         return;
                     }
-                    LoadHelper.LoadSprite(gBattleResultRewardGrid.m_icon, heroType.icon, heroType.iconSprite,
-                         false, false, delegate (Asset asset)
+                    LoadSprite(gBattleResultRewardGrid.m_reward_icon, HeroModelCfg.Get(heroType.modelId).headAtlas, HeroModelCfg.Get(heroType.modelId).headSprite,
+                         false, false, delegate (string asset)
                          {
                              if (mRoot.gameObject == null)
                              {
@@ -425,12 +458,12 @@ public class SaodangPanel : View
                              SetResourceAsset(asset);
                          });
                     break;
-                case Logic.Utils.cfg.Property.DROP_ITEM:
-                    ItemCfg itemCfg = ItemCfg.Get(id);
+                case DropType.Item:
+                    ItemsCfg itemCfg = ItemsCfg.Get(id);
 
                     type = 3;
-                    LoadHelper.LoadSprite(gBattleResultRewardGrid.m_icon, itemCfg.iconAtlas, itemCfg.iconSprite,
-                         false, false, delegate (Asset asset)
+                    LoadSprite(gBattleResultRewardGrid.m_reward_icon, itemCfg.iconAtlas, itemCfg.iconSprite,
+                         false, false, delegate (string asset)
                          {
                              if (mRoot.gameObject == null)
                              {
@@ -440,12 +473,12 @@ public class SaodangPanel : View
                          });
 
                     break;
-                case Logic.Utils.cfg.Property.ONLY_EQUIP:
-                    EquipType equipType = ProtoTables.GetEquipTypeByID(id);
+                case DropType.Equip:
+                    EquipmentCfg equipType = EquipmentCfg.Get(id);
 
                     type = 4;
-                    LoadHelper.LoadSprite(gBattleResultRewardGrid.m_icon, equipType.icon, equipType.iconSprite,
-                         false, false, delegate (Asset asset)
+                    LoadSprite(gBattleResultRewardGrid.m_reward_icon, equipType.atlas, equipType.picPath,
+                         false, false, delegate (string asset)
                          {
                              if (mRoot.gameObject == null)
                              {
@@ -455,12 +488,12 @@ public class SaodangPanel : View
                          });
 
                     break;
-                case Logic.Utils.cfg.Property.ONLY_RONG:
-                    GemCfg gemCfg = GemCfg.Get(id);
+                case DropType.RandomItem:
+                    ItemsCfg gemCfg = ItemsCfg.Get(id);
 
                     type = 5;
-                    LoadHelper.LoadSprite(gBattleResultRewardGrid.m_icon, gemCfg.iconAtlas, gemCfg.iconSprite,
-                         false, false, delegate (Asset asset)
+                    LoadSprite(gBattleResultRewardGrid.m_reward_icon, gemCfg.iconAtlas, gemCfg.iconSprite,
+                         false, false, delegate (string asset)
                          {
                              if (mRoot.gameObject == null)
                              {
@@ -475,9 +508,9 @@ public class SaodangPanel : View
             }
 
             Transform parent = gBattleResultRewardGrid.transform;
-            new BattleResultRewardButton(parent, type, id, num);
+            Bind(parent.gameObject, OnClickRewardGrid);
 
-            gBattleResultRewardGrid.m_num.text = num.ToString();
+            gBattleResultRewardGrid.txt_reward_num.GetComponent<UILabel>().text = num.ToString();
         }
 
 
@@ -500,6 +533,21 @@ public class SaodangPanel : View
     {
         go.SetActive(active);
     }
+
+    // 界面根节点
+    private Transform mRoot { get { return transform; } }
+
+    // 面板关闭时执行：释放所加载的图标资源
+    private Utils.VoidDelegate mCloseHandlers = delegate () { };
+
+    // 图标经 View 的图集加载设上，所用图集名交给回调
+    private void LoadSprite(GameObject go, string atlas, string sprite, bool grey, bool cache, Utils.DataDelegate<string> onLoaded) { SetUISpriteName(go, atlas, sprite, grey); onLoaded(atlas); }
+
+    private void SetResourceAsset(string asset) { mCloseHandlers += delegate () { LoadMgr.Instance.ReleaseResource(asset); }; }
+
+    // 文本：本项目的文本表 cfg.Strings 按数字 id 取，没有这些键的行，文本即键本身
+    private static class L { public static string Get(string key) { return key; } }
+    private static class cMsgID { public const string MsgID_Saodang_Result_Item = "MsgID_Saodang_Result_Item", MsgID_Saodang_Back = "MsgID_Saodang_Back"; }
     #endregion
 
     #region ScriptBabel

@@ -17,25 +17,55 @@ public class ScenarioMgr : Singleton<ScenarioMgr>
 
 	public ScenarioMgr()
 	{
+		mDicScenarioCfg = new Dictionary<int, List<ScenarioCfg>>();
 	}
 
 	public void Init()
 	{
+		SScenarioProgress.handler = OnSScenarioProgress;
+		OnlineEvent.OnCloseSession -= OnCloseSession;
+		OnlineEvent.OnCloseSession += OnCloseSession;
 	}
 
 	private void OnCloseSession()
 	{
+		mDicScenarioProgress = null;
 	}
 
+	/// <summary>
+	/// Plays the dialogs of a scenario not yet finished; when they end the scenario is finished and
+	/// the view type (if any) shows.
+	/// </summary>
 	public void PlayScenario(int scenarioId, Type type)
 	{
+		ScenarioCfg cfg = ScenarioCfg.Get(scenarioId);
+		if (cfg == null || (mDicScenarioProgress != null && mDicScenarioProgress.ContainsKey(scenarioId)))
+			return;
+		ScenarioEvent.OnScenarioEnd = delegate
+		{
+			ScenarioEvent.OnScenarioEnd = null;
+			FinishScenario(scenarioId);
+			if (type != null)
+				ViewManager.Ins.ShowView(type);
+		};
+		ViewManager.Ins.ShowView<DialogPanel>(View.LAYER_TOP_DIALOG, cfg);
 	}
 
 	public void FinishScenario(int scenarioId)
 	{
+		if (mDicScenarioProgress == null)
+			mDicScenarioProgress = new Dictionary<int, int>();
+		mDicScenarioProgress[scenarioId] = 1;
+		CFinishScenario msg = new CFinishScenario();
+		msg.scenarioId = scenarioId;
+		OnlineMgr.Ins.Send(msg);
 	}
 
+	/// <summary>
+	/// A scenario named in the progress has been played.
+	/// </summary>
 	private void OnSScenarioProgress(SScenarioProgress msg)
 	{
+		mDicScenarioProgress = new Dictionary<int, int>(msg.progress);
 	}
 }

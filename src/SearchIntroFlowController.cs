@@ -17,14 +17,28 @@ public class SearchIntroFlowController : IntroFlowController
 
     protected override void onInit()
     {
+        IntroductionEvent.showStartSearchView = OnShowStartSearchView;
+        IntroductionEvent.onClickSearch = OnClickSearch;
+        IntroductionEvent.onShowSearchResult = OnSearchSearchResult;
+        IntroductionEvent.onClickConfirmSearchResult = OnClickConfirmSearchResult;
+        IntroductionEvent.onClickExitSearch = OnClickExitSearch;
     }
 
+    /// <summary>
+    /// The click on the enter hole waits for the next panel to show.
+    /// </summary>
     protected override void onViewClicked()
     {
+        if (index != DEFAULT)
+            return;
+        index = ENTER_SEARCH_PANEL;
+        ReceiveEventDispatcher.addEventListener(ReceiveEventDispatcher.ReceiveEventType.ON_END_INTRODUCTION, OnShowHeroSearchPanel);
     }
 
     protected override void onShowView()
     {
+        index = DEFAULT;
+        SetHole(ENTER_HOLE_ID);
     }
 
     private void OnShowHeroSearchPanel(System.Type type)
@@ -45,21 +59,32 @@ public class SearchIntroFlowController : IntroFlowController
     }
     private void OnShowStartSearchView()
     {
+        SetHole(SEARCH_TYPE_HOLE_ID);
     }
 
     private void OnClickSearch()
     {
+        SetHole(SINGLE_BAOSHI_SEARCH_HOLE_ID);
     }
 
     private void OnSearchSearchResult()
     {
+        SetHole(CONFIRM_SEARCH_RESULT_HOLE_ID);
     }
 
     private void OnClickConfirmSearchResult()
     {
+        SetHole(BACK_HOLE_ID);
     }
 
     private void OnClickExitSearch()
     {
+        IntroductionEvent.showStartSearchView = null;
+        IntroductionEvent.onClickSearch = null;
+        IntroductionEvent.onShowSearchResult = null;
+        IntroductionEvent.onClickConfirmSearchResult = null;
+        IntroductionEvent.onClickExitSearch = null;
+        index = 0;
+        Finish(cfg.IntroductionType.Search);
     }
 }

@@ -1,6 +1,4 @@
 using chapter.msg;
-using Common;
-using Logic.Core;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -13,8 +11,8 @@ public class SelectFriendAmryPanel : View
     private UIScrollPanel scrollPanel;
     private SGetFriendArmy msg;
 
-    private long friendRoleId = CstInt64.InvalidId;
-    private int stageId = CstInt32.InvalidId;
+    private long friendRoleId = -1;
+    private int stageId = -1;
     private GFriendArmy lastSelectedCell;
     private GameObject btn_start;
     private GameObject btn_formation;
@@ -42,11 +40,11 @@ public class SelectFriendAmryPanel : View
         /// </summary>
         public int Compare(FriendArmy x, FriendArmy y)
         {
-            if (x.employed && !y.employed) //x被雇佣, y没被雇佣，则x在左边
+            if (x.isFriend && !y.isFriend) //x被雇佣, y没被雇佣，则x在左边
             {
                 return -1;
             }
-            if (!x.employed && y.employed) //x没被雇佣, y被雇佣，则y在左边
+            if (!x.isFriend && y.isFriend) //x没被雇佣, y被雇佣，则y在左边
             {
                 return 1;
             }
@@ -60,7 +58,7 @@ public class SelectFriendAmryPanel : View
                 return 1;
             }
             //如果都在线，则看哪个战力高, 如果都不在线，则看哪个战力高
-            return -CompareUtils.Compare(x.fight, y.fight);
+            return -x.zhanli.CompareTo(y.zhanli);
         }
     }
     #region 外部接口
@@ -72,7 +70,15 @@ public class SelectFriendAmryPanel : View
     /// </summary>
     protected override void onInit()
     {
-
+        scrollPanel = scp_army.GetComponent<UIScrollPanel>();
+        // The cell template goes under the scroll panel, which copies it for each army.
+        m_cell.name = "cell_army";
+        m_cell.transform.SetParent(scp_army.transform, false);
+        m_cell.gameObject.AddComponent<AttachHandler>();
+        m_cell.gameObject.SetActive(false);
+        Bind(btn_start, OnClickStartBattle);
+        Bind(btn_formation, OnClickForm);
+        Bind(btn_back, OnClickBack);
     }
 
     protected override void onDestroy()
@@ -80,8 +86,15 @@ public class SelectFriendAmryPanel : View
         lastSelectedCell = null;
     }
 
+    /// <summary>
+    /// param: the stage id to fight.
+    /// </summary>
     protected override void onShow(object param = null, System.Type childView = null)
     {
+        stageId = (int)param;
+        SGetFriendArmy.handler = OnSGetFriendArmy;
+        ChapterMgr.Instance.GetFriendArmy();
+        base.onShow(param, childView);
     }
 
     protected override void onHide(System.Type childView = null)
@@ -96,17 +109,12 @@ public class SelectFriendAmryPanel : View
 
     private void OnClickBack(GameObject go)
     {
-        mGui.CloseSelf();
-        if (mGui.current == null)
-        {
-            mGui.Show(ChapterPanel.Instance);
-        }
+        PopView();
     }
 
     private void OnClickForm(GameObject go)
     {
-        HeroArrangePanel.Instance.InitData(stageId);
-        mGui.Next(HeroArrangePanel.Instance);
+        ViewManager.Ins.ShowView<FormationPanel>(-1, stageId);
     }
     #endregion
 
@@ -119,7 +127,7 @@ public class SelectFriendAmryPanel : View
     private void OnSGetFriendArmy(SGetFriendArmy msg)
     {
         this.msg = msg;
-        List<FriendArmy> friends = msg.armies;
+        List<FriendArmy> friends = msg.friendArmies;
         // A null list still sets a 0-row grid so the panel lays out empty.
         if (friends == null)
         {
@@ -128,14 +136,13 @@ public class SelectFriendAmryPanel : View
             return;
         }
         friends.Sort(new FriendAmryComparor());
-        uint unlockTime = (uint)ChapterCfg.Get(ChapterCfg.GetChapterIDByStageID(msg.stageId)).unlockTime;
         foreach (FriendArmy friend in friends)
         {
             // If any friend has bXiuLianTime set, a time message is shown and no cells are built
             // at all.
             if (friend.bXiuLianTime)
             {
-                GUIManager.Instance.ShowMessage(Message.MsgID.Chapter_Is_Keping, (uint)TimeCtrlCfg.Get(unlockTime).time);
+                ViewManager.Ins.ShowView<UIMessageBox>(View.LAYER_ALERT, "Chapter_Is_Keping");
                 return;
             }
         }
@@ -194,16 +201,19 @@ public class SelectFriendAmryPanel : View
     /// <param name="go"></param>
     private void OnClickStartBattle(GameObject go)
     {
-        UITools.GuideNGUIClick("FriendArmyPanel.btn_start");
+        if (IntroductionEvent.onClickStartBattle != null)
+        {
+            IntroductionEvent.onClickStartBattle();
+        }
         PlayClick();
-        // friendRoleId stays CstInt64.InvalidId if no cell was picked, and that value is sent as
+        // friendRoleId stays -1 if no cell was picked, and that value is sent as
         // is.
         ChapterMgr.Instance.StartStageBattle(stageId, friendRoleId);
     }
 
     private void PlayClick()
     {
-        UIManager.Instance.PlayAudio("Sound/UI/Click.prefab");
+        BattleSoundMgr.Instance.PlaySoundEffect("Sound/UI/Click.prefab");
     }
 
     #endregion

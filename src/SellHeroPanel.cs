@@ -30,6 +30,10 @@ public class SellHeroPanel : View
 
     protected override void onInit()
     {
+        Bind(btn_back, OnClickBack);
+        Bind(btn_sell, OnClickSell);
+        foreach (GSellHeroCell cell in m_cell.GetComponentsInChildren<GSellHeroCell>(true))
+            Bind(cell.gameObject, OnClickHeroHead);
     }
 
     protected override void onDestroy()
@@ -38,22 +42,29 @@ public class SellHeroPanel : View
 
     protected override void onShow(object param = null, Type childView = null)
     {
+        SSellHeroes.handler = OnSSellHeroes;
+        FillAll();
     }
 
     protected override void onHide(Type childView = null)
     {
+        SSellHeroes.handler = null;
     }
 
     private void OnClickBack(GameObject go)
     {
+        Hide();
     }
 
     private void OnClickSell(GameObject go)
     {
+        if (heroIds.Count > 0)
+            SellHero();
     }
 
     private void SellHero()
     {
+        OnlineMgr.Ins.Send(new CSellHeroes { heroIds = new List<long>(heroIds) });
     }
 
     /// <summary>
@@ -62,32 +73,60 @@ public class SellHeroPanel : View
     /// </summary>
     private void OnSSellHeroes(SSellHeroes msg)
     {
+        mMoney = msg.price;
+        FillAll();
     }
 
 
     private void FillAll()
     {
+        heroIds.Clear();
+        FillHeroList();
+        FillInfo();
     }
 
     private void FillInfo()
     {
+        SetLabelText(txt_num, heroIds.Count);
+        SetLabelText(txt_money, mMoney);
     }
 
+    /// <summary>
+    /// The sold heroes are gone from HeroMgr by the reply (SRemoveHero comes first).
+    /// </summary>
     private void FillHeroList()
     {
+        mHeros = HeroMgr.Instance.GetHeros();
+        mHeros.RemoveAll(h => h.locked);
+        FillCell(m_cell.gameObject, 0);
     }
 
     private void FillCell(GameObject cell, int i)
     {
+        GSellHeroCell[] cells = cell.GetComponentsInChildren<GSellHeroCell>(true);
+        for (int j = 0; j < cells.Length; j++)
+        {
+            cells[j].gameObject.SetActive(i * CELL_NUM + j < mHeros.Count);
+            if (i * CELL_NUM + j < mHeros.Count)
+                UpdateCell(cells[j].gameObject, i * CELL_NUM + j);
+        }
     }
 
     private void UpdateCell(GameObject cell, int i)
     {
+        GSellHeroCell g = cell.GetComponent<GSellHeroCell>();
+        SetLabelText(g.txt_level, mHeros[i].level);
+        g.m_ck.SetActive(heroIds.Contains(mHeros[i].heroId));
     }
 
 
     private void OnClickHeroHead(GameObject go)
     {
+        int i = Array.IndexOf(m_cell.GetComponentsInChildren<GSellHeroCell>(true), go.GetComponent<GSellHeroCell>());
+        if (!heroIds.Remove(mHeros[i].heroId))
+            heroIds.Add(mHeros[i].heroId);
+        UpdateCell(go, i);
+        FillInfo();
     }
 
     protected override void Awake()

@@ -80,40 +80,104 @@ public partial class ShopMgr : Singleton<ShopMgr>
 
 	public void Init()
 	{
+		OnCloseSession();
+		SYuekaInfo.handler = OnSYuekaInfo;
+		SBuyItem.handler = OnSBuyItem;
+		SBuyItemInfo.handler = OnSBuyItemInfo;
+		SClearBuyItemInfo.handler = OnSClearBuyItemInfo;
+		SSetChargeEnable.handler = OnSSetChargeEnable;
+		OnlineEvent.OnCloseSession -= OnCloseSession;
+		OnlineEvent.OnCloseSession += OnCloseSession;
+	}
+
+	// 今日/累计已购买次数
+	public int GetBuyTimes(int shopItemId)
+	{
+		int n;
+		return buyItemInfo.TryGetValue(shopItemId, out n) ? n : 0;
+	}
+
+	public int GetTotalBuyTimes(int shopItemId)
+	{
+		int n;
+		return totalBuyItemInfo.TryGetValue(shopItemId, out n) ? n : 0;
+	}
+
+	// 月卡剩余天数, 没有该月卡为 0
+	public int GetYuekaDayLeft(int yuekaId)
+	{
+		int n;
+		return yuekaInfo.TryGetValue(yuekaId, out n) ? n : 0;
 	}
 
 	private void OnSYuekaInfo(SYuekaInfo msg)
 	{
+		yuekaInfo.Clear();
+		foreach (KeyValuePair<int, YuekaInfo> kv in msg.info)
+		{
+			yuekaInfo[kv.Key] = kv.Value.dayLeft;
+			yuekaIdSet.Add(kv.Key);
+		}
 	}
 
 	private void OnCloseSession()
 	{
+		buyItemInfo = new Dictionary<int, int>();
+		totalBuyItemInfo = new Dictionary<int, int>();
+		yuekaInfo = new Dictionary<int, int>();
+		yuekaIdSet = new HashSet<int>();
+		_canCharge = false;
 	}
 
+	// 充值类商品带订单号, 去平台支付; 其余已买到
 	private void OnSBuyItem(SBuyItem msg)
 	{
+		if (!string.IsNullOrEmpty(msg.orderId))
+		{
+			ShopCfg cfg = ShopCfg.Get(msg.id);
+			PlatformMgr.Instance.ShowPayView(cfg.name, cfg.price * 100, msg.id, ServerMgr.Instance.CurrentServer.id.ToString());
+		}
+		else
+		{
+			buyItemInfo[msg.id] = GetBuyTimes(msg.id) + 1;
+			totalBuyItemInfo[msg.id] = GetTotalBuyTimes(msg.id) + 1;
+		}
+		if (ShopEvent.onSBuyItem != null)
+			ShopEvent.onSBuyItem(msg.id);
 	}
 
 	private void OnSBuyItemInfo(SBuyItemInfo msg)
 	{
+		buyItemInfo = msg.buyItemInfo;
+		totalBuyItemInfo = msg.totalBuyItemInfo;
 	}
 
 	private void OnSClearBuyItemInfo(SClearBuyItemInfo msg)
 	{
+		buyItemInfo.Clear();
+		if (ShopEvent.onClearItemBuyTime != null)
+			ShopEvent.onClearItemBuyTime();
 	}
 
 	public void Buy(int shopItemId)
 	{
+		OnlineMgr.Ins.Send(new CBuyItem { id = shopItemId });
 	}
 
 	private void OnSSetChargeEnable(SSetChargeEnable msg)
 	{
+		_canCharge = msg.enable;
 	}
 
 	private partial class ShopCfgComparer : System.Collections.Generic.IComparer<ShopCfg>
 	{
 		public ShopCfgComparer()
 		{
+		}
+
+		public int Compare(ShopCfg x, ShopCfg y)
+		{
+			return x.order != y.order ? x.order - y.order : x.id - y.id;
 		}
 	}
 }

@@ -18,6 +18,10 @@ public class Stage
 
     public void Init(int stageId, StageInfo stageInfo)
     {
+        id = stageId;
+        rate = stageInfo.rate;
+        kill = stageInfo.kill;
+        resetedNum = stageInfo.resetedNum;
     }
 }
 

@@ -17,9 +17,11 @@ public class StageRewardIntroFlowController : IntroFlowController
 
     protected override void onShowView()
     {
+        SetHole(REWARD_HOLE_ID);
     }
 
     protected override void onViewClicked()
     {
+        Finish(cfg.IntroductionType.Award);
     }
 }

@@ -74,30 +74,62 @@ public class TrialPanel : View
 
 	protected override void onInit()
 	{
+		Bind(btn_back, OnClickBack);
+		Bind(m_trial.btn_trial, OnClickTrialChapter);
+		m_trial.btn_trial.AddComponent<AttachHandler>();
 	}
 
 	protected override void onDestroy()
 	{
 	}
 
+	/// <summary>
+	/// param: the id of the trial chapter to show.
+	/// </summary>
 	protected override void onShow(object param = null, System.Type childView = null)
 	{
+		fillChapter(m_trial, (int)param);
+		ChapterEvent.onEvent += OnChapterEvent;
+		base.onShow(param, childView);
 	}
 
 	protected override void onHide(System.Type childView = null)
 	{
+		ChapterEvent.onEvent -= OnChapterEvent;
+		base.onHide(childView);
+	}
+
+	private void OnChapterEvent(string name, object arg)
+	{
+		if (name == ChapterEvent.OPEN_CHAPTER)
+		{
+			OnChapterOpen((int)arg);
+		}
+		else if (name == ChapterEvent.CLOSE_CHAPTER)
+		{
+			OnChapterClose((int)arg);
+		}
 	}
 
 	private void fillChapter(GTrialChapterGrid gTrialChapterGrid, int chapterId)
 	{
+		gTrialChapterGrid.btn_trial.GetComponent<AttachHandler>().attachObj = chapterId;
+		SetLabelText(gTrialChapterGrid.txt_chapter_name, cfg.ChapterCfg.Get(chapterId).trialName);
+		updateActivityChapterStatus(gTrialChapterGrid, chapterId);
 	}
 
 	private void OnClickBack(GameObject go)
 	{
+		PopView();
 	}
 
 	private void OnClickTrialChapter(GameObject go)
 	{
+		int chapterId = (int)go.GetComponent<AttachHandler>().attachObj;
+		if (ChapterMgr.Instance.GetChapter(chapterId).open)
+		{
+			ViewManager.Ins.ShowView<ZhanyiPanel>(LAYER_DIALOG, new OpenStageContext { chapterId = chapterId, stageId = cfg.ChapterCfg.Get(chapterId).stageIds[0] });
+		}
 	}
 
 	private void chapterTimer(object[] args)
@@ -106,14 +138,30 @@ public class TrialPanel : View
 
 	private void OnChapterOpen(int chapterId)
 	{
+		if ((int)m_trial.btn_trial.GetComponent<AttachHandler>().attachObj == chapterId)
+		{
+			updateActivityChapterStatus(m_trial, chapterId);
+		}
 	}
 
+	/// <summary>
+	/// An open chapter shows its time left to close, a closed one its time left to open.
+	/// </summary>
 	private void updateActivityChapterStatus(GTrialChapterGrid gTrialChapterGrid, int chapterId)
 	{
+		Chapter chapter = ChapterMgr.Instance.GetChapter(chapterId);
+		gTrialChapterGrid.m_limit_enter.SetActive(!chapter.open);
+		gTrialChapterGrid.txt_close_time.SetActive(chapter.open);
+		gTrialChapterGrid.txt_open_time.SetActive(!chapter.open);
+		SetLabelText(chapter.open ? gTrialChapterGrid.txt_close_time : gTrialChapterGrid.txt_open_time, chapter.timeLeft);
 	}
 
 	private void OnChapterClose(int chapterId)
 	{
+		if ((int)m_trial.btn_trial.GetComponent<AttachHandler>().attachObj == chapterId)
+		{
+			updateActivityChapterStatus(m_trial, chapterId);
+		}
 	}
 
 	protected override void Awake()

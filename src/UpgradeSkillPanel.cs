@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Global;
 using UnityEngine;
 using static Utils;
@@ -16,6 +17,7 @@ public class UpgradeSkillPanel : View {
 	private HeroInfo heroInfo;
 	
 	private int selectedSkillId;
+	private int selectedSkillIndex;
 
 	/// <summary>
 	/// 0 means no hero is selected.
@@ -34,6 +36,10 @@ public class UpgradeSkillPanel : View {
 	// 物品不足提示
 	private static readonly string ITEM_NOT_ENOUGH_PREFIX;
 
+	private GameObject btn_back;
+	private GameObject btn_upgrade;
+	private GameObject txt_skill;
+
 	public UpgradeSkillPanel() {
 	}
 
@@ -42,14 +48,41 @@ public class UpgradeSkillPanel : View {
     /// </summary>
     protected override void onInit()
     {
+        Bind(btn_back, go => Hide());
+        Bind(btn_upgrade, OnClickUpgrade);
     }
  
 	protected override void onDestroy() {
 	}
 
+	/// <summary>
+	/// param: the hero id and the skill to upgrade.
+	/// </summary>
 	protected override void onShow(object param = null, Type childView = null) {
+		KeyValuePair<long, int> arg = (KeyValuePair<long, int>) param;
+		heroId = arg.Key;
+		selectedSkillId = arg.Value;
+		heroInfo = HeroMgr.Instance.GetHero(heroId);
+		selectedSkillIndex = heroInfo.skills.IndexOf(selectedSkillId);
+		HeroEvent.onHeroChanged += OnHeroChanged;
+		SetLabelText(txt_skill, selectedSkillId);
 	}
 
 	protected override void onHide(Type childView = null) {
+		HeroEvent.onHeroChanged -= OnHeroChanged;
+	}
+
+	private void OnClickUpgrade(GameObject go) {
+		OnlineMgr.Ins.Send(new CUpgradeSkill { heroId = heroId, skillId = selectedSkillId });
+	}
+
+	/// <summary>
+	/// After SUpgradeSkill the upgraded skill has a new id in the same place of the hero's skills.
+	/// </summary>
+	private void OnHeroChanged(HeroInfo hero) {
+		if (hero.heroId != heroId)
+			return;
+		selectedSkillId = hero.skills[selectedSkillIndex];
+		SetLabelText(txt_skill, selectedSkillId);
 	}
 }

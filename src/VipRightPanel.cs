@@ -76,18 +76,30 @@ public class VipRightPanel : View
 
 	protected override void onInit()
 	{
+		Bind(btn_close, OnClose);
+		Bind(btn_obtain_reward, OnObtainReward);
+		Bind(btn_left, OnShowLowerLevel);
+		Bind(btn_right, OnShowHigherLevel);
+		SVipReward.handler = OnSVipReward;
+		SEmperorUpdateVipLevel.handler = OnSEmperoUpdateVipLevel;
+		SEmperorUpdateTotalPay.handler = OnSEmperorUpdateTotalPay;
 	}
 
 	private void OnObtainReward(GameObject go)
 	{
+		OnlineMgr.Ins.Send(new CVipReward { vipLevel = _curShowVipLevel });
 	}
 
 	private void OnShowHigherLevel(GameObject go)
 	{
+		_curShowVipLevel++;
+		OnDataChange();
 	}
 
 	private void OnShowLowerLevel(GameObject go)
 	{
+		_curShowVipLevel--;
+		OnDataChange();
 	}
 
 	protected override void onDestroy()
@@ -96,10 +108,17 @@ public class VipRightPanel : View
 
 	private void OnClose(GameObject go)
 	{
+		Hide();
 	}
 
+	/// <summary>
+	/// param: the vip level to show.
+	/// </summary>
 	protected override void onShow(object param = null, Type childView = null)
 	{
+		if (param != null)
+			_curShowVipLevel = (int)param;
+		OnDataChange();
 	}
 
 	protected override void onHide(Type childView = null)
@@ -108,10 +127,18 @@ public class VipRightPanel : View
 
 	private void OnSVipReward(SVipReward msg)
 	{
+		if (msg.vipLevel == _curShowVipLevel)
+		{
+			m_obtained.SetActive(true);
+			btn_obtain_reward.SetActive(false);
+		}
 	}
 
 	private void OnDataChange()
 	{
+		btn_left.SetActive(_curShowVipLevel > 0);
+		m_obtained.SetActive(false);
+		btn_obtain_reward.SetActive(true);
 	}
 
 	private void SetBasicInfo()
@@ -120,10 +147,13 @@ public class VipRightPanel : View
 
 	private void OnSEmperoUpdateVipLevel(SEmperorUpdateVipLevel msg)
 	{
+		_curShowVipLevel = msg.vipLevel;
+		OnDataChange();
 	}
 
 	private void OnSEmperorUpdateTotalPay(SEmperorUpdateTotalPay msg)
 	{
+		SetLabelText(txt_money, msg.totalPay);
 	}
 
 	protected override void Awake()

@@ -52,7 +52,7 @@ public class WantedPanel : View
 	{
 		// The listener is added before the fill calls, so a reward notification raised while
 		// filling still reaches this panel.
-		MvcNotifyCenter.AddListener(OnGetReward, MyNotify.Wanted_OnGetReward);
+		WantedEvent.onGetReward += OnGetReward;
 
 		// The fill order is list, then time, then progress, then rewards; progress and rewards are
 		// drawn after the list they describe.
@@ -64,12 +64,12 @@ public class WantedPanel : View
 	}
 
 	/// <summary>
-	/// This must remove exactly the handler and notify id that onShow added, or the hidden panel
+	/// This must remove exactly the handler that onShow added, or the hidden panel
 	/// keeps receiving reward events.
 	/// </summary>
 	protected override void onHide(Type childView = null)
 	{
-		MvcNotifyCenter.RemoveListener(OnGetReward, MyNotify.Wanted_OnGetReward);
+		WantedEvent.onGetReward -= OnGetReward;
 	}
 
 	#endregion

@@ -7,6 +7,8 @@ public class WelfareEvent
     public static Utils.VoidDelegate OnRefreshLogin;
 }
 
+public enum EmModule { WelfareType0 = 0, WelfareType1 = 1, WelfareType7 = 7, WelfareType8 = 8, WelfareType10 = 10, WelfareType11 = 11, WelfareType12 = 12, WelfareType13 = 13 }
+
 public class WelfareMgr : Singleton<WelfareMgr>
 {
     private bool m_firstDataRecv;
@@ -23,13 +25,17 @@ public class WelfareMgr : Singleton<WelfareMgr>
         m_firstDataRecv = false;
 
         // Both handlers are registered on every Init call.
-        NetLayer.AddRspHandler<SLoginGetAward>(OnLoginGetAwardRsp);
-        NetLayer.AddRspHandler<SWelfare>(OnWelfareRsp);
+        SLoginGetAward.handler = OnLoginGetAwardRsp;
+        SWelfare.handler = OnWelfareRsp;
+        OnlineEvent.OnCloseSession -= OnCloseSession;
+        OnlineEvent.OnCloseSession += OnCloseSession;
+        OnlineEvent.OnDayChanged -= OnDayChanged;
+        OnlineEvent.OnDayChanged += OnDayChanged;
     }
 
     private void OnDayChanged()
     {
-        m_curDay = UIUtility.Utils.Today();
+        m_curDay = System.DateTime.Today.DayOfYear;
     }
 
     private void OnCloseSession()
@@ -39,7 +45,25 @@ public class WelfareMgr : Singleton<WelfareMgr>
 
     private void OnLoginGetAwardRsp(SLoginGetAward msg)
     {
-        MessageBox.Ins.show(Utils.LabelManager.GetLabel(2017));
+        SetNextReward(msg.nextAwardId, msg.remainTime);
+        FireRefresh();
+        ViewManager.Ins.ShowModalView<UIMessageBox>(View.LAYER_ALERT, cfg.Strings.Get(2017).content);
+    }
+
+    // 下一个登录奖励及可领取时间
+    private void SetNextReward(int nextAwardId, int remainTime)
+    {
+        m_firstDataRecv = true;
+        m_startSyncTime = Time.time;
+        nextRewardId = nextAwardId;
+        rewardEnd = nextAwardId <= 0;
+        canGetTime = m_startSyncTime + remainTime;
+    }
+
+    private void FireRefresh()
+    {
+        if (WelfareEvent.OnRefreshLogin != null)
+            WelfareEvent.OnRefreshLogin();
     }
 
     /// <summary>
@@ -47,62 +71,38 @@ public class WelfareMgr : Singleton<WelfareMgr>
     /// </summary>
     private void OnWelfareRsp(SWelfare msg)
     {
+        SetNextReward(msg.nextAwardId, msg.remainTime);
         if (EmModule.WelfareType1 == (EmModule)msg.welfaretype)
         {
-
-            EventMgr.Ins.FireEvent(EventType.ET_WELFARE_DATAUPDATE);
+            FireRefresh();
         }
         else if (EmModule.WelfareType0 == (EmModule)msg.welfaretype)
         {
-
-            EventMgr.Ins.FireEvent(EventType.ET_WELFARE_DATAUPDATE);
+            FireRefresh();
         }
         else if(EmModule.WelfareType7 == (EmModule)msg.welfaretype)
         {
-
-            EventMgr.Ins.FireEvent(EventType.ET_WELFARE_DATAUPDATE);
+            FireRefresh();
         }
         else if (EmModule.WelfareType8 == (EmModule)msg.welfaretype)
         {
-
-            EventMgr.Ins.FireEvent(EventType.ET_WELFARE_DATAUPDATE);
+            FireRefresh();
         }
         else if (EmModule.WelfareType10 == (EmModule)msg.welfaretype)
         {
-
-            EventMgr.Ins.FireEvent(EventType.ET_WELFARE_DATAUPDATE);
+            FireRefresh();
         }
         else if (EmModule.WelfareType11 == (EmModule)msg.welfaretype)
         {
-
-            EventMgr.Ins.FireEvent(EventType.ET_WELFARE_DATAUPDATE);
+            FireRefresh();
         }
         else if (EmModule.WelfareType12 == (EmModule)msg.welfaretype)
         {
-
-            EventMgr.Ins.FireEvent(EventType.ET_WELFARE_DATAUPDATE);
+            FireRefresh();
         }
         else if (EmModule.WelfareType13 == (EmModule)msg.welfaretype)
         {
-            // For each type-13 row, every Welfare_1_x row with para1 equal to its sumPara updates
-            // the Activity_List on WelfareView's current button, in table order. This assumes
-            // WelfareView is available and m_curBtn holds that component.
-            foreach (Welfare_x item in DataCache.getArrayByCls<Welfare_x>())
-            {
-                if (item.type == (uint)EmModule.WelfareType13)
-                {
-                    foreach (Welfare_1_x item1 in DataCache.getArrayByCls<Welfare_1_x>())
-                    {
-                        if (item.sumPara == item1.para1)
-                        {
-                            WelfareView reV = ViewManager.Ins.GetView<WelfareView>();
-                            Activity_List curActive = reV.m_curBtn.GetComponent<Activity_List>();
-                            curActive.UpdateUi(item1);
-                        }
-                    }
-                }
-            }
-            EventMgr.Ins.FireEvent(EventType.ET_WELFARE_DATAUPDATE);
+            FireRefresh();
         }
     }
 
@@ -110,11 +110,7 @@ public class WelfareMgr : Singleton<WelfareMgr>
     public void ReqData()
     {
         // Only types 1 and 0 are requested, each in its own message.
-        CFetchWelfare req = NetLayer.CreateUninitializedMessage<CFetchWelfare>();
-        req.welfaretype = (int)EmModule.WelfareType1;
-        NetLayer.Send(req);
-        CFetchWelfare req0 = NetLayer.CreateUninitializedMessage<CFetchWelfare>();
-        req0.welfaretype = (int)EmModule.WelfareType0;
-        NetLayer.Send(req0);
+        OnlineMgr.Ins.Send(new CFetchWelfare { welfaretype = (int)EmModule.WelfareType1 });
+        OnlineMgr.Ins.Send(new CFetchWelfare { welfaretype = (int)EmModule.WelfareType0 });
     }
 }

@@ -63,7 +63,7 @@ public class ZhanyiPanel : View
 	/// The field is readonly, so the set reference never changes, but its contents can. Adding a
 	/// stage icon object twice keeps only one entry.
 	/// </summary>
-	private readonly HashSet<GameObject> mSetStageIcon;
+	private readonly HashSet<GameObject> mSetStageIcon = new HashSet<GameObject>();
 
 	/// <summary>
 	/// There are two chapter map fields, one named mChapterMap and one named mChapterMapOther.
@@ -189,14 +189,55 @@ public class ZhanyiPanel : View
 
 	protected override void onInit()
 	{
+		Bind(btn_back, OnClickBack);
+		Bind(btn_1sweep_chapter, OnClickSaodangChapter);
+		Bind(btn_buy_chapter_fight_chance, OnClickBuyChapterFightChance);
+		foreach (string btn in new[] { "btn_skip_fight", "btn_skip_fight5", "btn_skip_fight10" })
+		{
+			Bind(m_condition3.transform.Find(btn).gameObject, OnClickSaodang);
+		}
+		Bind(m_condition3.transform.Find("btn_fight_not_first_time").gameObject, OnClickKaizhan);
+		Bind(m_condition2.transform.Find("btn_fight_not_first_time").gameObject, OnClickKaizhan);
+		Bind(m_condition2.transform.Find("btn_skip_fight").gameObject, OnClickSaodang);
+		Bind(m_condition1.transform.Find("btn_fight_not_first_time").gameObject, OnClickKaizhan);
+		// The two stage icons are templates for the stages of the map.
+		m_chapter.m_stage_grid_boss.gameObject.SetActive(false);
+		m_chapter.m_stage_grid_normal.gameObject.SetActive(false);
+		Bind(btn_2rank_reward, OnClickRankReward);
+		Bind(m_rank_reward_mask, OnClickCloseRankReward);
+		Bind(m_stage_info_mask, OnClickCloseStageInfo);
+		Bind(btn_3select_chapter, OnClickSelectChapter);
+		Bind(btn_close_select_chapter, OnClickCloseSelectChapter);
 	}
 
 	protected override void onDestroy()
 	{
 	}
 
+	/// <summary>
+	/// param: the OpenStageContext of the chapter and stage to show.
+	/// </summary>
 	protected override void onShow(object param = null, Type childView = null)
 	{
+		mOpenStageContext = (OpenStageContext)param;
+		mChapterId = mOpenStageContext.chapterId;
+		mCurStageId = mOpenStageContext.stageId;
+		ChapterEvent.onEvent += OnChapterEvent;
+		fillChapter(mChapterId);
+		base.onShow(param, childView);
+	}
+
+	private void OnChapterEvent(string name, object arg)
+	{
+		if (name == ChapterEvent.SHOW_SWEEP_PAIGE)
+		{
+			OnSSweep(arg);
+			fillChapterMap(m_chapter, mChapterId);
+		}
+		else if (name == ChapterEvent.GET_CHAPTER_REWARD)
+		{
+			fillRankRewards();
+		}
 	}
 
 	private void VisualChapterButton()
@@ -213,30 +254,39 @@ public class ZhanyiPanel : View
 
 	protected override void onHide(Type childView = null)
 	{
+		ChapterEvent.onEvent -= OnChapterEvent;
+		base.onHide(childView);
 	}
 
 	private void OnResetStage(int stageId)
 	{
+		ChapterMgr.Instance.ResetStage(stageId);
 	}
 
 	private void OnClickBack(GameObject go)
 	{
+		PopView();
 	}
 
 	private void OnClickRankReward(GameObject go)
 	{
+		m_rank_reward.SetActive(true);
+		fillRankRewards();
 	}
 
 	private void OnClickCloseRankReward(GameObject go)
 	{
+		m_rank_reward.SetActive(false);
 	}
 
 	private void OnClickCloseSelectChapter(GameObject go)
 	{
+		m_select_chapter.SetActive(false);
 	}
 
 	private void OnClickCloseStageInfo(GameObject go)
 	{
+		m_stage_info.SetActive(false);
 	}
 
 	private void OnGetChapterRateReward(int chapterId, int idx)
@@ -249,6 +299,7 @@ public class ZhanyiPanel : View
 
 	private void OnClickGetRateReward(GameObject go)
 	{
+		ChapterMgr.Instance.GetRateReward(mChapterId, (int)go.GetComponent<AttachHandler>().attachObj);
 	}
 
 	private void fillStageRankReward(GStageRankReward gStageRankReward, ItemMgr.ItemDescInfo itemDescInfo)
@@ -261,26 +312,95 @@ public class ZhanyiPanel : View
 
 	private void OnClickSelectChapter(GameObject go)
 	{
+		m_select_chapter.SetActive(true);
+		fillChapterCells();
 	}
 
+	/// <summary>
+	/// One cell per chapter of the table; the template cell is the first.
+	/// </summary>
 	private void fillChapterCells()
 	{
+		Transform parent = m_cell_0.transform.parent;
+		for (int i = 0; i < ChapterCfg.GetAll().Count; i++)
+		{
+			Transform found = parent.Find("chapter_" + i);
+			GameObject cell = found != null ? found.gameObject : i == 0 ? m_cell_0.gameObject : (GameObject)Instantiate(m_cell_0.gameObject);
+			if (found == null)
+			{
+				cell.name = "chapter_" + i;
+				cell.transform.SetParent(parent, false);
+				Bind(cell, OnClickChapter);
+			}
+			fillChapterCell(cell, i);
+		}
 	}
 
 	private void fillChapterCell(GameObject cell, int index)
 	{
+		ChapterCfg chapterCfg = ChapterCfg.GetAll()[index];
+		GChapterCell gChapterCell = cell.GetComponent<GChapterCell>();
+		(cell.GetComponent<AttachHandler>() ?? cell.AddComponent<AttachHandler>()).attachObj = chapterCfg.id;
+		SetLabelText(gChapterCell.txt_chapter_name, chapterCfg.name);
+		SetLabelText(gChapterCell.txt_chapter_rate_progress, stars(chapterCfg.id) + "/" + chapterCfg.stageIds.Count * 3);
 	}
 
 	private void OnClickChapter(GameObject go)
 	{
+		mChapterId = (int)go.GetComponent<AttachHandler>().attachObj;
+		mCurStageId = ChapterCfg.Get(mChapterId).stageIds[0];
+		m_select_chapter.SetActive(false);
+		fillChapter(mChapterId);
 	}
 
+	private static int stars(int chapterId)
+	{
+		int count = 0;
+		foreach (Stage stage in ChapterMgr.Instance.GetChapter(chapterId).stages.Values)
+		{
+			count += stage.rate;
+		}
+		return count;
+	}
+
+	/// <summary>
+	/// One reward cell per star reward of the chapter; the template cell is the first.
+	/// </summary>
 	private void fillRankRewards()
 	{
+		foreach (Transform cell in m_cell.transform.parent)
+		{
+			if (cell.name.StartsWith("rate_reward_"))
+			{
+				cell.gameObject.SetActive(false);
+			}
+		}
+		for (int i = 0; i < ChapterCfg.Get(mChapterId).rewards.Count; i++)
+		{
+			fillRankReward(i, stars(mChapterId));
+		}
 	}
 
 	private void fillRankReward(int idx, int curRate)
 	{
+		Transform parent = m_cell.transform.parent;
+		Transform found = parent.Find("rate_reward_" + idx);
+		GameObject cell = found != null ? found.gameObject : null;
+		if (cell == null)
+		{
+			cell = idx == 0 ? m_cell.gameObject : (GameObject)Instantiate(m_cell.gameObject);
+			cell.name = "rate_reward_" + idx;
+			cell.transform.SetParent(parent, false);
+			GameObject btn = cell.transform.Find("btn_get_reward").gameObject;
+			(btn.GetComponent<AttachHandler>() ?? btn.AddComponent<AttachHandler>()).attachObj = idx;
+			Bind(btn, OnClickGetRateReward);
+		}
+		cell.SetActive(true);
+		ChapterReward reward = ChapterCfg.Get(mChapterId).rewards[idx];
+		bool received = ChapterMgr.Instance.GetChapter(mChapterId).rewarded.Contains(idx);
+		SetLabelText(cell.transform.Find("txt_star_need").gameObject, curRate + "/" + reward.starCount);
+		cell.transform.Find("m_reward_received").gameObject.SetActive(received);
+		cell.transform.Find("btn_get_reward").gameObject.SetActive(!received && curRate >= reward.starCount);
 	}
 
 	private void OnClickJingying(GameObject go)
@@ -295,12 +415,39 @@ public class ZhanyiPanel : View
 	{
 	}
 
+	/// <summary>
+	/// One icon per stage of the chapter, copied from the boss or the normal template.
+	/// </summary>
 	private void fillChapterMap(GChapterMap gChapterMap, int chapterId)
 	{
+		destroyStageIconExceptChapter(chapterId);
+		List<int> stageIds = ChapterCfg.Get(chapterId).stageIds;
+		for (int i = 0; i < stageIds.Count; i++)
+		{
+			Transform found = gChapterMap.transform.Find("stage_" + stageIds[i]);
+			GStageIcon icon = found != null ? found.GetComponent<GStageIcon>()
+				: Instantiate(StageCfg.Get(stageIds[i]).isBoss ? gChapterMap.m_stage_grid_boss : gChapterMap.m_stage_grid_normal);
+			if (found == null)
+			{
+				icon.gameObject.name = "stage_" + stageIds[i];
+				icon.transform.SetParent(gChapterMap.transform, false);
+				icon.gameObject.SetActive(true);
+				icon.gameObject.AddComponent<AttachHandler>().attachObj = stageIds[i];
+				Bind(icon.gameObject, OnClickStageIcon);
+				mSetStageIcon.Add(icon.gameObject);
+			}
+			fillStage(icon, chapterId, i);
+		}
 	}
 
 	private void fillStage(GStageIcon gStageIcon, int chapterId, int index)
 	{
+		int stageId = ChapterCfg.Get(chapterId).stageIds[index];
+		int rate = ChapterMgr.Instance.GetChapter(chapterId).stages[stageId].rate;
+		SetLabelText(gStageIcon.txt_stage_name, StageCfg.Get(stageId).name);
+		gStageIcon.m_star_1.SetActive(rate >= 1);
+		gStageIcon.m_star_2.SetActive(rate >= 2);
+		gStageIcon.m_star_3.SetActive(rate >= 3);
 	}
 
 	private void fillStageFightCount(GStageIcon gStageIcon, int stageId)
@@ -313,14 +460,23 @@ public class ZhanyiPanel : View
 
 	private void fillChapter(int chapterId)
 	{
+		SetLabelText(txt_chapter_name, ChapterCfg.Get(chapterId).name);
+		fillChapterMap(m_chapter, chapterId);
+		fillRankRewards();
 	}
 
 	private void OnClickStageIcon(GameObject go)
 	{
+		mCurStageId = (int)go.GetComponent<AttachHandler>().attachObj;
+		fillStageInfo(mCurStageId);
 	}
 
 	private void fillStageInfo(int stageId)
 	{
+		StageCfg stageCfg = StageCfg.Get(stageId);
+		m_stage_info.SetActive(true);
+		SetLabelText(txt_cost, stageCfg.cost);
+		SetLabelText(txt_suggest_zhanli, stageCfg.suggestZhanli);
 	}
 
 	private void fillStageInfo_showButton(StageCfg stageCfg)
@@ -337,18 +493,31 @@ public class ZhanyiPanel : View
 
 	private void OnClickSaodang(GameObject go)
 	{
+		int num = go.name == "btn_skip_fight10" ? SWEEP_NUM_3 : go.name == "btn_skip_fight5" ? SWEEP_NUM_2 : SWEEP_NUM_1;
+		ChapterMgr.Instance.SweepStage(mCurStageId, num);
 	}
 
 	private void OnClickSaodangChapter(GameObject go)
 	{
+		ChapterMgr.Instance.SweepChapter(mChapterId);
 	}
 
 	private void OnClickKaizhan(GameObject go)
 	{
+		ViewManager.Ins.ShowView<SelectFriendAmryPanel>(LAYER_DIALOG, mCurStageId);
 	}
 
 	private void destroyStageIconExceptChapter(int chapterId)
 	{
+		mSetStageIcon.RemoveWhere(delegate (GameObject go)
+		{
+			bool other = StageCfg.Get((int)go.GetComponent<AttachHandler>().attachObj).chapterId != chapterId;
+			if (other)
+			{
+				Destroy(go);
+			}
+			return other;
+		});
 	}
 
 	private void OnClickLeft(GameObject go)
@@ -373,6 +542,7 @@ public class ZhanyiPanel : View
 
 	private void OnSSweep(object obj)
 	{
+		ViewManager.Ins.ShowView<SaodangPanel>(LAYER_DIALOG, obj);
 	}
 
 	private void fillStageFoodNeed(int stageId)
@@ -397,6 +567,7 @@ public class ZhanyiPanel : View
 
 	private void OnClickBuyChapterFightChance(GameObject go)
 	{
+		ChapterMgr.Instance.BuyChapterFightChance(mChapterId);
 	}
 
 	protected override void Awake()

@@ -686,6 +686,15 @@ namespace cfg {
         allList.Add(item);
       }
     }
+
+    /// <summary>
+    /// null for an id that is not in the table.
+    /// </summary>
+    public static BattleFailCfg Get(int id){
+      BattleFailCfg item;
+      all.TryGetValue(id, out item);
+      return item;
+    }
   }
   /// <summary>
   /// One prize row of three ints.

@@ -42,6 +42,7 @@ public partial class EquipmentCfg
 {
     static Dictionary<int, EquipmentCfg> GetDict() { return CfgDict.Build(allList, r => r.id, Path); }
     public static EquipmentCfg Get(int id) { EquipmentCfg item; all.TryGetValue(id, out item); return item; }
+    public static List<EquipmentCfg> GetAll() { return allList; }
 }
 
 public partial class EquipmentUpgradeCfg
@@ -83,6 +84,7 @@ public partial class GiftCfg
 public partial class HeroCfg
 {
     static Dictionary<int, HeroCfg> GetDict() { return CfgDict.Build(allList, r => r.id, Path); }
+    public static HeroCfg Get(int id) { HeroCfg item; all.TryGetValue(id, out item); return item; }
 }
 
 public partial class HeroEvolveCfg
@@ -103,6 +105,7 @@ public partial class HeroLianXieCfg
 public partial class HeroModelCfg
 {
     static Dictionary<int, HeroModelCfg> GetDict() { return CfgDict.Build(allList, r => r.id, Path); }
+    public static HeroModelCfg Get(int id) { HeroModelCfg item; all.TryGetValue(id, out item); return item; }
 }
 
 public partial class HoleCfg
@@ -116,11 +119,15 @@ public partial class HoleCfg
 public partial class IntroductionCfg
 {
     static Dictionary<int, IntroductionCfg> GetDict() { return CfgDict.Build(allList, r => r.id, Path); }
+
+    /// <summary>null for an id that is not in the table (or before the table loads).</summary>
+    public static IntroductionCfg Get(int id) { IntroductionCfg item = null; if (all != null) all.TryGetValue(id, out item); return item; }
 }
 
 public partial class ItemsCfg
 {
     static Dictionary<int, ItemsCfg> GetDict() { return CfgDict.Build(allList, r => r.itemId, Path); }
+    public static ItemsCfg Get(int id) { ItemsCfg item; all.TryGetValue(id, out item); return item; }
 }
 
 public partial class JJCRankCfg
@@ -131,6 +138,7 @@ public partial class JJCRankCfg
 public partial class JunTuanFuliCfg
 {
     static Dictionary<int, JunTuanFuliCfg> GetDict() { return CfgDict.Build(allList, r => r.id, Path); }
+    public static List<JunTuanFuliCfg> GetAll() { return allList; }
 }
 
 public partial class JunTuanUpgradeCfg
@@ -151,6 +159,9 @@ public partial class LuckyDropCfg
 public partial class MainHeroSkillCfg
 {
     static Dictionary<int, MainHeroSkillCfg> GetDict() { return CfgDict.Build(allList, r => r.id, Path); }
+
+    /// <summary>null for an id that is not in the table.</summary>
+    public static MainHeroSkillCfg Get(int id) { MainHeroSkillCfg item; all.TryGetValue(id, out item); return item; }
 }
 
 public partial class MilitaryCfg

@@ -38,6 +38,13 @@ namespace cfg
 
         private static Dictionary<int, ScenarioCfg> all = null;
 
+        public static ScenarioCfg Get(int id)
+        {
+            ScenarioCfg item = null;
+            if (all != null) all.TryGetValue(id, out item);
+            return item;
+        }
+
         public static void Load(byte[] bytes)
         {
             all = new Dictionary<int, ScenarioCfg>();

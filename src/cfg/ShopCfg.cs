@@ -64,5 +64,7 @@ namespace cfg
                 allList.Add(item);
             }
         }
+
+        public static ShopCfg Get(int id) { ShopCfg item; all.TryGetValue(id, out item); return item; }
     }
 }

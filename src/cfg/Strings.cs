@@ -36,5 +36,12 @@ namespace cfg
                 allList.Add(item);
             }
         }
+
+        public static Strings Get(int id)
+        {
+            Strings item;
+            all.TryGetValue(id, out item);
+            return item;
+        }
     }
 }

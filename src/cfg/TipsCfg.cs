@@ -40,5 +40,10 @@ namespace cfg
                 allList.Add(item);
             }
         }
+
+        public static List<TipsCfg> GetAll()
+        {
+            return allList;
+        }
     }
 }

@@ -51,7 +51,7 @@ public class StartTests
             Directory.CreateDirectory(Path.GetDirectoryName(copy));
             File.Copy(file, copy);
         }
-        File.WriteAllBytes(Path.Combine(res, StageCfg.Path), new byte[] { 5 });
+        File.WriteAllBytes(Path.Combine(res, AudioCfg.Path), new byte[] { 5 });
         TextWriter stdout = Console.Out;
         StringWriter log = new StringWriter();
         try
@@ -67,7 +67,7 @@ public class StartTests
             ResMgr.Instance.StreamingAssetPath = null;
             Directory.Delete(dir, true);
         }
-        Assert.Contains("Failed to load res/" + StageCfg.Path, log.ToString());
+        Assert.Contains("Failed to load res/" + AudioCfg.Path, log.ToString());
         Assert.Equal(2, ChapterCfg.GetAll().Count);
         Assert.NotNull(UnityEngine.Object.FindObjectOfType<LoginPanel>());
     }

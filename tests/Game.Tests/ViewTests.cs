@@ -212,6 +212,9 @@ public class ViewTests : IDisposable
     [Fact]
     public void EveryShippedPanelHasTheControlsItsFieldsName()
     {
+        // ScriptPanel's Awake loads its script module, as the start has set up Lua by then.
+        ResMgr.Instance.StreamingAssetPath = Path.GetFullPath(Path.Combine(repoUI, "..", ".."));
+        LuaScriptMgr.Instance.Init();
         foreach (Type t in typeof(View).Assembly.GetTypes())
         {
             if (!t.IsSubclassOf(typeof(View)) || t.IsAbstract) continue;

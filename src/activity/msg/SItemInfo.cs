@@ -4,7 +4,7 @@ using Net;
 namespace activity.msg
 {
 	public class SItemInfo : Message{
-		public List<arena.msg.ExchangeInfo> exchangeInfo;
+		public List<ExchangeInfo> exchangeInfo;
 		public bool isBrowsed;
 
 		public override void handle() {

@@ -3,7 +3,7 @@ using Share;
 namespace battle.msg
 {
 	/// <summary>
-	/// Battle event with ID 19, which gives a unit's new morale value.
+	/// Battle event with ID 19, which gives the change of a unit's morale (ActionShiqiChanged adds it).
 	/// </summary>
 	public class ShiqiChanged : Marshal
 	{

@@ -16,5 +16,8 @@ namespace chapter.msg
 		public int zhanli; 
 		public bool isFriend; 
 		public int xiuLianLevel;
+		public bool online;
+		// Set while the army is in practice and cannot be borrowed.
+		public bool bXiuLianTime;
 	}
 }

@@ -9,7 +9,8 @@ namespace online.msg
 	public class SLogin : Message
 	{
 		/// <summary>
-		/// code is the login result; roleId and roleName are not read by the client.
+		/// code is the login result (0: logged in); roleId is the user's role, 0 when a role is to be
+		/// created first. roleName is not read by the client.
 		/// </summary>
 		public delegate void Handler(SLogin msg);
 		public static Handler handler = null;
@@ -17,7 +18,7 @@ namespace online.msg
 		public int code;
 
 		/// <summary>
-		/// 为role_create 现在没用
+		/// 0: no role yet (role_create)
 		/// </summary>
 		public long roleId;
 

@@ -15,6 +15,8 @@ namespace welfare.msg
 
 		public int remainTime;
 
+		public int welfaretype;
+
 		public SWelfare()
 			: base()
 		{

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine: the application and device names that callers use (log callback,
-// displays, touch phases, key codes, attributes) and AssetBundle, a named set of loaded assets.
+// displays, touch phases, key codes, attributes), AssetBundle, a named set of loaded assets, and
+// PlayerPrefs, kept in memory for the run.
 using System;
 using System.Collections.Generic;
 
@@ -10,6 +11,16 @@ namespace UnityEngine
     public static class Application
     {
         public delegate void LogCallback(string condition, string stackTrace, LogType type);
+    }
+
+    public static class PlayerPrefs
+    {
+        private static readonly Dictionary<string, object> values = new Dictionary<string, object>();
+        public static int GetInt(string key, int defaultValue = 0) { object v; return values.TryGetValue(key, out v) && v is int i ? i : defaultValue; }
+        public static void SetInt(string key, int value) { values[key] = value; }
+        public static string GetString(string key, string defaultValue = "") { object v; return values.TryGetValue(key, out v) && v is string s ? s : defaultValue; }
+        public static void SetString(string key, string value) { values[key] = value; }
+        public static void Save() { }
     }
 
     public class Display

@@ -141,6 +141,17 @@ namespace UnityEngine
             co.waiting = y;
         }
 
+        internal static void Remap(object o, Dictionary<Object, Object> copies)
+        {
+            for (Type t = o.GetType(); t != null && t != typeof(Object); t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(Any | BindingFlags.DeclaredOnly))
+                {
+                    object v = f.GetValue(o), copy;
+                    if (v is Object uo && copies.TryGetValue(uo, out Object c)) f.SetValue(o, c);
+                    else if (v is IList list && v.GetType().IsGenericType && (copy = Activator.CreateInstance(v.GetType(), list)) != null) f.SetValue(o, copy);
+                }
+        }
+
         internal static void CopyFields(object from, object to)
         {
             for (Type t = from.GetType(); t != null && t != typeof(Object); t = t.BaseType)

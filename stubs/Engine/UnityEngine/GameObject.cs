@@ -106,11 +106,16 @@ namespace UnityEngine
             return EngineLoop.AllObjects().FirstOrDefault(g => g.name == name && g.activeInHierarchy);
         }
 
-        /// <summary>Copies this object, its components (field by field) and its children.</summary>
-        internal GameObject Clone(Transform parent)
+        /// <summary>Copies this object, its components (field by field) and its children. As in Unity,
+        /// references to objects of the copied tree then point at their copies, and lists are copied.</summary>
+        internal GameObject Clone(Transform parent, Dictionary<Object, Object> copies = null)
         {
+            bool top = copies == null;
+            copies = copies ?? new Dictionary<Object, Object>();
             GameObject copy = new GameObject(name) { layer = layer, tag = tag, _active = _active };
             Transform t = copy.transform;
+            copies[this] = copy;
+            copies[transform] = t;
             t.localPosition = transform.localPosition;
             t.localRotation = transform.localRotation;
             t.localScale = transform.localScale;
@@ -122,8 +127,12 @@ namespace UnityEngine
                 EngineLoop.CopyFields(c, cc);
                 cc.gameObject = copy;
                 copy.components.Add(cc);
+                copies[c] = cc;
             }
-            foreach (Transform child in transform.children) child.gameObject.Clone(t);
+            foreach (Transform child in transform.children) child.gameObject.Clone(t, copies);
+            if (top)
+                foreach (Object o in copies.Values.ToArray())
+                    if (o is Component cc && !(cc is Transform)) EngineLoop.Remap(cc, copies);
             if (parent == null)
                 foreach (Component c in copy.GetComponentsInChildren<Component>(true))
                     if (c is MonoBehaviour mb && mb.gameObject.activeInHierarchy) EngineLoop.Awake(mb);
