@@ -5,9 +5,9 @@ using chapter.msg;
 using UnityEngine;
 
 /// <summary>
-/// Single client-side owner of chapter and stage progress. It is built once from ChapterCfg and
-/// then overwritten by server messages, so every chapter id in config has an entry before any
-/// message arrives.
+/// Single client-side owner of chapter and stage progress. It is built from ChapterCfg, again when
+/// the session closes, and then overwritten by server messages, so every chapter id in config has
+/// an entry before any message arrives.
 /// </summary>
 public class ChapterMgr : Singleton<ChapterMgr>
 {
@@ -24,26 +24,9 @@ public class ChapterMgr : Singleton<ChapterMgr>
 
     public ChapterMgr()
     {
-        // Each config chapter is seeded with an empty ChapterInfo and one blank Stage per
-        // configured stage id. Later lookups by config id can therefore index the dictionaries
-        // directly without TryGetValue.
         mDicChapter = new Dictionary<int, Chapter>();
         mDicStageIdList = new Dictionary<int, List<int>>();
-        var chapterCfgList = ChapterCfg.GetAll();
-        foreach (var chapterCfg in chapterCfgList)
-        {
-            Chapter chapter = new Chapter();
-            chapter.Init(chapterCfg.id, new ChapterInfo());
-            mDicChapter.Add(chapterCfg.id, chapter);
-            mDicStageIdList.Add(chapterCfg.id, new List<int>());
-            // Stage order in mDicStageIdList follows chapterCfg.stageIds. A duplicate stage id in
-            // config would throw in stages.Add.
-            for (int j = 0; j < chapterCfg.stageIds.Count; j++)
-            {
-                mDicStageIdList[chapterCfg.id].Add(chapterCfg.stageIds[j]);
-                mDicChapter[chapterCfg.id].stages.Add(chapterCfg.stageIds[j], new Stage());
-            }
-        }
+        OnCloseSession();
         mDicChapterList = new Dictionary<int, List<Chapter>>();
     }
 
@@ -90,6 +73,8 @@ public class ChapterMgr : Singleton<ChapterMgr>
         SResetStage.handler = OnSResetStage;
         SChapterFightChanceBoughtInfo.handler = OnSChapterFightChanceBoughtInfo;
         SBuyChapterFightChance.handler = OnSBuyChapterFightChance;
+        OnlineEvent.OnCloseSession -= OnCloseSession;
+        OnlineEvent.OnCloseSession += OnCloseSession;
     }
 
     public Chapter GetChapter(int chapterId)
@@ -109,14 +94,28 @@ public class ChapterMgr : Singleton<ChapterMgr>
 
     #region 业务数据
 
-    /// <summary>
-    /// Both dictionaries are left empty afterwards and are not re-seeded here. Any handler that
-    /// indexes mDicChapter before the constructor data is rebuilt would throw KeyNotFoundException.
-    /// </summary>
     private void OnCloseSession()
     {
         mDicChapter.Clear();
         mDicStageIdList.Clear();
+        // Each config chapter is seeded with an empty ChapterInfo and one blank Stage per
+        // configured stage id. Later lookups by config id can therefore index the dictionaries
+        // directly without TryGetValue.
+        var chapterCfgList = ChapterCfg.GetAll();
+        foreach (var chapterCfg in chapterCfgList)
+        {
+            Chapter chapter = new Chapter();
+            chapter.Init(chapterCfg.id, new ChapterInfo());
+            mDicChapter.Add(chapterCfg.id, chapter);
+            mDicStageIdList.Add(chapterCfg.id, new List<int>());
+            // Stage order in mDicStageIdList follows chapterCfg.stageIds. A duplicate stage id in
+            // config would throw in stages.Add.
+            for (int j = 0; j < chapterCfg.stageIds.Count; j++)
+            {
+                mDicStageIdList[chapterCfg.id].Add(chapterCfg.stageIds[j]);
+                mDicChapter[chapterCfg.id].stages.Add(chapterCfg.stageIds[j], new Stage());
+            }
+        }
     }
 
     /// <summary>

@@ -16,6 +16,7 @@ public class JunTuanMgr : Singleton<JunTuanMgr>
 	//军团名
 	private string junTuanName;
 	private int job;
+	private long mRoleId;
 
 	//消息缓存
 	private int mMemberSize;
@@ -168,6 +169,7 @@ public class JunTuanMgr : Singleton<JunTuanMgr>
 		SGetFuliRecord.handler = OnSGetFuliRecord;
 		SGetJianSheRecord.handler = OnSGetJianSheRecord;
 		SClearFuli.handler = OnSClearFuli;
+		online.msg.SLoginRole.handler += msg => mRoleId = msg.roleId;
 	}
 
 	void OnSDenyApply(SDenyApply msg)
@@ -281,6 +283,7 @@ public class JunTuanMgr : Singleton<JunTuanMgr>
 
 	void OnSKickOffMember(SKickOffMember msg)
 	{
+		if (msg.memberId == mRoleId) { HideJunTuanRelatePanel(KICKED_TIP); ResetJunTuanInfo(); return; }
 		RemoveMember(msg.memberId);
 		if (JunTuanEvent.OnKickOffMember != null) JunTuanEvent.OnKickOffMember(msg.memberId);
 		NotifyRefreshMember();

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using juntuan.msg;
 using UnityEngine;
 
@@ -49,6 +50,7 @@ public class JuntuanDuizhanPanel : View {
 			g.m_cell.gameObject.SetActive(false);
 		}
 		m_buyLiansheng.gameObject.SetActive(false);
+		m_cell.gameObject.SetActive(false);
 	}
 	
 	protected override void onDestroy ()
@@ -62,6 +64,13 @@ public class JuntuanDuizhanPanel : View {
 		SJtzBuyLiansheng.handler += OnSJtzBuyLiansheng;
 		SJtzBuyHuifu.handler += OnSJtzBuyHuifu;
 		SJuntuanzhanRoleDie.handler += OnSJuntuanzhanRoleDie;
+		SJuntuanzhanRecord.handler += OnSJuntuanzhanRecord;
+		SJuntuanzhanRolePairs.handler += OnSJuntuanzhanRolePairs;
+		SJuntuanzhanRound.handler += OnSJuntuanzhanRound;
+		SJtzHeroHpChanged.handler += OnSJtzHeroHpChanged;
+		SJtzRoleFormationChanged.handler += OnSJtzRoleFormationChanged;
+		SGetJuntuanzhanRoleInfo.handler += OnSGetJuntuanzhanRoleInfo;
+		JunTuanZhanEvent.OnPhaseChanged += OnPhaseChanged;
 		JunTuanZhanMgr.Instance.GetJuntuanzhanInfo(mFenzuId);
 	}
 
@@ -71,6 +80,13 @@ public class JuntuanDuizhanPanel : View {
     	SJtzBuyLiansheng.handler -= OnSJtzBuyLiansheng;
     	SJtzBuyHuifu.handler -= OnSJtzBuyHuifu;
     	SJuntuanzhanRoleDie.handler -= OnSJuntuanzhanRoleDie;
+    	SJuntuanzhanRecord.handler -= OnSJuntuanzhanRecord;
+    	SJuntuanzhanRolePairs.handler -= OnSJuntuanzhanRolePairs;
+    	SJuntuanzhanRound.handler -= OnSJuntuanzhanRound;
+    	SJtzHeroHpChanged.handler -= OnSJtzHeroHpChanged;
+    	SJtzRoleFormationChanged.handler -= OnSJtzRoleFormationChanged;
+    	SGetJuntuanzhanRoleInfo.handler -= OnSGetJuntuanzhanRoleInfo;
+    	JunTuanZhanEvent.OnPhaseChanged -= OnPhaseChanged;
     }
 
 	// Called when a player dies
@@ -86,14 +102,25 @@ public class JuntuanDuizhanPanel : View {
     // Called when records are updated
     private void OnSJuntuanzhanRecord(SJuntuanzhanRecord msg)
     {
+    	if (mInfo == null || msg.fenzuId != mFenzuId) return;
+    	mInfo.records.Add(msg.record);
+    	FillRecords();
     }
 
     private void OnSJuntuanzhanRolePairs(SJuntuanzhanRolePairs msg)
     {
+    	if (mInfo == null || msg.fenzuId != mFenzuId) return;
+    	mInfo.rolePairs = msg.rolePairs;
+    	UpdateAllInfo();
     }
 
     private void OnSJuntuanzhanRound(SJuntuanzhanRound msg)
     {
+    	if (mInfo == null) return;
+    	mInfo.round = msg.round;
+    	mInfo.prepare = msg.prepare;
+    	mInfo.remainTime = msg.remainTime;
+    	FillCenterInfo();
     }
 
     private void OnSGetJuntuanzhanInfo(SGetJuntuanzhanInfo msg)
@@ -102,10 +129,18 @@ public class JuntuanDuizhanPanel : View {
     	mInfo = msg;
     	mIsSelf = msg.juntuans.Exists(j => j.juntuanName == JunTuanMgr.Instance.JunTuanName);
     	UpdateAllInfo();
+    	FillRecords();
     }
 
+    // Roles still alive come first
     private void SortMembers()
     {
+    	foreach (JtzJuntuanInfo j in mInfo.juntuans) j.roles = j.roles.OrderBy(m => m.dead).ToList();
+    }
+
+    private JtzRoleInfo ShowRole(long roleId)
+    {
+    	return mInfo == null ? null : mInfo.showRoleInfos.Find(r => r.roleId == roleId);
     }
 	
 	private void OnSJtzBuyLiansheng(SJtzBuyLiansheng msg)
@@ -120,29 +155,54 @@ public class JuntuanDuizhanPanel : View {
 
     private void OnSJtzHeroHpChanged(SJtzHeroHpChanged msg)
     {
+    	JtzRoleInfo role = ShowRole(msg.roleId);
+    	if (role == null) return;
+    	foreach (JtzHeroInfo h in role.heros)
+    		if (msg.heroHps.ContainsKey(h.id)) h.hpPercent = msg.heroHps[h.id];
+    	UpdateAllInfo();
     }
 
     private void OnSJtzRoleFormationChanged(SJtzRoleFormationChanged msg)
     {
+    	JtzRoleInfo role = ShowRole(msg.roleId);
+    	if (role == null) return;
+    	role.heros = msg.heros;
+    	UpdateAllInfo();
     }
 
     private void UpdateAllInfo()
     {
+    	SortMembers();
     	GDuizhanJuntuan[] sides = { m_juntuan1, m_juntuan2 };
     	for (int i = 0; i < sides.Length; i++)
     	{
     		sides[i].m_lunkong.SetActive(i >= mInfo.juntuans.Count);
-    		if (i < mInfo.juntuans.Count) FillJuntuanMemberInfo(sides[i], mInfo.juntuans[i]);
+    		if (i >= mInfo.juntuans.Count) continue;
+    		FillJuntuanMemberInfo(sides[i], mInfo.juntuans[i]);
+    		// The side shows its role sent last
+    		JtzJuntuanInfo side = mInfo.juntuans[i];
+    		JtzRoleInfo role = mInfo.showRoleInfos.FindLast(r => side.roles.Exists(m => m.roleId == r.roleId));
+    		if (role != null) FillRoleInfo(sides[i], role);
     	}
     	FillCenterInfo();
     }
 
+    // A group belongs to one phase: when the phase moves on, its duel is over
     private void OnPhaseChanged()
     {
+    	JunTuanZhanMgr.Instance.CloseJuntuanzhanUI(mFenzuId);
+    	Hide();
     }
 
 	private void OnSGetJuntuanzhanRoleInfo(SGetJuntuanzhanRoleInfo msg)
 	{
+		if (mInfo == null) return;
+		foreach (JtzRoleInfo r in msg.roleInfos)
+		{
+			mInfo.showRoleInfos.RemoveAll(s => s.roleId == r.roleId);
+			mInfo.showRoleInfos.Add(r);
+		}
+		UpdateAllInfo();
     }
 
     private void FillJuntuanMemberInfo(GDuizhanJuntuan gJuntuan, JtzJuntuanInfo membersInfo)
@@ -159,7 +219,9 @@ public class JuntuanDuizhanPanel : View {
     		go.name = m.roleId.ToString();
     		go.SetActive(true);
     		go.GetComponent<GJuntuanZhanCell>().m_dead.SetActive(m.dead);
-    		go.GetComponent<GJuntuanZhanCell>().m_select.SetActive(m.roleId == mSelectedRoleId);
+    		long pair;
+    		go.GetComponent<GJuntuanZhanCell>().m_select.SetActive(m.roleId == mSelectedRoleId
+    			|| mInfo.rolePairs.TryGetValue(mSelectedRoleId, out pair) && pair == m.roleId);
     		long roleId = m.roleId;
     		Bind(go, c => { mSelectedRoleId = roleId; UpdateAllInfo(); JunTuanZhanMgr.Instance.GetJuntuanzhanRoleInfo(mFenzuId, roleId); });
     	}
@@ -179,6 +241,18 @@ public class JuntuanDuizhanPanel : View {
 
     private void FillRoleInfo(GDuizhanJuntuan gJuntuan, JtzRoleInfo roleInfo)
     {
+    	SetLabelText(gJuntuan.txt_name, roleInfo.name);
+    	SetLabelText(gJuntuan.txt_zhanli, roleInfo.zhanli);
+    	SetLabelText(gJuntuan.txt_liansheng, roleInfo.winNum);
+    	gJuntuan.m_lose.SetActive(roleInfo.dead);
+    	GJuntuanDuizhanHeroHead[] heads = { gJuntuan.m_head1, gJuntuan.m_head2, gJuntuan.m_head3, gJuntuan.m_head4 };
+    	for (int i = 0; i < heads.Length; i++)
+    	{
+    		heads[i].gameObject.SetActive(i < roleInfo.heros.Count);
+    		if (i >= roleInfo.heros.Count) continue;
+    		SetLabelText(heads[i].txt_hero_level, roleInfo.heros[i].level);
+    		SetProgressBar(heads[i].pgsb_hp, roleInfo.heros[i].hpPercent);
+    	}
     }
 
     private void FillCenterInfo()
@@ -191,6 +265,13 @@ public class JuntuanDuizhanPanel : View {
 
     private void FillRecords()
     {
+    	foreach (Transform t in scp_records.transform) Destroy(t.gameObject);
+    	foreach (JtzRecord r in mInfo.records)
+    	{
+    		GameObject go = NGUITools.AddChild(scp_records, m_cell.gameObject);
+    		go.SetActive(true);
+    		SetLabelText(go.GetComponent<GJuntuanZhanRecord>().txt_content, string.Format(cfg.Strings.Get(r.strId).content, r.args.ToArray()));
+    	}
     }
 
     private void OnClickAttack(GameObject go)

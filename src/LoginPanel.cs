@@ -86,6 +86,7 @@ public class LoginPanel : View
         LoginEvent.OnUpdateFailed += OnUpdateFailed;
         LoginEvent.OnNeedInstallNewClient += OnNeedInstallNewClient;
         LoginEvent.OnAuthSucc += OnAuthSucc;
+        OnlineEvent.OnConnectFailed += OnConnectFailed;
         Bind(btn_logout, OnClickLogout);
         Bind(btn_ok, delegate (GameObject go) { m_msgbox.SetActive(false); });
         m_server_list.SetActive(false);
@@ -100,6 +101,7 @@ public class LoginPanel : View
         LoginEvent.OnUpdateFailed -= OnUpdateFailed;
         LoginEvent.OnNeedInstallNewClient -= OnNeedInstallNewClient;
         LoginEvent.OnAuthSucc -= OnAuthSucc;
+        OnlineEvent.OnConnectFailed -= OnConnectFailed;
         EventDelegate.Remove(PlatformLoginPanel.OnPanelHideEvents, OnPlatformLoginPanelHide);
     }
 
@@ -172,6 +174,11 @@ public class LoginPanel : View
         m_waiting.SetActive(true);
         SetLabelText(txt_waiting, server.name);
         OnlineMgr.Ins.Connect(server.host, server.port);
+    }
+
+    void OnConnectFailed()
+    {
+        m_waiting.SetActive(false);
     }
     void FillHistoryServerList()
     {

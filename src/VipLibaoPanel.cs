@@ -85,18 +85,31 @@ public class VipLibaoPanel : View
 
 	protected override void onInit()
 	{
+		Bind(btn_close, OnClickBack);
+		Bind(btn_obtain_reward, OnObtainReward);
 	}
 
 	protected override void onDestroy()
 	{
 	}
 
+	/// <summary>
+	/// param: the vip level whose pack is shown.
+	/// </summary>
 	protected override void onShow(object param = null, Type childView = null)
 	{
+		SVipReward.handler += OnSVipReward;
+		if (param != null)
+			ShowLibaoReward((int)param);
 	}
 
 	private void OnSVipReward(SVipReward msg)
 	{
+		if (msg.vipLevel == _selectedLevelLibao)
+		{
+			m_obtained.SetActive(true);
+			btn_obtain_reward.SetActive(false);
+		}
 	}
 
 	private void OnClickchongzhi(GameObject go)
@@ -109,6 +122,7 @@ public class VipLibaoPanel : View
 
 	private void OnObtainReward(GameObject go)
 	{
+		OnlineMgr.Ins.Send(new CVipReward { vipLevel = _selectedLevelLibao });
 	}
 
 	private void OnClickShowLibao(GameObject go)
@@ -121,6 +135,7 @@ public class VipLibaoPanel : View
 
 	private void OnClickBack(GameObject go)
 	{
+		Hide();
 	}
 
 	private void ShowVipTequanDesc()
@@ -153,6 +168,9 @@ public class VipLibaoPanel : View
 
 	private void ShowLibaoReward(int level)
 	{
+		_selectedLevelLibao = level;
+		m_obtained.SetActive(false);
+		btn_obtain_reward.SetActive(true);
 	}
 
 	private void OnClickRewardGrid(GameObject go)
@@ -165,6 +183,7 @@ public class VipLibaoPanel : View
 
 	protected override void onHide(Type childView = null)
 	{
+		SVipReward.handler -= OnSVipReward;
 	}
 
 	protected override void Awake()

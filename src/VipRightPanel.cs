@@ -80,7 +80,6 @@ public class VipRightPanel : View
 		Bind(btn_obtain_reward, OnObtainReward);
 		Bind(btn_left, OnShowLowerLevel);
 		Bind(btn_right, OnShowHigherLevel);
-		SVipReward.handler = OnSVipReward;
 		SEmperorUpdateVipLevel.handler = OnSEmperoUpdateVipLevel;
 		SEmperorUpdateTotalPay.handler = OnSEmperorUpdateTotalPay;
 	}
@@ -116,6 +115,7 @@ public class VipRightPanel : View
 	/// </summary>
 	protected override void onShow(object param = null, Type childView = null)
 	{
+		SVipReward.handler += OnSVipReward;
 		if (param != null)
 			_curShowVipLevel = (int)param;
 		OnDataChange();
@@ -123,6 +123,7 @@ public class VipRightPanel : View
 
 	protected override void onHide(Type childView = null)
 	{
+		SVipReward.handler -= OnSVipReward;
 	}
 
 	private void OnSVipReward(SVipReward msg)

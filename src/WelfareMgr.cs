@@ -1,4 +1,5 @@
 using UnityEngine;
+using cfg;
 using Net;
 using welfare.msg;
 
@@ -102,6 +103,24 @@ public class WelfareMgr : Singleton<WelfareMgr>
         }
         else if (EmModule.WelfareType13 == (EmModule)msg.welfaretype)
         {
+            // For each type-13 row, every Welfare_1_x row with para1 equal to its sumPara updates
+            // the Activity_List on WelfareView's current button, in table order. This assumes
+            // WelfareView is available and m_curBtn holds that component.
+            foreach (Welfare_x item in DataCache.getArrayByCls<Welfare_x>())
+            {
+                if (item.type == (uint)EmModule.WelfareType13)
+                {
+                    foreach (Welfare_1_x item1 in DataCache.getArrayByCls<Welfare_1_x>())
+                    {
+                        if (item.sumPara == item1.para1)
+                        {
+                            WelfareView reV = ViewManager.Ins.GetView<WelfareView>();
+                            Activity_List curActive = reV.m_curBtn.GetComponent<Activity_List>();
+                            curActive.UpdateUi(item1);
+                        }
+                    }
+                }
+            }
             FireRefresh();
         }
     }

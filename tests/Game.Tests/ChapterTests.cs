@@ -53,6 +53,20 @@ public class ChapterTests
     }
 
     [Fact]
+    public void ChaptersRefillAfterBackToLogin()
+    {
+        using (var h = new GameHarness())
+        {
+            Fill(h, rate: 2);
+            h.Send(new online.msg.SBackToLogin(), () => Ch(1).timeLeft == 0);
+            Assert.Equal(0, Ch(1).stages[101].rate);
+        }
+        using var again = new GameHarness();
+        Fill(again, rate: 1);
+        Assert.Equal(1, Ch(1).stages[101].rate);
+    }
+
+    [Fact]
     public void FriendArmyIsPickedAndTheStageStarts()
     {
         using var h = new GameHarness();

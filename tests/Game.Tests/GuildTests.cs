@@ -203,6 +203,18 @@ public class GuildTests : IDisposable
     }
 
     [Fact]
+    public void BeingKickedLeavesTheGuild()
+    {
+        using var h = new GameHarness();
+        h.Send(new online.msg.SLoginRole { roleId = 5 }, () => true);
+        h.Send(Info(), () => Mgr.JunTuanName == "g");
+        ViewManager.Ins.ShowView<JunTuanPanel>();
+        h.Until(() => ViewManager.Ins.GetView<JunTuanPanel>() != null);
+        h.Send(new SKickOffMember { memberId = 5 }, () => Mgr.JunTuanName == null);
+        Assert.False(ViewManager.Ins.GetView<JunTuanPanel>().gameObject.activeSelf);
+    }
+
+    [Fact]
     public void TheWelfarePanelClaimsTheRowOfItsButton()
     {
         using var h = new GameHarness();
@@ -259,5 +271,35 @@ public class GuildTests : IDisposable
         Req<CGetJuntuanzhanRoleInfo>(h, () => Click(d, "9"), c => c.fenzuId == 3 && c.showRoleId == 9);
         Req<CJuntuanzhanAttackRole>(h, () => Click(d, "btn_attack"), c => c.fenzuId == 3 && c.targetRoleId == 9);
         Req<CJtzBuyHuifu>(h, () => Click(d, "btn_huifu"), c => c.fenzuId == 3);
+    }
+
+    [Fact]
+    public void TheDuelPanelFollowsItsReplies()
+    {
+        using var h = new GameHarness();
+        h.Send(Info(), () => Mgr.JunTuanName == "g");
+        ViewManager.Ins.ShowView<JuntuanDuizhanPanel>(View.LAYER_DIALOG, 3);
+        h.Received<CGetJuntuanzhanInfo>();
+        var d = ViewManager.Ins.GetView<JuntuanDuizhanPanel>();
+        string Text(string path) { return d.transform.Find(path).GetComponent<UILabel>().text; }
+        JtzMember R(long id) { return new JtzMember { roleId = id }; }
+        h.Send(new SGetJuntuanzhanInfo { fenzuId = 3, juntuans = new List<JtzJuntuanInfo> { new JtzJuntuanInfo { juntuanName = "g", roles = new List<JtzMember> { R(1) } },
+            new JtzJuntuanInfo { juntuanName = "e", roles = new List<JtzMember> { R(8), R(9) } } } }, () => All(d, "9").Length == 1);
+        h.Send(new SJuntuanzhanRoleDie { fenzuId = 3, loseRoleId = 8 }, () => d.transform.Find("m_juntuan2/scp_members").GetChild(0).name == "9");
+        h.Send(new SJuntuanzhanRound { round = 4, prepare = true }, () => Text("txt_chang") == "4" && All(d, "m_waitting").Length == 1);
+        h.Send(new SJuntuanzhanRecord { fenzuId = 3, record = new JtzRecord { strId = 843, args = new List<string> { "a" } } },
+            () => All(d, "txt_content").Length == 1 && All(d, "txt_content")[0].GetComponent<UILabel>().text == string.Format(cfg.Strings.Get(843).content, "a"));
+        JtzHeroInfo Hero(long id) { return new JtzHeroInfo { id = id, level = 7, hpPercent = 1 }; }
+        h.Send(new SGetJuntuanzhanRoleInfo { roleInfos = new List<JtzRoleInfo> { new JtzRoleInfo { roleId = 9, name = "nine", heros = new List<JtzHeroInfo> { Hero(5) } } } },
+            () => Text("m_juntuan2/txt_name") == "nine" && All(d, "m_head2").Length == 1);
+        h.Send(new SJtzHeroHpChanged { roleId = 9, heroHps = new Dictionary<long, float> { { 5, 0.5f } } },
+            () => d.transform.Find("m_juntuan2/m_head1/pgsb_hp").GetComponent<UIProgressBar>().value == 0.5f);
+        h.Send(new SJtzRoleFormationChanged { roleId = 9, heros = new List<JtzHeroInfo> { Hero(5), Hero(6) } }, () => All(d, "m_head2").Length == 2);
+        h.Send(new SJuntuanzhanRolePairs { fenzuId = 3, rolePairs = new Dictionary<long, long> { { 1, 9 } } }, () => true);
+        Click(d, "1");
+        h.Until(() => All(d, "9")[0].GetComponent<GJuntuanZhanCell>().m_select.activeSelf);
+        h.Received<CGetJuntuanzhanRoleInfo>();
+        h.Send(new SJuntuanzhanPhase { phase = JunTuanZhanPhase.TOP4 }, () => !d.gameObject.activeSelf);
+        Assert.Equal(3, h.Received<CCloseJuntuanzhanUI>().fenzuId);
     }
 }

@@ -189,6 +189,27 @@ public class LoginTests
     }
 
     [Fact]
+    public void FailedConnectClosesTheWaiting()
+    {
+        ServerMgr.Instance.ListServerCfg.Clear();
+        using var h = new GameHarness();
+        TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+        free.Start();
+        h.Until(() => ServerMgr.Instance.ListServerCfg.Count == 2);
+        ServerMgr.Instance.CurrentServer.port = ((IPEndPoint)free.LocalEndpoint).Port;
+        free.Stop();
+        GameObject waiting = Child<LoginPanel>("m_waiting");
+        bool closed = false;
+        Utils.VoidDelegate failed = () => closed = !waiting.activeSelf;
+        OnlineEvent.OnConnectFailed += failed;
+        Click(Child<LoginPanel>("m_main_info/btn_login"));
+        h.Until(() => Showing<PlatformLoginPanel>());
+        Click(Child<PlatformLoginPanel>("btn_ok"));
+        h.Until(() => closed);
+        OnlineEvent.OnConnectFailed -= failed;
+    }
+
+    [Fact]
     public void NewUserCreatesARoleAndEnters()
     {
         using var h = new GameHarness();

@@ -124,8 +124,14 @@ public class ShopTests
         WelfareEvent.OnRefreshLogin = () => fired++;
         h.Send(new SWelfare { nextAwardId = 6, welfaretype = 2 }, () => WelfareMgr.Instance.nextRewardId == 6);
         Assert.Equal(0, fired);
+        // Type 13 puts on the welfare panel's current button the rows that type-13 rows sum.
+        Welfare_x.Load(Misc.marsh_array(new List<Welfare_x> { new Welfare_x { type = 12, sumPara = 1 }, new Welfare_x { id = 1, type = 13, sumPara = 2 } }));
+        Welfare_1_x.Load(Misc.marsh_array(new List<Welfare_1_x> { new Welfare_1_x { para1 = 2, desc = "b" }, new Welfare_1_x { id = 1, para1 = 1, desc = "a" } }));
+        WelfareView p = Show<WelfareView>(h);
         h.Send(new SWelfare { nextAwardId = 0, welfaretype = 13 }, () => fired == 1);
         Assert.True(WelfareMgr.Instance.rewardEnd);
+        Assert.Equal("b", p.transform.Find("m_curBtn/txt_desc").GetComponent<UILabel>().text);
+        Welfare_x.Load(Misc.marsh_array(new List<Welfare_x>()));
         WelfareEvent.OnRefreshLogin = null;
     }
 
@@ -157,6 +163,18 @@ public class ShopTests
         h.Send(new SEmperorUpdateVipLevel { vipLevel = 3 }, () => p.transform.Find("btn_obtain_reward").gameObject.activeSelf);
         Click(p, "btn_obtain_reward");
         Assert.Equal(3, h.Received<CVipReward>().vipLevel);
+    }
+
+    [Fact]
+    public void VipRewardOnThePackPanelReachesBothOpenPanels()
+    {
+        using var h = new GameHarness();
+        VipRightPanel r = Show<VipRightPanel>(h, 2);
+        VipLibaoPanel p = Show<VipLibaoPanel>(h, 2);
+        Click(p, "btn_obtain_reward");
+        Assert.Equal(2, h.Received<CVipReward>().vipLevel);
+        h.Send(new SVipReward { vipLevel = 2 }, () => p.transform.Find("m_obtained").gameObject.activeSelf && r.transform.Find("m_obtained").gameObject.activeSelf);
+        Assert.False(p.transform.Find("btn_obtain_reward").gameObject.activeSelf);
     }
 
     [Fact]
