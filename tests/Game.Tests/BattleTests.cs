@@ -1,79 +1,25 @@
 using System;
 using System.Collections.Generic;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using battle.msg;
 using chapter.msg;
 using cfg;
-using Net;
 using Share;
 using UnityEngine;
 using Xunit;
-using Message = Net.Message;
 
 public class BattleTests : IDisposable
 {
-    /// <summary>
-    /// The server end of the link: keeps what the client sends.
-    /// </summary>
-    class Peer : Manager
-    {
-        public readonly List<Message> Got = new List<Message>();
-        protected override void OnAddSession(Session session) { }
-        protected override void OnDelSession(Session session) { }
-        public override void dispatchMessage(Session session, Message msg) { lock (Got) Got.Add(msg); }
-        public override void onUnknownMessage(Session session, int type, int size, Octets buffer) { }
-    }
-
-    readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-    readonly Peer server = new Peer();
-
-    public BattleTests()
-    {
-        EngineLoop.Reset();
-        GameObject root = new GameObject("UIRoot");
-        root.AddComponent<UIRoot>();
-        new GameObject("Camera").transform.parent = root.transform;
-        root.transform.GetChild(0).gameObject.AddComponent<UICamera>();
-        ResMgr.Instance.Init();
-        ViewManager.Ins = (ViewManager)Activator.CreateInstance(typeof(ViewManager), true);
-        ViewManager.Ins.Init(root);
-        listener.Start();
-        OnlineMgr.Ins = (OnlineMgr)Activator.CreateInstance(typeof(OnlineMgr), true);
-        OnlineMgr.Ins.Init();
-        OnlineMgr.Ins.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
-        new Session(server).Open(listener.AcceptTcpClient());
-        ArmyMgr.Instance.Init();
-        MainPanelRedirectMgr.Instance.Init();
-    }
+    readonly GameHarness h = new GameHarness();
 
     public void Dispose()
     {
         ArmyMgr.Instance.Release();
-        OnlineMgr.Ins.Close();
-        listener.Stop();
+        h.Dispose();
     }
 
-    static void Tick(int frames, float seconds = 0.1f)
+    static void Tick(int frames)
     {
-        for (int i = 0; i < frames; i++) EngineLoop.Tick(seconds);
-    }
-
-    /// <summary>
-    /// The last message of type T the server got, waiting up to two seconds for one.
-    /// </summary>
-    T Sent<T>() where T : Message
-    {
-        for (DateTime end = DateTime.Now.AddSeconds(2); DateTime.Now < end; Thread.Sleep(10))
-        {
-            lock (server.Got)
-            {
-                Message msg = server.Got.FindLast(m => m is T);
-                if (msg != null) return (T)msg;
-            }
-        }
-        return null;
+        for (int i = 0; i < frames; i++) EngineLoop.Tick(0.1f);
     }
 
     static BattleArmyInfo Info(int id, byte pos)
@@ -81,13 +27,13 @@ public class BattleTests : IDisposable
         return new BattleArmyInfo { id = id, posIndex = pos, auto = true };
     }
 
-    static Army StartBattle()
+    Army StartBattle()
     {
-        new SBattleStart
+        h.Send(new SBattleStart
         {
             attackers = new List<BattleArmyInfo> { Info(1, 0), Info(2, 1) },
             defenders = new List<BattleArmyInfo> { Info(11, 0) },
-        }.handle();
+        }, () => ArmyMgr.Instance.GetArmy(1) != null && Find<BattlePanel>() != null && Find<BattlePanel>().gameObject.activeInHierarchy);
         return ArmyMgr.Instance.GetArmy(1);
     }
 
@@ -104,20 +50,12 @@ public class BattleTests : IDisposable
     static T Row<T>() { return (T)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(typeof(T)); }
 
     [Fact]
-    public void BattleStartCreatesTheArmiesOnTheirSides()
+    public void BattleStartPlacesTheArmiesAndReportEntriesPlayOnThem()
     {
-        StartBattle();
-        Tick(1);
+        Army army = StartBattle();
         Assert.Equal(Army.Side.Blue, ArmyMgr.Instance.GetArmy(2).side);
         Assert.Equal(Army.Side.Red, ArmyMgr.Instance.GetArmy(11).side);
         Assert.Equal(3, ArmyMgr.Instance.Armys.Count);
-        Assert.True(Find<BattlePanel>().gameObject.activeInHierarchy);
-    }
-
-    [Fact]
-    public void ReportEntriesPlayAsActionsOnTheArmies()
-    {
-        Army army = StartBattle();
         Play(new HpChanged { id = 1, hp = 70, realHpChange = -30 }, new ShiqiChanged { id = 1, value = -5 },
             new SpeedChanged { id = 1, speed = 2.5f }, new AttackRangeChanged { id = 1, range = 300 },
             new AddEffectStatus { id = 11, statusId = 7 }, new AddBackup { isAttacker = false, info = new Hero { id = 12, hp = 50 } },
@@ -141,7 +79,6 @@ public class BattleTests : IDisposable
     public void PauseButtonHoldsTheReportUntilResumed()
     {
         Army army = StartBattle();
-        Tick(1);
         UICamera.Notify(GameObject.Find("btn_pause"), "OnClick", null);
         Play(new HpChanged { id = 1, hp = -10, realHpChange = -10 });
         Tick(3);
@@ -158,15 +95,15 @@ public class BattleTests : IDisposable
         Army army = StartBattle();
         Play(new HpChanged { id = 11, hp = 0, realHpChange = -80 }, new FightEnd { attackerWin = true },
             new ShiqiChanged { id = 1, value = 3 });
-        Tick(1);
-        CBattleResult result = Sent<CBattleResult>();
+        // Checked before Received, whose wait may run frames.
+        Tick(6);
+        Assert.Equal(0, army.shiqi);
+        CBattleResult result = h.Received<CBattleResult>();
         Assert.True(result.attackerWin);
         Assert.Equal(0, result.attackerDie);
         Assert.Equal(1, result.defenderDie);
         Assert.Equal(new[] { 1, 2 }, result.attackerHpInfo.Keys);
         Assert.Empty(result.defenderHpInfo);
-        Tick(5);
-        Assert.Equal(0, army.shiqi);
         Tick(8);
         Assert.Equal(3, army.shiqi);
     }
@@ -178,21 +115,25 @@ public class BattleTests : IDisposable
         Play(new HpChanged { id = 1, hp = 0, realHpChange = -5 });
         Tick(1);
         UICamera.Notify(GameObject.Find("btn_exit"), "OnClick", null);
-        CExitBattle exit = Sent<CExitBattle>();
+        CExitBattle exit = h.Received<CExitBattle>();
         Assert.False(exit.attackerWin);
         Assert.Equal(1, exit.attackerDie);
         Assert.Equal(new[] { 2 }, exit.attackerHpInfo.Keys);
         Assert.Null(ArmyMgr.Instance.GetArmy(2));
         StartBattle();
-        Tick(1);
         UICamera.Notify(GameObject.Find("btn_debug_exit"), "OnClick", null);
-        Assert.NotNull(Sent<CQuitBattle>());
+        h.Received<CQuitBattle>();
         Assert.Null(ArmyMgr.Instance.GetArmy(1));
     }
 
     [Fact]
-    public void LostBattleShowsTheFailDialogsAndClaimsTheirReward()
+    public void OnlyALostBattleShowsTheFailDialogsAndClaimsTheirReward()
     {
+        StartBattle();
+        h.Send(new SDisplayFail { failTime = 2 }, () => true);
+        h.Send(new SBattleResult { attackerWin = true }, () => ArmyMgr.Instance.GetArmy(1) == null);
+        Tick(1);
+        Assert.Null(Find<IntroductionPanel>());
         BattleFailCfg fail = Row<BattleFailCfg>();
         fail.id = 2;
         fail.dialogs = new List<int> { 5 };
@@ -202,25 +143,14 @@ public class BattleTests : IDisposable
         text.content = "lost";
         Strings.Load(Misc.marsh_rows(new List<Strings> { text }));
         StartBattle();
-        Tick(1);
-        new SDisplayFail { failTime = 2 }.handle();
-        new SBattleResult { attackerWin = false }.handle();
+        h.Send(new SDisplayFail { failTime = 2 }, () => true);
+        h.Send(new SBattleResult { attackerWin = false }, () => Find<IntroductionPanel>() != null);
         Tick(1);
         Assert.Null(ArmyMgr.Instance.GetArmy(1));
         Assert.False(Find<BattlePanel>().gameObject.activeInHierarchy);
         Assert.True(Find<IntroductionPanel>().gameObject.activeInHierarchy);
         ViewManager.Ins.HideView<IntroductionPanel>();
-        Assert.Equal(2, Sent<CGetFailReward>().failTime);
-    }
-
-    [Fact]
-    public void WonBattleShowsNoFailDialogs()
-    {
-        StartBattle();
-        new SDisplayFail { failTime = 2 }.handle();
-        new SBattleResult { attackerWin = true }.handle();
-        Tick(1);
-        Assert.Null(Find<IntroductionPanel>());
+        Assert.Equal(2, h.Received<CGetFailReward>().failTime);
     }
 
     [Fact]

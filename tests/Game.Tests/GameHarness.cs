@@ -1,5 +1,6 @@
 using System;
 using System.Net;
+using System.Reflection;
 using System.Net.Sockets;
 using System.Threading;
 using Net;
@@ -48,11 +49,25 @@ public sealed class GameHarness : Manager, IDisposable
         }
     }
 
-    /// <summary>Sends a message from the server end and runs frames until the client shows it handled.</summary>
+    /// <summary>
+    /// Sends a message from the server end and runs frames until the client has handled this very
+    /// message (a marker beside the game's own handlers) and shows it handled.
+    /// </summary>
     public void Send(Message msg, Func<bool> handled)
     {
+        FieldInfo field = msg.GetType().GetField("handler");
+        Marker marker = new Marker();
+        Delegate mark = Delegate.CreateDelegate(field.FieldType, marker, typeof(Marker).GetMethod("Seen").MakeGenericMethod(msg.GetType()));
+        field.SetValue(null, Delegate.Combine((Delegate)field.GetValue(null), mark));
         session.Send(msg);
-        Until(handled);
+        try { Until(() => marker.seen && handled()); }
+        finally { field.SetValue(null, Delegate.Remove((Delegate)field.GetValue(null), mark)); }
+    }
+
+    sealed class Marker
+    {
+        public bool seen;
+        public void Seen<T>(T msg) { seen = true; }
     }
 
     /// <summary>Waits for the next message of type T that the client sends; others are skipped.</summary>
