@@ -94,7 +94,8 @@ public partial class LoadingPanel : View
 
     protected override void onHide(Type childView = null)
     {
-        // show其他面板
+        // show其他面板: the main panel after login, with nothing of the login to go back to.
+        ViewManager.Ins.ClearShowChains();
         ViewManager.Ins.ShowView(typeof(UIMainMenu), View.LAYER_TOP_MAIN);
 
         try
@@ -108,8 +109,15 @@ public partial class LoadingPanel : View
     }
 
 
+    /// <summary>
+    /// The bar fills over a second of game time; once full, the panel gives way to the main panel.
+    /// </summary>
     void Update()
     {
+        if (mCurProgress >= 1f)
+            Hide();
+        else
+            setProgress(Mathf.Min(1f, mCurProgress + Time.deltaTime));
     }
 
     /// <summary>

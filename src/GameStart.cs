@@ -57,6 +57,7 @@ public class GameStart : MonoBehaviour
         IntroductionMgr.Instance.Init();
         ScenarioMgr.Instance.Init();
         MainPanelRedirectMgr.Instance.Init();
+        MainPanelRedirectMgr.Instance.InitEvent();
         NotificationMgr.Instance.Init();
         ItemMgr.Instance.Init();
         EquipmentMgr.Instance.Init();

@@ -87,6 +87,7 @@ public class LoginPanel : View
         LoginEvent.OnNeedInstallNewClient += OnNeedInstallNewClient;
         LoginEvent.OnAuthSucc += OnAuthSucc;
         OnlineEvent.OnConnectFailed += OnConnectFailed;
+        OnlineEvent.OnCloseSession += OnConnectFailed;
         Bind(btn_logout, OnClickLogout);
         Bind(btn_ok, delegate (GameObject go) { m_msgbox.SetActive(false); });
         m_server_list.SetActive(false);
@@ -102,6 +103,7 @@ public class LoginPanel : View
         LoginEvent.OnNeedInstallNewClient -= OnNeedInstallNewClient;
         LoginEvent.OnAuthSucc -= OnAuthSucc;
         OnlineEvent.OnConnectFailed -= OnConnectFailed;
+        OnlineEvent.OnCloseSession -= OnConnectFailed;
         EventDelegate.Remove(PlatformLoginPanel.OnPanelHideEvents, OnPlatformLoginPanelHide);
     }
 
@@ -344,7 +346,7 @@ public class LoginPanel : View
             m_update.SetActive(false);
             m_main_info.SetActive(true);
         }
-        SetLabelText(txt_version, text(TXT_VERSION) + (done ? "" : " " + text(TXT_GETTING_VERSION)));
+        SetLabelText(txt_version, text(TXT_VERSION) + " " + LoginMgr.Instance.LocalClientVersion + (done ? "" : " " + text(TXT_GETTING_VERSION)));
     }
 
     void Update()

@@ -29,6 +29,7 @@ public class MainPanelRedirectMgr : Singleton<MainPanelRedirectMgr>
     }
 
     public void InitEvent() {
+        ViewManager.Ins.AddOnShowEvent<UIMainMenu>(OnShowMainPanel);
     }
 
     #region 协议处理
@@ -49,8 +50,16 @@ public class MainPanelRedirectMgr : Singleton<MainPanelRedirectMgr>
     }
     #endregion
 
+    /// <summary>
+    /// Each time the main panel shows: the fail dialogs if the server asked for them, else the
+    /// tutorial.
+    /// </summary>
     private void OnShowMainPanel(Type type)
     {
+        if (displayFail)
+            CheckRedirect();
+        else
+            DisplayIntroduction();
     }
 
     /// <summary>

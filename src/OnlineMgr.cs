@@ -381,7 +381,7 @@ public sealed class OnlineMgr : Manager
         hasLogined = true;
         hasReconnected_bool = false;
         ViewManager.Ins.HideView<LoginPanel>();
-        ViewManager.Ins.ShowView<UIMainMenu>(View.LAYER_TOP_MAIN);
+        ViewManager.Ins.ShowView<LoadingPanel>(View.LAYER_TOP_DIALOG);
         if (OnlineEvent.onLoginFinished != null)
             OnlineEvent.onLoginFinished();
     }

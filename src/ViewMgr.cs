@@ -84,6 +84,8 @@ public class LoginMgr : Singleton<LoginMgr>
 
     public int UpdateBytes { protected set { } get { return updateBytes; } }
 
+    public string LocalClientVersion { get { return mLocalClientVersion; } }
+
     /// <summary>
     /// The config file's groups ("[update]") of "key=value" lines; the version files' "name version"
     /// lines (client, serverlist, then one per data zip).

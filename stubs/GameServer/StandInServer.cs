@@ -16,7 +16,8 @@ using Share;
 
 /// <summary>
 /// Listens on loopback; each client message is decoded by the game's own Net code and printed as
-/// one line "Name field=value ...". A line of the same form is sent to every client. A value is a
+/// one line "Name field=value ...". A line of the same form is sent to every client. The one thing
+/// it sends by itself is the answer to a client's KeepAlive: a KeepAlive of the same time. A value is a
 /// bare word or number, or JSON ("a b", [1,2], {"1":2}, {"id":1}; Octets as base64).
 /// </summary>
 public class StandInServer : Manager
@@ -57,6 +58,8 @@ public class StandInServer : Manager
     public override void dispatchMessage(Session session, Message msg)
     {
         Console.WriteLine(Format(msg));
+        if (msg is online.msg.KeepAlive beat)
+            session.Send(new online.msg.KeepAlive { time = beat.time });
         lock (seen)
         {
             seen.Add(msg.GetType().Name);

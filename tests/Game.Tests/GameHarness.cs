@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Net.Sockets;
@@ -62,6 +63,48 @@ public sealed class GameHarness : Manager, IDisposable
         session.Send(msg);
         try { Until(() => marker.seen && handled()); }
         finally { field.SetValue(null, Delegate.Remove((Delegate)field.GetValue(null), mark)); }
+    }
+
+    /// <summary>Logs in as role 7 of user u1 and runs frames until the main menu shows.</summary>
+    public void Enter()
+    {
+        Received<online.msg.CLogin>();
+        Send(new online.msg.SLogin { userId = "u1", roleId = 7 }, () => true);
+        Received<online.msg.CLoginRole>();
+        Send(new online.msg.SLoginRole { roleId = 7, roleName = "Hero" }, () => true);
+        Send(new online.msg.SLoginFinished(), () => Find("UIMainMenu/btn_zhanyi") != null);
+    }
+
+    /// <summary>
+    /// The active object drawn as this path, or whose drawn path ends with it, as the example
+    /// finds what a player names; null if none.
+    /// </summary>
+    public static GameObject Find(string path)
+    {
+        return EngineLoop.Visible().FirstOrDefault(go => EngineLoop.PathOf(go) == path)
+            ?? EngineLoop.Visible().FirstOrDefault(go => EngineLoop.PathOf(go).EndsWith("/" + path));
+    }
+
+    /// <summary>Clicks the object of that path, after frames until it is in sight.</summary>
+    public void Click(string path)
+    {
+        Until(() => Find(path) != null);
+        UICamera.Notify(Find(path), "OnClick", null);
+    }
+
+    /// <summary>Types the text into the input of that path and presses Enter, as the example does.</summary>
+    public void Type(string path, string text)
+    {
+        Until(() => Find(path) != null);
+        Find(path).GetComponent<UIInput>().value = text;
+        UICamera.Notify(Find(path), "OnSubmit", null);
+    }
+
+    /// <summary>The text of the label of that path, "" when it is not in sight.</summary>
+    public static string Text(string path)
+    {
+        GameObject go = Find(path);
+        return go == null ? "" : go.GetComponent<UILabel>().text;
     }
 
     sealed class Marker

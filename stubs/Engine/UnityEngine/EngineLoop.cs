@@ -1,6 +1,9 @@
 // Stand-in for the Unity engine's player loop. Not part of Unity's API: the host (the example or a
 // test) calls EngineLoop.Tick once a frame; it calls Start once, then Update and LateUpdate of
-// every active and enabled MonoBehaviour, and steps the coroutines.
+// every active and enabled MonoBehaviour, and steps the coroutines. In place of the renderer, a
+// frame draws to EngineLoop.display, as text, what came into sight since the last frame: each
+// visible label's and input's text ("Panel/path: text") and each visible clickable object
+// ("[Panel/path]").
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -16,6 +19,10 @@ namespace UnityEngine
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
         public static int frameCount { get; private set; }
+
+        /// <summary>Where frames are drawn; null draws nothing.</summary>
+        public static System.IO.TextWriter display;
+        private static HashSet<string> inSight = new HashSet<string>();
 
         internal static void Register(GameObject go) { objects.Add(go); }
 
@@ -36,6 +43,42 @@ namespace UnityEngine
             StepCoroutines();
             foreach (MonoBehaviour mb in Live()) if (mb.started && !mb.destroyed && mb.isActiveAndEnabled) Call(mb, "LateUpdate");
             objects.RemoveAll(g => g.destroyed);
+            Draw();
+        }
+
+        private static void Draw()
+        {
+            if (display == null) return;
+            HashSet<string> now = new HashSet<string>();
+            foreach (GameObject go in Visible())
+            {
+                string text = go.GetComponent<UILabel>()?.text ?? go.GetComponent<UIInput>()?.value, path = PathOf(go);
+                string s = !string.IsNullOrEmpty(text) ? path + ": " + text : go.GetComponent<Collider>() != null || go.GetComponent<UIInput>() != null ? "[" + path + "]" : null;
+                if (s != null && now.Add(s) && !inSight.Contains(s)) display.WriteLine(s);
+            }
+            inSight = now;
+        }
+
+        /// <summary>The active objects in their order, as drawn.</summary>
+        public static IEnumerable<GameObject> Visible() { return objects.Where(g => g.activeInHierarchy).ToArray(); }
+
+        /// <summary>The names from under the UI root down to the object, "Panel/child/name"; the n-th
+        /// active object of a path that others have too gets "#n" (from 2).</summary>
+        public static string PathOf(GameObject go)
+        {
+            string path = NamesOf(go);
+            int n = 1;
+            foreach (GameObject other in objects)
+                if (other == go) break;
+                else if (other.name == go.name && other.activeInHierarchy && NamesOf(other) == path) n++;
+            return n > 1 ? path + "#" + n : path;
+        }
+
+        private static string NamesOf(GameObject go)
+        {
+            string path = go.name;
+            for (Transform t = go.transform.parent; t != null && t.parent != null && t.GetComponent<UIRoot>() == null; t = t.parent) path = t.name + "/" + path;
+            return path;
         }
 
         /// <summary>Removes every object, for a host that starts over.</summary>
