@@ -59,15 +59,6 @@ public class LoginTests
 
     static void Click(GameObject go) { UICamera.Notify(go, "OnClick", null); }
 
-    static void EnterAsExistingRole(GameHarness h)
-    {
-        h.Received<CLogin>();
-        h.Send(new SLogin { userId = "u1", roleId = 7 }, () => true);
-        Assert.Equal(7, h.Received<CLoginRole>().roleId);
-        h.Send(new SLoginRole { roleId = 7 }, () => true);
-        h.Send(new SLoginFinished(), () => Showing<UIMainMenu>());
-    }
-
     [Fact]
     public void LoginPanelListsTheServersOfRes()
     {
@@ -78,6 +69,7 @@ public class LoginTests
         Assert.Equal("127.0.0.1", ServerMgr.Instance.Get(1).host);
         h.Until(() => Child<LoginPanel>("m_server_list/m_cell/m_server_cell_R/txt_server_name").GetComponent<UILabel>().text == "Server 2 New");
         Assert.Equal(ServerMgr.Instance.CurrentServer.name, Child<LoginPanel>("m_main_info/txt_current_server_name").GetComponent<UILabel>().text);
+        h.Until(() => GameHarness.Text("LoginPanel/m_main_info/txt_version") == cfg.Strings.Get(833).content + " 1.0.0");
     }
 
     /// <summary>
@@ -247,17 +239,20 @@ public class LoginTests
     {
         using var h = new GameHarness();
         bool closed = false;
-        OnlineEvent.OnCloseSession = () => closed = true;
+        Utils.VoidDelegate close = () => closed = true;
+        OnlineEvent.OnCloseSession += close;
+        Child<LoginPanel>("m_waiting").SetActive(true);
         h.Send(new SLogin { code = 1 }, () => closed && Showing<UIMessageBox>());
-        OnlineEvent.OnCloseSession = null;
+        OnlineEvent.OnCloseSession -= close;
         Assert.True(Showing<LoginPanel>());
+        Assert.False(Child<LoginPanel>("m_waiting").activeSelf);
     }
 
     [Fact]
     public void QuietLinkGetsKeepAliveOnceOnline()
     {
         using var h = new GameHarness();
-        EnterAsExistingRole(h);
+        h.Enter();
         h.Received<KeepAlive>();
     }
 
@@ -283,7 +278,7 @@ public class LoginTests
     public void StaleReloginFallsBackToAFullLogin()
     {
         using var h = new GameHarness();
-        EnterAsExistingRole(h);
+        h.Enter();
         h.Send(new SReLoginFailed(), () => true);
         h.Received<CLogin>();
     }
@@ -292,7 +287,35 @@ public class LoginTests
     public void BackToLoginLeavesTheGameForTheLoginPanel()
     {
         using var h = new GameHarness();
-        EnterAsExistingRole(h);
+        h.Enter();
         h.Send(new SBackToLogin(), () => Showing<LoginPanel>() && !Showing<UIMainMenu>());
+    }
+
+    [Fact]
+    public void MainMenuOpensPanelsWhoseBackLeadsToTheMenuNotToTheLogin()
+    {
+        using var h = new GameHarness();
+        h.Enter();
+        h.Click("UIMainMenu/btn_role");
+        h.Until(() => Showing<RoleInfoPanel2>());
+        h.Click("RoleInfoPanel2/btn_back");
+        h.Click("UIMainMenu/btn_exchange");
+        h.Until(() => Showing<ExchangePanel>());
+        h.Click("ExchangePanel/btn_back");
+        h.Until(() => !Showing<ExchangePanel>());
+        Assert.False(Showing<RoleInfoPanel2>() || Showing<LoginPanel>() || Showing<SplashPanel>());
+        Assert.True(Showing<UIMainMenu>());
+    }
+
+    [Fact]
+    public void HeroPickerOfTheMenuOpensThePracticeOfThePickedHero()
+    {
+        using var h = new GameHarness();
+        h.Enter();
+        h.Send(new hero.msg.SAddHero { hero = new hero.msg.Hero { heroId = 41, level = 3 } }, () => HeroMgr.Instance.GetHero(41) != null);
+        h.Click("UIMainMenu/btn_practice");
+        h.Click("HeroSelectPanel/m_cell/m_head1");
+        h.Click("HeroSelectPanel/btn_ok");
+        h.Until(() => Showing<HeroPracticePanel>());
     }
 }
