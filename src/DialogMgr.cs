@@ -98,9 +98,10 @@ public partial class LoadingPanel : View
         ViewManager.Ins.ClearShowChains();
         ViewManager.Ins.ShowView(typeof(UIMainMenu), View.LAYER_TOP_MAIN);
 
+        // The panel goes with its backgrounds, and the next login takes it whole from the cache.
         try
         {
-            Destroy(m_bgsObj);
+            Destroy();
         }
         catch (Exception e)
         {

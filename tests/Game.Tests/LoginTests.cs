@@ -292,6 +292,15 @@ public class LoginTests
     }
 
     [Fact]
+    public void EveryEntryGoesThroughTheLoadingPanelToTheMenu()
+    {
+        using var h = new GameHarness();
+        h.Enter();
+        h.Send(new SLoginFinished(), () => Showing<LoadingPanel>());
+        h.Until(() => !Showing<LoadingPanel>() && Showing<UIMainMenu>());
+    }
+
+    [Fact]
     public void MainMenuOpensPanelsWhoseBackLeadsToTheMenuNotToTheLogin()
     {
         using var h = new GameHarness();
