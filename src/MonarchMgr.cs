@@ -9,7 +9,23 @@ public class MonarchMgr : Singleton<MonarchMgr>
 {
 	public SMonarchInfo Info = new SMonarchInfo { skills = new List<MonarchSkill>() };
 
+	/// <summary>
+	/// The role's name, as the login (SLoginRole) gave it.
+	/// </summary>
+	public string RoleName;
+
+	/// <summary>
+	/// The avatars the ruler may take (SChangeAvatar, SUnlockHeroAvatar).
+	/// </summary>
+	public List<int> UnlockedAvatars = new List<int>();
+
 	public Utils.VoidDelegate onSkillExpChanged, onMilitaryRankChanged;
+
+	public SSkillUse.Handler onSkillUse;
+
+	public SSkillUpgrade.Handler onSkillUpgrade;
+
+	public SSkillChoose.Handler onSkillChoose;
 
 	public void Init()
 	{
@@ -18,6 +34,11 @@ public class MonarchMgr : Singleton<MonarchMgr>
 		SOnSkillExpChange.handler = msg => { Info.skillExp = msg.totalExp; Raise(onSkillExpChanged); };
 		SChangeMilitary.handler = msg => { Info.militaryRankId = msg.militaryId; Info.militaryRankExp = msg.militaryExp; Raise(onMilitaryRankChanged); };
 		SSkillReset.handler = OnSSkillReset;
+		SChangeAvatar.handler = msg => UnlockedAvatars = msg.allAvatarUnlock;
+		SUnlockHeroAvatar.handler = msg => UnlockedAvatars.Add(msg.avatarId);
+		SSkillUse.handler = OnSSkillUse;
+		SSkillUpgrade.handler = OnSSkillUpgrade;
+		SSkillChoose.handler = OnSSkillChoose;
 	}
 
 	public MonarchSkill GetSkill(int skillId)
@@ -28,6 +49,38 @@ public class MonarchMgr : Singleton<MonarchMgr>
 	private void OnSSkillReset(SSkillReset msg)
 	{
 		ViewManager.Ins.ShowView<RoleSkillReset>(View.LAYER_UP_DIALOG, msg);
+	}
+
+	private void OnSSkillUse(SSkillUse msg)
+	{
+		MonarchSkill skill = GetSkill(msg.skillId);
+		if (skill != null)
+			skill.CD_remainTime = msg.remainTime;
+		if (msg.haveAward)
+			ViewManager.Ins.ShowView<RewardTip>(View.LAYER_ALERT, msg.detail);
+		if (onSkillUse != null)
+			onSkillUse(msg);
+	}
+
+	private void OnSSkillUpgrade(SSkillUpgrade msg)
+	{
+		MonarchSkill skill = GetSkill(msg.oldSkillId);
+		if (skill != null)
+		{
+			skill.skillId = msg.skillId;
+			skill.CD_remainTime = msg.remainTime;
+		}
+		if (onSkillUpgrade != null)
+			onSkillUpgrade(msg);
+	}
+
+	private void OnSSkillChoose(SSkillChoose msg)
+	{
+		int i = Info.skills.FindIndex(s => s.skillId == msg.oldSkillId);
+		if (i >= 0)
+			Info.skills[i] = msg.newSkill;
+		if (onSkillChoose != null)
+			onSkillChoose(msg);
 	}
 
 	private static void Raise(Utils.VoidDelegate e)

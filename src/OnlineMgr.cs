@@ -373,6 +373,7 @@ public sealed class OnlineMgr : Manager
     private void onSLoginRole(SLoginRole msg)
     {
         ViewManager.Ins.HideView<CreateRolePanel>();
+        MonarchMgr.Instance.RoleName = msg.roleName;
     }
 
     private void onLoginFinished(SLoginFinished msg)

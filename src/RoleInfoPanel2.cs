@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using cfg;
 using monarch.msg;
+using packages.msg;
 using UnityEngine;
 
 /// <summary>
@@ -147,19 +148,24 @@ public class RoleInfoPanel2 : View
 		Bind(btn_reset, OnReset);
 		Bind(btn_help, OnShowHelp);
 		Bind(btn_help_close, OnCloseHelp);
+		foreach (GMainHeroSkill slot in new[] { grp_skill1, grp_skill2, grp_skill3, grp_skill4, grp_skill5 })
+			Bind(slot.gameObject, SelecteSkill);
 		SConfirmAvatar.handler = OnSConfirmAvatar;
 		SGetSalaryMilitary.handler = OnSGetSalaryMilitary;
-		SSkillUse.handler = OnSSkillUse;
-		SSkillUpgrade.handler = OnSSkillUpgrade;
-		SSkillChoose.handler = OnSSkillChoose;
 		MonarchMgr.Instance.onSkillExpChanged += OnSkillExpChanged;
 		MonarchMgr.Instance.onMilitaryRankChanged += OnMilitaryRankChanged;
+		MonarchMgr.Instance.onSkillUse += OnSSkillUse;
+		MonarchMgr.Instance.onSkillUpgrade += OnSSkillUpgrade;
+		MonarchMgr.Instance.onSkillChoose += OnSSkillChoose;
 	}
 
 	protected override void onDestroy()
 	{
 		MonarchMgr.Instance.onSkillExpChanged -= OnSkillExpChanged;
 		MonarchMgr.Instance.onMilitaryRankChanged -= OnMilitaryRankChanged;
+		MonarchMgr.Instance.onSkillUse -= OnSSkillUse;
+		MonarchMgr.Instance.onSkillUpgrade -= OnSSkillUpgrade;
+		MonarchMgr.Instance.onSkillChoose -= OnSSkillChoose;
 	}
 
 	protected override void onShow(object param = null, Type childView = null)
@@ -231,6 +237,20 @@ public class RoleInfoPanel2 : View
 	private void OnSGetSalaryMilitary(SGetSalaryMilitary msg)
 	{
 		MonarchMgr.Instance.Info.militaryRankAward = false;
+		// The salary is the drop of the rank.
+		MilitaryCfg rank = MilitaryCfg.Get(msg.militaryId);
+		DropItemCfg salary = rank == null ? null : DropItemCfg.Get(rank.dropId);
+		if (salary == null)
+			return;
+		DropDetail detail = new DropDetail { dropProps = new Dictionary<int, int>(), dropItems = new Dictionary<int, int>() };
+		foreach (FixDrop drop in salary.fixDrops)
+		{
+			if (drop.dropType == DropType.Item)
+				detail.dropItems[drop.id] = drop.value;
+			else
+				detail.dropProps[drop.dropType] = drop.value;
+		}
+		ViewManager.Ins.ShowView<RewardTip>(LAYER_ALERT, detail);
 	}
 
 	private void FillRoleInfo()
@@ -250,7 +270,6 @@ public class RoleInfoPanel2 : View
 			slots[i].gameObject.SetActive(i < skills.Count);
 			if (i >= skills.Count)
 				continue;
-			Bind(slots[i].gameObject, SelecteSkill);
 			UIEventListener.Get(slots[i].gameObject).parameter = new Attach { SelectedIdx = i, MonarchSkill = skills[i] };
 		}
 		m_noskilltip.SetActive(skills.Count == 0);
@@ -273,6 +292,11 @@ public class RoleInfoPanel2 : View
 	{
 		MonarchSkill skill = MonarchMgr.Instance.GetSkill(_selectedSkillId);
 		SetLabelText(txt_cold_time, skill == null ? 0 : skill.CD_remainTime);
+		MonarchSkillRow row = MonarchSkillRow.Get(_selectedSkillcategory, _selectedSkillId);
+		SetLabelText(txt_skillName, row == null ? "" : row.name);
+		SetLabelText(txt_skilllevel, row == null ? "" : "Lv." + row.level);
+		SetLabelText(txt_skillDesc, row == null ? "" : row.desc);
+		SetLabelText(txt_cost_exp, row == null ? "" : row.needExp.ToString());
 	}
 
 	private void OnUseSkill(GameObject go)
@@ -282,29 +306,16 @@ public class RoleInfoPanel2 : View
 
 	private void OnSSkillUse(SSkillUse msg)
 	{
-		MonarchSkill skill = MonarchMgr.Instance.GetSkill(msg.skillId);
-		if (skill != null)
-			skill.CD_remainTime = msg.remainTime;
 		ShowSkillDetail();
 	}
 
 	private void OnSSkillUpgrade(SSkillUpgrade msg)
 	{
-		MonarchSkill skill = MonarchMgr.Instance.GetSkill(msg.oldSkillId);
-		if (skill != null)
-		{
-			skill.skillId = msg.skillId;
-			skill.CD_remainTime = msg.remainTime;
-		}
 		FillRoleSkill();
 	}
 
 	private void OnSSkillChoose(SSkillChoose msg)
 	{
-		List<MonarchSkill> skills = MonarchMgr.Instance.Info.skills;
-		int i = skills.FindIndex(s => s.skillId == msg.oldSkillId);
-		if (i >= 0)
-			skills[i] = msg.newSkill;
 		FillRoleSkill();
 	}
 
@@ -320,11 +331,14 @@ public class RoleInfoPanel2 : View
 
 	private void FillRoleRank()
 	{
+		MilitaryCfg rank = MilitaryCfg.Get(MonarchMgr.Instance.Info.militaryRankId);
+		SetLabelText(txt_zhiwei, rank == null ? "" : rank.name);
 		SetLabelText(txt_gongji, MonarchMgr.Instance.Info.militaryRankExp);
 	}
 
 	private void FillRoleHead()
 	{
+		SetLabelText(txt_name, MonarchMgr.Instance.RoleName);
 	}
 
 	protected override void Awake()

@@ -77,6 +77,8 @@ public class RoleSkillReset : View
 		Bind(btn_cancel, OnCancel);
 		Bind(btn_back, OnCancel);
 		Bind(btn_done, OnConfirm);
+		foreach (GResetSkill slot in new[] { grp_skill1, grp_skill2, grp_skill3 })
+			Bind(slot.gameObject, OnSelecteSkill);
 	}
 
 	protected override void onDestroy()
@@ -101,14 +103,19 @@ public class RoleSkillReset : View
 
 	private void FillPanel()
 	{
+		MonarchSkillRow row = MonarchSkillRow.Get(_skills.skillCategory, _skills.skillId);
+		SetLabelText(txt_name, row == null ? "" : row.name);
+		SetLabelText(txt_level, row == null ? "" : "Lv." + row.level);
 		GResetSkill[] slots = { grp_skill1, grp_skill2, grp_skill3 };
 		for (int i = 0; i < slots.Length; i++)
 		{
 			slots[i].gameObject.SetActive(i < _skills.skillIds.Count);
 			if (i >= _skills.skillIds.Count)
 				continue;
-			Bind(slots[i].gameObject, OnSelecteSkill);
 			UIEventListener.Get(slots[i].gameObject).parameter = _skills.skillIds[i];
+			MonarchSkillRow choice = MonarchSkillRow.Get(_skills.skillIds[i].skillCategory, _skills.skillIds[i].skillId);
+			SetLabelText(slots[i].txt_name, choice == null ? "" : choice.name);
+			SetLabelText(slots[i].txt_level, choice == null ? "" : "Lv." + choice.level);
 		}
 		m_desc.SetActive(false);
 	}
@@ -125,6 +132,10 @@ public class RoleSkillReset : View
 	private void ShowSkillDetail()
 	{
 		m_desc.SetActive(true);
+		MonarchSkillRow row = MonarchSkillRow.Get(_selectedSkillcategory, _selectedSkillId);
+		SetLabelText(txt_name_desc, row == null ? "" : row.name);
+		SetLabelText(txt_level_desc, row == null ? "" : "Lv." + row.level);
+		SetLabelText(txt_miaoshu, row == null ? "" : row.desc);
 	}
 
 	private void OnExchange(GameObject go)

@@ -71,37 +71,53 @@ public class MessageAreaTests
     }
 
     [Fact]
-    public void RoleInfoPanelSkillAvatarAndSalaryRequests()
+    public void RoleInfoShowsTheRoleRankSalaryAndSkillsAndTheirReplies()
     {
         using var h = new GameHarness();
-        h.Send(new SMonarchInfo { skills = new List<MonarchSkill> { new MonarchSkill { skillId = 11 }, new MonarchSkill { skillId = 12 } } },
+        h.Enter();
+        h.Send(new SMonarchInfo { militaryRankId = 1, militaryRankAward = true, skills = new List<MonarchSkill> { new MonarchSkill { skillId = 201, skillCategory = 1 }, new MonarchSkill { skillId = 101 } } },
             () => MonarchMgr.Instance.Info.skills.Count == 2);
-        RoleInfoPanel2 p = Show<RoleInfoPanel2>(h);
-        Assert.False(Find(p, "grp_skill3").activeSelf);
-        Click(p, "btn_chang_head");
+        h.Click("btn_role");
+        h.Until(() => GameHarness.Text("RoleInfoPanel2/txt_name") == "Hero");
+        Assert.Equal("Captain", GameHarness.Text("RoleInfoPanel2/txt_zhiwei"));
+        Assert.Null(GameHarness.Find("RoleInfoPanel2/grp_skill3"));
+        h.Click("RoleInfoPanel2/btn_chang_head");
         h.Received<CChangeAvatar>();
-        Click(p, "txt_zhiwei");
+        h.Send(new SChangeAvatar { allAvatarUnlock = new List<int> { 1, 2 } }, () => MonarchMgr.Instance.UnlockedAvatars.Count == 2);
+        h.Send(new SUnlockHeroAvatar { avatarId = 3 }, () => MonarchMgr.Instance.UnlockedAvatars.Contains(3));
+        h.Click("RoleInfoPanel2/txt_zhiwei");
         h.Received<CGetSalaryMilitary>();
-        Click(p, "grp_skill2");
-        Click(p, "btn_use_skill");
-        Assert.Equal(12, h.Received<CSkillUse>().skillId);
-        h.Send(new SSkillUse { skillId = 12, remainTime = 30 }, () => Text(p, "txt_cold_time") == "30");
-        Click(p, "btn_upgrade");
-        Assert.Equal(12, h.Received<CSkillUpgrade>().skillId);
-        h.Send(new SSkillUpgrade { oldSkillId = 12, skillId = 13 }, () => MonarchMgr.Instance.GetSkill(13) != null);
-        // The upgraded skill stays selected: the reset names it.
-        Click(p, "btn_reset");
-        Assert.Equal(13, h.Received<CSkillReset>().skillId);
-        h.Send(new SSkillReset { skillId = 13, skillIds = new List<MonarchSkill> { new MonarchSkill { skillId = 21 }, new MonarchSkill { skillId = 22 } } },
-            () => UnityEngine.Object.FindObjectOfType<RoleSkillReset>() != null);
-        RoleSkillReset r = UnityEngine.Object.FindObjectOfType<RoleSkillReset>();
-        Click(r, "grp_skill2");
-        Click(r, "btn_exchange");
+        h.Send(new SGetSalaryMilitary { militaryId = 1 }, () => GameHarness.Text("RewardTip/grp_reward_tip_1/txt_tip") == "0 x500");
+        h.Click("RoleInfoPanel2/grp_skill2");
+        Assert.Equal("Fortune", GameHarness.Text("RoleInfoPanel2/txt_skillName"));
+        h.Click("RoleInfoPanel2/btn_use_skill");
+        Assert.Equal(101, h.Received<CSkillUse>().skillId);
+        h.Send(new SSkillUse { skillId = 101, remainTime = 30 }, () => GameHarness.Text("RoleInfoPanel2/txt_cold_time") == "30");
+        h.Click("RoleInfoPanel2/btn_upgrade");
+        Assert.Equal(101, h.Received<CSkillUpgrade>().skillId);
+        h.Send(new SSkillUpgrade { oldSkillId = 101, skillId = 102 }, () => GameHarness.Text("RoleInfoPanel2/txt_skilllevel") == "Lv.2");
+        h.Click("RoleInfoPanel2/btn_reset");
+        Assert.Equal(102, h.Received<CSkillReset>().skillId);
+        h.Send(new SSkillReset { skillId = 102, skillIds = new List<MonarchSkill> { new MonarchSkill { skillId = 201, skillCategory = 1 }, new MonarchSkill { skillId = 111 } } },
+            () => GameHarness.Text("RoleSkillReset/grp_skill2/txt_name") == "Recruit");
+        h.Click("RoleSkillReset/grp_skill2");
+        h.Click("RoleSkillReset/btn_exchange");
         CSkillChoose choose = h.Received<CSkillChoose>();
-        Assert.Equal(13, choose.oldSkillId);
-        Assert.Equal(22, choose.skillId);
-        h.Send(new SSkillChoose { oldSkillId = 13, newSkill = new MonarchSkill { skillId = 22 } }, () => MonarchMgr.Instance.GetSkill(22) != null);
-        Assert.Null(MonarchMgr.Instance.GetSkill(13));
+        Assert.Equal(102, choose.oldSkillId);
+        Assert.Equal(111, choose.skillId);
+        h.Send(new SSkillChoose { oldSkillId = 102, newSkill = new MonarchSkill { skillId = 111 } }, () => GameHarness.Text("RoleInfoPanel2/txt_skillName") == "Recruit");
+    }
+
+    [Fact]
+    public void ASkillReplyBeforeRoleInfoFirstOpensIsKept()
+    {
+        using var h = new GameHarness();
+        h.Enter();
+        h.Send(new SMonarchInfo { skills = new List<MonarchSkill> { new MonarchSkill { skillId = 101 } } }, () => MonarchMgr.Instance.Info.skills.Count == 1);
+        h.Send(new SSkillUpgrade { oldSkillId = 101, skillId = 102, remainTime = 30 }, () => MonarchMgr.Instance.GetSkill(102) != null);
+        h.Click("btn_role");
+        h.Until(() => GameHarness.Text("RoleInfoPanel2/txt_skilllevel") == "Lv.2");
+        Assert.Equal("30", GameHarness.Text("RoleInfoPanel2/txt_cold_time"));
     }
 
     [Fact]
