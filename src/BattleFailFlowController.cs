@@ -23,9 +23,17 @@ public class BattleFailFlowController : IntroFlowController
 
     protected override void onShowView()
     {
+        ShowDialog();
     }
 
+    /// <summary>
+    /// A click shows the next page; after the last one the panel hides.
+    /// </summary>
     protected override void onViewClicked()
     {
+        if (dialogs.Count > 0)
+            ShowDialog();
+        else
+            HidePanel();
     }
 }

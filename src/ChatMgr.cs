@@ -50,6 +50,7 @@ public class ChatMgr : Singleton<ChatMgr>
 		SChat.handler = OnSChat;
 		SChatNewMessage.handler = OnSChatNewMessage;
 		SBroadCastMessage.handler = OnSBroadCastMessage;
+		SNextChat.handler = OnSNextChat;
 		OnlineEvent.OnCloseSession -= OnCloseSession;
 		OnlineEvent.OnCloseSession += OnCloseSession;
 	}
@@ -150,6 +151,14 @@ public class ChatMgr : Singleton<ChatMgr>
 		msg.message = content;
 		lastChatTime = Time.time;
 		OnlineMgr.Ins.Send(msg);
+	}
+
+	/// <summary>
+	/// Seconds to wait before the next line may be sent.
+	/// </summary>
+	private void OnSNextChat(chat.msg.SNextChat msg)
+	{
+		waitTime_chat = msg.time;
 	}
 
 	/// <summary>

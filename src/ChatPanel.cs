@@ -158,7 +158,7 @@ public class ChatPanel : View
 	/// </summary>
 	private void OnClickSend(GameObject go)
 	{
-		string text = txt_message_to_send.GetComponent<UILabel>().text;
+		string text = m_input.GetComponent<UIInput>().value;
 		if (string.IsNullOrEmpty(text))
 			return;
 		string tip = SensitiveWordMgr.Instance.HasSensitiveWord(text) ? TipText(TXT_CONTAINS_SENSITIVE_WORD_TIP)
@@ -169,7 +169,7 @@ public class ChatPanel : View
 			return;
 		}
 		ChatMgr.Instance.SendChat(text, mChatChannel);
-		SetLabelText(txt_message_to_send, "");
+		SetUIInput(m_input, "");
 	}
 
 	private static string TipText(int id)

@@ -68,11 +68,13 @@ public class ExchangePanel : View
     {
         ExchangeEvent.OnItemInfoChanged += OnItemInfoChanged;
         ExchangeEvent.OnExchanged += OnExchanged;
+        ExchangeEvent.OnRefreshNumChanged += OnRefreshNumChanged;
         m_confirm.gameObject.SetActive(false);
         m_mask.SetActive(false);
         if (!ExchangeMgr.Instance.IsBrowsed)
             ExchangeMgr.Instance.Browse();
         fillExchangeGrids();
+        OnRefreshNumChanged();
     }
 
     // onHide
@@ -80,6 +82,7 @@ public class ExchangePanel : View
     {
         ExchangeEvent.OnItemInfoChanged -= OnItemInfoChanged;
         ExchangeEvent.OnExchanged -= OnExchanged;
+        ExchangeEvent.OnRefreshNumChanged -= OnRefreshNumChanged;
     }
     /************初始化************/
 
@@ -88,6 +91,13 @@ public class ExchangePanel : View
     private void OnItemInfoChanged()
     {
         fillExchangeGrids();
+    }
+
+    //刷新次数改变回调
+    private void OnRefreshNumChanged()
+    {
+        Strings text = Strings.Get(TXT_REFRESHED);
+        SetLabelText(txt_hint, text == null ? ExchangeMgr.Instance.RefreshedNum.ToString() : string.Format(text.content, ExchangeMgr.Instance.RefreshedNum));
     }
 
     /// <summary>
@@ -118,6 +128,7 @@ public class ExchangePanel : View
     private void fillExchangeGrid(GExchangeGrid gHeroFragExchangeGrid, int index)
     {
         ExchangeInfo info = ExchangeMgr.Instance.ListExchangeInfo[index];
+        SetLabelText(gHeroFragExchangeGrid.txt_item_name, ItemName(info.itemId));
         SetLabelText(gHeroFragExchangeGrid.txt_item_amount, info.num);
         SetLabelText(gHeroFragExchangeGrid.txt_price, info.price);
         gHeroFragExchangeGrid.txt_free.SetActive(info.price == 0);
@@ -151,6 +162,15 @@ public class ExchangePanel : View
     //点击空的兵贿商品按钮回调
     private void OnClickSoldGrid(GameObject go)
     {
+        Strings text = Strings.Get(TXT_SELL_OUT);
+        ViewManager.Ins.ShowView<UIMessageBox>(LAYER_ALERT, text == null ? TXT_SELL_OUT.ToString() : text.content);
+    }
+
+    //物品名称, 没有配置时为空
+    private static string ItemName(int itemId)
+    {
+        ItemsCfg item = ItemsCfg.Get(itemId);
+        return item == null ? "" : item.name;
     }
 
     //填充确认界面
@@ -158,6 +178,7 @@ public class ExchangePanel : View
     {
         ExchangeInfo info = ExchangeMgr.Instance.ListExchangeInfo[index];
         m_confirm.btn_ok.GetComponent<AttachHandler>().attachObj = index;
+        SetLabelText(m_confirm.txt_item_name, ItemName(info.itemId));
         SetLabelText(m_confirm.txt_item_amount, info.num);
         SetLabelText(m_confirm.txt_price, info.price);
         SetLabelText(m_confirm.txt_own_amount, ItemMgr.Instance.GetItemNum(info.itemId));

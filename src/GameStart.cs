@@ -71,6 +71,7 @@ public class GameStart : MonoBehaviour
         WelfareMgr.Instance.Init();
         OnlineRewardMgr.Instance.Init();
         ChatMgr.Instance.Init();
+        using (StreamReader words = new StreamReader(ResMgr.Instance.GetPath("res/sensitive_words.txt", LoadTask.LoadFrom.Inside))) SensitiveWordMgr.Instance.Init(words);
         JunTuanMgr.Instance.Init();
         JunTuanZhanMgr.Instance.Init();
         ChapterMgr.Instance.Init();

@@ -166,6 +166,10 @@ public class IntroductionMgr : Singleton<IntroductionMgr>
 {
     private Dictionary<int, int> mDicIntroductionId2Progress;
     private Dictionary<int, int> mDicIntroductionType2Id;
+    /// <summary>
+    /// Whether each function id is opened (finished) and its reward taken, from the server.
+    /// </summary>
+    private Dictionary<int, FunctionStatus> mDicFunctionStatus = new Dictionary<int, FunctionStatus>();
     //关卡通关主线志 Introduction.csv cond此属性为-1
     private readonly int STAGE_FINISH_PROGRESS = -1;
     /// <summary>
@@ -177,6 +181,68 @@ public class IntroductionMgr : Singleton<IntroductionMgr>
     {
         SIntroductionProgress.handler = OnSIntroductionProgress;
         SFinishIntroduction.handler = OnFinishIntroduction;
+        SFunctionStatus.handler = OnSFunctionStatus;
+        SOpenFunction.handler = OnSOpenFunction;
+        SRewardFunction.handler = OnSRewardFunction;
+    }
+
+    /// <summary>
+    /// The open tutorial of the lowest id, the next one to run; -1 when none is open.
+    /// </summary>
+    public int GetNextIntroductionId()
+    {
+        int next = -1;
+        if (mDicIntroductionId2Progress != null)
+            foreach (int id in mDicIntroductionId2Progress.Keys)
+                if (next < 0 || id < next) next = id;
+        return next;
+    }
+
+    /// <summary>
+    /// The status of the function, or null when the server told none.
+    /// </summary>
+    public FunctionStatus GetFunctionStatus(int id)
+    {
+        FunctionStatus status;
+        mDicFunctionStatus.TryGetValue(id, out status);
+        return status;
+    }
+
+    /// <summary>
+    /// Reports the function as opened to the player.
+    /// </summary>
+    public void OpenFunction(int id)
+    {
+        COpenFunction msg = new COpenFunction();
+        msg.id = id;
+        OnlineMgr.Ins.Send(msg);
+    }
+
+    /// <summary>
+    /// Asks for the reward of an opened function.
+    /// </summary>
+    public void RewardFunction(int id)
+    {
+        CRewardFunction msg = new CRewardFunction();
+        msg.id = id;
+        OnlineMgr.Ins.Send(msg);
+    }
+
+    private void OnSFunctionStatus(SFunctionStatus msg)
+    {
+        mDicFunctionStatus = new Dictionary<int, FunctionStatus>(msg.funcStatusMap);
+    }
+
+    private void OnSOpenFunction(SOpenFunction msg)
+    {
+        FunctionStatus status = GetFunctionStatus(msg.id) ?? (mDicFunctionStatus[msg.id] = new FunctionStatus());
+        status.finished = true;
+    }
+
+    private void OnSRewardFunction(SRewardFunction msg)
+    {
+        FunctionStatus status = GetFunctionStatus(msg.id) ?? (mDicFunctionStatus[msg.id] = new FunctionStatus());
+        status.rewarded = true;
     }
 
     /// <summary>

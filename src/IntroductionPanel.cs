@@ -54,6 +54,7 @@ public class IntroductionPanel : View
 
 	protected override void onHide(Type childView = null)
 	{
+		base.onHide(childView);
 	}
 
 	/// <summary>

@@ -1,4 +1,5 @@
 using System;
+using cfg;
 using Global;
 using UnityEngine;
 
@@ -30,6 +31,9 @@ public class MainPanelRedirectMgr : Singleton<MainPanelRedirectMgr>
 
     public void InitEvent() {
         ViewManager.Ins.AddOnShowEvent<UIMainMenu>(OnShowMainPanel);
+        ViewManager.Ins.AddOnShowEvent<ZhanyiPanel>(OnShowZhanyiPanel);
+        ViewManager.Ins.AddOnShowEvent<BattlePanel>(OnShowBattlePanel);
+        ViewManager.Ins.AddOnHideEvent<BattlePanel>(AfterBattleScenario);
     }
 
     #region 协议处理
@@ -77,12 +81,69 @@ public class MainPanelRedirectMgr : Singleton<MainPanelRedirectMgr>
     {
     }
 
-    private void AfterBattleScenario(Type type)
+    /// <summary>
+    /// The first time in the chapter that the map opens on.
+    /// </summary>
+    private void OnShowZhanyiPanel(Type type)
     {
+        ScenarioMgr.Instance.PlayScenario(ScenarioCondition.firstInChapter, ChapterMgr.Instance.CurrentChapterId, null);
     }
 
+    /// <summary>
+    /// At a battle's start: the first battle's scenario, else the one before the stage's battle.
+    /// </summary>
+    private void OnShowBattlePanel(Type type)
+    {
+        if (!ScenarioMgr.Instance.PlayScenario(ScenarioCondition.firstBattle, 0, null))
+            ScenarioMgr.Instance.PlayScenario(ScenarioCondition.beforeBattle, ChapterMgr.Instance.CurrentStageId, null);
+    }
+
+    /// <summary>
+    /// When the battle panel hides after a battle that was not lost, the stage's after-battle
+    /// scenario.
+    /// </summary>
+    private void AfterBattleScenario(Type type)
+    {
+        if (!displayFail)
+            ScenarioMgr.Instance.PlayScenario(ScenarioCondition.afterBattle, ChapterMgr.Instance.CurrentStageId, null);
+    }
+
+    /// <summary>
+    /// Runs the flow of the next unfinished tutorial step on the tutorial panel, unless one runs.
+    /// </summary>
     private void DisplayIntroduction()
     {
+        IntroductionCfg cfg = IntroductionCfg.Get(IntroductionMgr.Instance.GetNextIntroductionId());
+        IntroductionPanel panel = ViewManager.Ins.GetView<IntroductionPanel>();
+        IntroFlowController controller = cfg == null || panel != null && panel.gameObject.activeSelf ? null : CreateFlowController(cfg.type);
+        if (controller != null)
+            ViewManager.Ins.ShowView<IntroductionPanel>(View.LAYER_TOP_DIALOG, controller);
+    }
+
+    /// <summary>
+    /// The flow controller of a tutorial type; null for the types that run inside the battle.
+    /// </summary>
+    private static IntroFlowController CreateFlowController(int introductionType)
+    {
+        switch (introductionType)
+        {
+            case IntroductionType.Search: return new SearchIntroFlowController();
+            case IntroductionType.Formation: return new FormationIntroFlowController();
+            case IntroductionType.Stage: return new StageIntroFlowController();
+            case IntroductionType.Upgrade: return new UpgradeIntroFlowController();
+            case IntroductionType.Award: return new StageRewardIntroFlowController();
+            case IntroductionType.OpenHeroChapter: return new OpenHeroChapterIntroFlowController();
+            case IntroductionType.EvolveHero: return new EvolveIntroFlowController();
+            case IntroductionType.OpenJiBan: return new JiBanIntroFlowController();
+            case IntroductionType.GetEquip: return new EquipIntroFlowController();
+            case IntroductionType.XiuLian: return new XiuLianIntroFlowController();
+            case IntroductionType.DaylyTask: return new DailyTaskIntroFlowController();
+            case IntroductionType.LoginGift: return new LoginGiftIntroFlowController();
+            case IntroductionType.FormationAgain: return new FormAgainIntroFlowController();
+            case IntroductionType.UpgradeAgain: return new UpgradeAgainIntroFlowController();
+            case IntroductionType.FinalBattle: return new FinalBattleIntroFlowController();
+            default: return null;
+        }
     }
 
     private void DisplayFail()

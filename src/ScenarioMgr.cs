@@ -25,6 +25,13 @@ public class ScenarioMgr : Singleton<ScenarioMgr>
 		SScenarioProgress.handler = OnSScenarioProgress;
 		OnlineEvent.OnCloseSession -= OnCloseSession;
 		OnlineEvent.OnCloseSession += OnCloseSession;
+		mDicScenarioCfg.Clear();
+		foreach (ScenarioCfg cfg in DataCache.getArrayByCls<ScenarioCfg>())
+		{
+			if (!mDicScenarioCfg.ContainsKey(cfg.condition))
+				mDicScenarioCfg[cfg.condition] = new List<ScenarioCfg>();
+			mDicScenarioCfg[cfg.condition].Add(cfg);
+		}
 	}
 
 	private void OnCloseSession()
@@ -49,6 +56,23 @@ public class ScenarioMgr : Singleton<ScenarioMgr>
 				ViewManager.Ins.ShowView(type);
 		};
 		ViewManager.Ins.ShowView<DialogPanel>(View.LAYER_TOP_DIALOG, cfg);
+	}
+
+	/// <summary>
+	/// Plays the first scenario of the condition not yet played whose param holds the value (a row
+	/// of no param goes with any value); false when none plays.
+	/// </summary>
+	public bool PlayScenario(int condition, int param, Type type)
+	{
+		List<ScenarioCfg> list;
+		if (!mDicScenarioCfg.TryGetValue(condition, out list))
+			return false;
+		ScenarioCfg cfg = list.Find(c => (c.param.Count == 0 || c.param.Contains(param))
+			&& (mDicScenarioProgress == null || !mDicScenarioProgress.ContainsKey(c.id)));
+		if (cfg == null)
+			return false;
+		PlayScenario(cfg.id, type);
+		return true;
 	}
 
 	public void FinishScenario(int scenarioId)

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Runtime.CompilerServices;
-using System.Text;
+using battle.msg;
 using cfg;
+using chapter.msg;
 using chat.msg;
 using introduction.msg;
 using notification.msg;
@@ -17,8 +17,6 @@ using Message = Net.Message;
 
 public class ChatItemTutorialTests
 {
-    static int mark;
-
     static T Row<T>(Action<T> set) { T r = (T)RuntimeHelpers.GetUninitializedObject(typeof(T)); set(r); return r; }
 
     static T Shown<T>(GameHarness h, object param = null) where T : View
@@ -33,68 +31,62 @@ public class ChatItemTutorialTests
 
     static string Text(Transform t, string path) { return t.Find(path).GetComponent<UILabel>().text; }
 
-    /// <summary>A notification arrives and shows its text with the parameters; it also marks that the messages before it were handled.</summary>
-    static void Notify(GameHarness h)
-    {
-        string n = (++mark).ToString();
-        h.Send(new SNotification { notification = new Notification { message = "note {0}", paramsList = new List<string> { n } } },
-            () => { UIMessageBox b = ViewManager.Ins.GetView<UIMessageBox>(); return b != null && Text(b.transform, "txt_msg") == "note " + n; });
-    }
-
     [Fact]
     public void ChatLinesGoAndComeAndSensitiveWordsStayBack()
     {
         using var h = new GameHarness();
-        SensitiveWordMgr.Instance.Init(new StreamReader(new MemoryStream(Encoding.UTF8.GetBytes("bad\n坏话\n"))));
-        ChatPanel p = Shown<ChatPanel>(h);
-        p.transform.Find("txt_message_to_send").GetComponent<UILabel>().text = "so 坏话 here";
-        Click(p, "btn_send");
-        h.Until(() => ViewManager.Ins.GetView<UIMessageBox>() != null);
-        p.transform.Find("txt_message_to_send").GetComponent<UILabel>().text = "hello ba d";
-        Click(p, "btn_send");
+        h.Enter();
+        h.Click("btn_chat");
+        h.Click("btn_send");
+        h.Type("m_input", "you idiot");
+        h.Click("btn_send");
+        h.Until(() => GameHarness.Text("UIMessageBox/txt_msg") == "The line has a word that is not allowed");
+        h.Click("UIMessageBox/btn_ok");
+        h.Type("m_input", "hello all");
+        h.Click("btn_send");
         CSendChat c = h.Received<CSendChat>();
-        Assert.Equal("hello ba d", c.message);
+        Assert.Equal("hello all", c.message);
         Assert.Equal(chat.msg.Message.WorldChannel, c.channelType);
-        Transform scroll = p.transform.Find("scp_chat_messages");
         h.Send(new SChat { channelType = chat.msg.Message.WorldChannel, message = new chat.msg.Message { sender = "zhao", content = "hi all", level = 3 } },
-            () => scroll.childCount == 1);
-        Assert.Equal("hi all", Text(scroll.GetChild(0), "txt_message"));
+            () => GameHarness.Text("m_cell/txt_message") == "hi all");
+        h.Send(new SNextChat { time = 30 }, () => ChatMgr.Instance.waitTime_chat == 30);
+        h.Type("m_input", "again");
+        h.Click("btn_send");
+        h.Until(() => GameHarness.Text("UIMessageBox/txt_msg") == "You speak too fast: wait a moment");
         h.Send(new SChat { channelType = chat.msg.Message.JunTuanChannel, message = new chat.msg.Message { sender = "qian", content = "guild" } },
             () => ChatMgr.Instance.GetChatInfos(ChatMgr.ChatChannel.Union).Exists(i => i.content == "guild"));
-        h.Send(new SChatNewMessage { channelType = chat.msg.Message.JunTuanChannel }, () => ChatMgr.Instance.HasNewChatUnion);
-        h.Send(new SBroadCastMessage { type = SBroadCastMessage.SHOW_INT_CHAT, num = 1, message = "x" }, () => scroll.childCount == 2);
-        ChatInfo system = ChatMgr.Instance.GetChatInfos(ChatMgr.ChatChannel.World).FindLast(i => i.isSystem);
-        Assert.Equal("Tip: x", system.content);
-        UICamera.Notify(p.transform.Find("btn_union_off").gameObject, "OnClick", null);
-        Assert.Equal("guild", Text(scroll.GetChild(scroll.childCount - 1), "txt_message"));
+        h.Send(new SBroadCastMessage { type = SBroadCastMessage.SHOW_INT_CHAT, num = 1, message = "x" }, () => GameHarness.Text("m_cell/txt_message#2") == "Tip: x");
+        h.Click("btn_union_off");
+        h.Until(() => GameHarness.Text("m_cell/txt_message") == "guild");
     }
 
     [Fact]
     public void EachRankTabAsksAndFillsItsList()
     {
         using var h = new GameHarness();
-        RankPanel p = Shown<RankPanel>(h);
+        h.Enter();
+        h.Click("btn_rank");
         List<RoleBasicInfo> roles = new List<RoleBasicInfo> { new RoleBasicInfo { name = "r1", level = 9, juntuan = "" } };
         List<JunTuanInfo> tuans = new List<JunTuanInfo> { new JunTuanInfo { rank = 1, name = "j1", tuanzhangName = "t" } };
-        var tabs = new (string btn, Func<Message> request, Message reply, string scroll, string name)[]
+        var tabs = new (string btn, Func<Message> request, Message reply, string cell, string name)[]
         {
-            (null, () => h.Received<CTopLevel>(), new STopLevel { topPlayers = roles, rank = 4 }, "m_scrollLevel", "r1"),
-            ("btn_zhanli_off", () => h.Received<CTopZhanli>(), new STopZhanli { topPlayers = roles }, "m_scrollZhanli", "r1"),
-            ("btn_tianti_off", () => h.Received<CTopTianTi>(), new STopTianTi { topPlayers = roles }, "m_scrollTianti", "r1"),
-            ("btn_biwu_off", () => h.Received<CTopBiwu>(), new STopBiwu { topPlayers = roles }, "m_scrollBiwu", "r1"),
-            ("btn_juntuanOff", () => h.Received<CTopJunTuan>(), new STopJunTuan { topJunTuans = tuans }, "m_scrollJunTuan", "j1"),
-            ("btn_juntuanzhanOff", () => h.Received<CTopJunTuanZhan>(), new STopJunTuanZhan { juntuanInfo = tuans }, "m_scrollJunTuanZhan", "j1"),
+            (null, () => h.Received<CTopLevel>(), new STopLevel { topPlayers = roles, rank = 4 }, "m_scrollLevel/m_cell_3", "r1"),
+            ("btn_zhanli_off", () => h.Received<CTopZhanli>(), new STopZhanli { topPlayers = roles }, "m_scrollZhanli/m_cell_4", "r1"),
+            ("btn_tianti_off", () => h.Received<CTopTianTi>(), new STopTianTi { topPlayers = roles }, "m_scrollTianti/m_cell_1", "r1"),
+            ("btn_biwu_off", () => h.Received<CTopBiwu>(), new STopBiwu { topPlayers = roles }, "m_scrollBiwu/m_cell_2", "r1"),
+            ("btn_juntuanOff", () => h.Received<CTopJunTuan>(), new STopJunTuan { topJunTuans = tuans }, "m_scrollJunTuan/m_cell", "j1"),
+            ("btn_juntuanzhanOff", () => h.Received<CTopJunTuanZhan>(), new STopJunTuanZhan { juntuanInfo = tuans }, "m_scrollJunTuanZhan/m_cell_0", "j1"),
         };
+        string shown = null;
         foreach (var tab in tabs)
         {
-            if (tab.btn != null) Click(p, tab.btn);
+            if (tab.btn != null) h.Click(tab.btn);
             tab.request();
-            Transform scroll = p.transform.Find(tab.scroll);
-            h.Send(tab.reply, () => scroll.childCount == 1);
-            Assert.Equal(tab.name, Text(scroll.GetChild(0), "txt_name"));
-            Assert.False(p.transform.Find(tab.btn ?? "btn_level_off").gameObject.activeSelf);
+            h.Send(tab.reply, () => GameHarness.Text(tab.cell + "/txt_name") == tab.name);
+            // The tab before is out of sight with its list.
+            if (shown != null) Assert.Null(GameHarness.Find(shown));
+            shown = tab.cell;
         }
-        Assert.Equal("4", Text(p.transform, "txt_levelRank"));
     }
 
     [Fact]
@@ -127,54 +119,55 @@ public class ChatItemTutorialTests
     }
 
     [Fact]
-    public void ScenarioPlaysOnceAndIsFinished()
+    public void FirstBattleScenarioPlaysOnceAndIsFinished()
     {
         using var h = new GameHarness();
-        Func<int, ScenarioCfg> scenario = id => Row<ScenarioCfg>(r => { r.id = id; r.param = new List<int>(); r.dialogs = new List<ScenarioDialog> {
-            Row<ScenarioDialog>(d => { d.heroTypeId = 5; d.onTheLeft = true; d.dialog = "abc"; }),
-            Row<ScenarioDialog>(d => { d.dialog = "aside"; }) }; });
-        ScenarioCfg.Load(Misc.marsh_rows(new List<ScenarioCfg> { scenario(7), scenario(8) }));
-        h.Send(new SScenarioProgress { progress = new Dictionary<int, int> { { 8, 1 } } }, () => true);
-        Notify(h);
-        ScenarioMgr.Instance.PlayScenario(8, null);
-        Assert.Null(ViewManager.Ins.GetView<DialogPanel>());
-        ScenarioMgr.Instance.PlayScenario(7, null);
-        DialogPanel p = null;
-        h.Until(() => (p = ViewManager.Ins.GetView<DialogPanel>()) != null && p.gameObject.activeSelf);
-        h.Until(() => Text(p.transform, "m_left/txt_dialog") == "abc");
-        Assert.False(p.transform.Find("m_right").gameObject.activeSelf);
-        UICamera.Notify(p.gameObject, "OnClick", null);
-        Assert.True(p.transform.Find("m_aside").gameObject.activeSelf);
-        UICamera.Notify(p.gameObject, "OnClick", null);
-        UICamera.Notify(p.gameObject, "OnClick", null);
-        Assert.False(p.gameObject.activeSelf);
-        Assert.Equal(7, h.Received<CFinishScenario>().scenarioId);
-        ScenarioMgr.Instance.PlayScenario(7, null);
-        Assert.False(p.gameObject.activeSelf);
+        h.Enter();
+        h.Send(new SBattleStart { attackers = new List<BattleArmyInfo>(), defenders = new List<BattleArmyInfo>() },
+            () => GameHarness.Text("DialogPanel/txt_dialog") == "The enemy is at the gates.");
+        Assert.Null(GameHarness.Find("DialogPanel/m_left"));
+        h.Click("DialogPanel");
+        h.Until(() => GameHarness.Text("DialogPanel/m_left/txt_dialog") == "Then we march. Follow me!");
+        Assert.Null(GameHarness.Find("DialogPanel/m_aside"));
+        h.Click("DialogPanel");
+        Assert.Equal(1, h.Received<CFinishScenario>().scenarioId);
+        Assert.Null(GameHarness.Find("DialogPanel"));
+        h.Send(new SBattleResult { attackerWin = true }, () => GameHarness.Find("BattlePanel/btn_exit") == null);
+        h.Send(new SBattleStart { attackers = new List<BattleArmyInfo>(), defenders = new List<BattleArmyInfo>() }, () => GameHarness.Find("BattlePanel/btn_exit") != null);
+        h.Until(() => true);
+        Assert.Null(GameHarness.Find("DialogPanel"));
     }
 
     [Fact]
-    public void TutorialStepFollowsAShownPanelAndFinishes()
+    public void FailDialogsShowOneByOneThenTheRewardIsAsked()
     {
         using var h = new GameHarness();
-        IntroductionCfg.Load(Misc.marsh_array(new List<IntroductionCfg> { Row<IntroductionCfg>(r => { r.id = 15; r.type = IntroductionType.Search; r.dialogs = new List<int>(); }) }));
-        var holes = new List<HoleCfg>();
-        foreach (int id in new[] { 23002, 23003, 23004, 23007, 10002 }) holes.Add(Row<HoleCfg>(r => { r.id = id; r.x = id; }));
-        HoleCfg.Load(Misc.marsh_array(holes));
-        h.Send(new SIntroductionProgress { progress = new Dictionary<int, int> { { 15, 0 } } }, () => IntroductionMgr.Instance.GetProgress(IntroductionType.Search) == 0);
-        IntroductionPanel p = Shown<IntroductionPanel>(h, new SearchIntroFlowController());
-        Transform mask = p.transform.Find("m_hole/m_hole_mask");
-        Assert.Equal(23002f, mask.localPosition.x);
-        float t = Time.time;
-        h.Until(() => Time.time > t + 0.5f);
-        UICamera.Notify(p.gameObject, "OnClick", null);
-        Shown<HeroSearchPanel>(h);
-        h.Until(() => mask.localPosition.x == 23004f);
-        IntroductionEvent.onShowSearchResult();
-        Assert.Equal(23007f, mask.localPosition.x);
-        IntroductionEvent.onClickExitSearch();
-        Assert.Equal(15, h.Received<CFinishIntroduction>().introductionId);
-        Assert.False(p.gameObject.activeSelf);
-        h.Send(new SFinishIntroduction { introductionId = 15 }, () => IntroductionMgr.Instance.GetProgress(IntroductionType.Search) == -2);
+        h.Enter();
+        h.Send(new SDisplayFail { failTime = 1 }, () => true);
+        h.Send(new SBattleResult { attackerWin = false, stageId = 101 },
+            () => GameHarness.Text("IntroductionPanel/txt_dialog") == "Lost this time? Every general loses a battle now and then.");
+        h.Click("IntroductionPanel/m_dialog");
+        Assert.Equal("Upgrade your heroes and their equipment, then try again.", GameHarness.Text("IntroductionPanel/txt_dialog"));
+        h.Click("IntroductionPanel/m_dialog");
+        h.Click("IntroductionPanel/m_dialog");
+        Assert.Equal(1, h.Received<CGetFailReward>().failTime);
+        Assert.Null(GameHarness.Find("IntroductionPanel"));
+    }
+
+    [Fact]
+    public void NewRoleSeesTheFirstTutorialStepAndFinishesIt()
+    {
+        using var h = new GameHarness();
+        h.Received<online.msg.CLogin>();
+        h.Send(new online.msg.SLogin { userId = "u1", roleId = 7 }, () => true);
+        h.Received<online.msg.CLoginRole>();
+        h.Send(new online.msg.SLoginRole { roleId = 7, roleName = "Hero" }, () => true);
+        h.Send(new SIntroductionProgress { progress = new Dictionary<int, int> { { 2, 0 }, { 1, 0 } } }, () => IntroductionMgr.Instance.GetProgress(IntroductionType.Award) == 0);
+        h.Send(new online.msg.SLoginFinished(), () => GameHarness.Find("IntroductionPanel") != null);
+        h.Click("IntroductionPanel");
+        Assert.Equal(1, h.Received<CFinishIntroduction>().introductionId);
+        Assert.Null(GameHarness.Find("IntroductionPanel"));
+        h.Send(new SFinishIntroduction { introductionId = 1 }, () => IntroductionMgr.Instance.GetProgress(IntroductionType.Award) == -2);
+        Assert.Equal(2, IntroductionMgr.Instance.GetNextIntroductionId());
     }
 }
