@@ -71,30 +71,27 @@ public class ShopTests
     public void ExchangeShopListRefreshAndExchange()
     {
         using var h = new GameHarness();
-        ExchangeMgr ex = ExchangeMgr.Instance;
-        int refreshed = 0;
-        ExchangeEvent.OnRefreshNumChanged = () => refreshed++;
-        ExchangePanel p = Show<ExchangePanel>(h);
+        h.Enter();
+        h.Click("btn_exchange");
         // Opening the shop marks it browsed.
         h.Received<CReviewItemInfo>();
-        h.Send(new SItemInfo { isBrowsed = true, exchangeInfo = new List<ExchangeInfo> { new ExchangeInfo { itemId = 7, num = 2 }, new ExchangeInfo { itemId = 8, num = 5, price = 30 } } },
-            () => p.transform.Find("grp_exchange_grid2").gameObject.activeSelf);
-        Assert.True(ex.IsBrowsed);
-        Assert.False(p.transform.Find("grp_exchange_grid3").gameObject.activeSelf);
-        Assert.True(p.transform.Find("grp_exchange_grid1/txt_free").gameObject.activeSelf);
-        Assert.Equal("30", p.transform.Find("grp_exchange_grid2/txt_price").GetComponent<UILabel>().text);
-        Click(p, "btn_refresh");
+        Assert.Equal("Refreshes today: 0", GameHarness.Text("ExchangePanel/txt_hint"));
+        h.Send(new SItemInfo { isBrowsed = true, exchangeInfo = new List<ExchangeInfo> { new ExchangeInfo { itemId = 2601, num = 2 }, new ExchangeInfo { itemId = 2602, num = 5, price = 30 } } },
+            () => GameHarness.Text("grp_exchange_grid2/txt_item_name") == "Exp Scroll");
+        Assert.True(ExchangeMgr.Instance.IsBrowsed);
+        Assert.Null(GameHarness.Find("grp_exchange_grid3"));
+        Assert.Equal("30", GameHarness.Text("grp_exchange_grid2/txt_price"));
+        h.Click("btn_refresh");
         h.Received<CRefreshItemInfo>();
-        h.Send(new SRefreshNumChanged { refreshNum = 3 }, () => refreshed == 1);
-        Assert.Equal(3, ex.RefreshedNum);
-        Click(p, "grp_exchange_grid2");
-        Assert.True(p.transform.Find("m_confirm").gameObject.activeSelf);
-        Assert.Equal("5", p.transform.Find("m_confirm/txt_item_amount").GetComponent<UILabel>().text);
-        Click(p, "m_confirm/btn_ok");
+        h.Send(new SRefreshNumChanged { refreshNum = 3 }, () => GameHarness.Text("ExchangePanel/txt_hint") == "Refreshes today: 3");
+        h.Click("grp_exchange_grid2");
+        Assert.Equal("5", GameHarness.Text("m_confirm/txt_item_amount"));
+        h.Click("m_confirm/btn_ok");
         Assert.Equal(1, h.Received<CExchange>().index);
-        h.Send(new SExchange { index = 1 }, () => p.transform.Find("grp_exchange_grid2/m_sold_out").gameObject.activeSelf);
-        Assert.False(p.transform.Find("m_confirm").gameObject.activeSelf);
-        ExchangeEvent.OnRefreshNumChanged = null;
+        h.Send(new SExchange { index = 1 }, () => GameHarness.Find("grp_exchange_grid2/m_sold_out") != null);
+        Assert.Null(GameHarness.Find("m_confirm"));
+        h.Click("grp_exchange_grid2");
+        h.Until(() => GameHarness.Text("UIMessageBox/txt_msg") == "This one is sold out");
     }
 
     [Fact]
