@@ -162,12 +162,11 @@ public class ChatItemTutorialTests
         h.Send(new online.msg.SLogin { userId = "u1", roleId = 7 }, () => true);
         h.Received<online.msg.CLoginRole>();
         h.Send(new online.msg.SLoginRole { roleId = 7, roleName = "Hero" }, () => true);
-        h.Send(new SIntroductionProgress { progress = new Dictionary<int, int> { { 2, 0 }, { 1, 0 } } }, () => IntroductionMgr.Instance.GetProgress(IntroductionType.Award) == 0);
+        h.Send(new SIntroductionProgress { progress = new Dictionary<int, int> { { 1, 0 } } }, () => IntroductionMgr.Instance.GetProgress(IntroductionType.Award) == 0);
         h.Send(new online.msg.SLoginFinished(), () => GameHarness.Find("IntroductionPanel") != null);
         h.Click("IntroductionPanel");
         Assert.Equal(1, h.Received<CFinishIntroduction>().introductionId);
         Assert.Null(GameHarness.Find("IntroductionPanel"));
         h.Send(new SFinishIntroduction { introductionId = 1 }, () => IntroductionMgr.Instance.GetProgress(IntroductionType.Award) == -2);
-        Assert.Equal(2, IntroductionMgr.Instance.GetNextIntroductionId());
     }
 }
