@@ -98,13 +98,13 @@ public class JunTuanApplyInfoPanel : View
 
 	void OnClickAgree(GameObject go)
 	{
-		if (memberId == 0) return; // EMPTY_AGREE_MEMBER
+		if (memberId == 0) { JunTuanMgr.ShowTip(EMPTY_AGREE_MEMBER); return; }
 		JunTuanMgr.Instance.ConfirmApply(memberId);
 	}
 
 	void OnClickReject(GameObject go)
 	{
-		if (memberId == 0) return; // EMPTY_DENY_MEMBER
+		if (memberId == 0) { JunTuanMgr.ShowTip(EMPTY_DENY_MEMBER); return; }
 		JunTuanMgr.Instance.DenyApply(memberId);
 	}
 

@@ -102,13 +102,13 @@ public class JunTuanChangeJobPanel : View {
 
 	private void OnClickDownGrade (GameObject go)
 	{
-		if (mJunTuanMember == null) return; // EMPTY_DOWNGRADE_MEMBER_TIP
+		if (mJunTuanMember == null) { JunTuanMgr.ShowTip(EMPTY_DOWNGRADE_MEMBER_TIP); return; }
 		JunTuanMgr.Instance.ChangeMemberJob(mJunTuanMember.roleId, false);
 	}
 
 	private void OnClickUpgrade (GameObject go)
 	{
-		if (mJunTuanMember == null) return; // EMPTY_UPGRADE_MEMBER_TIP
+		if (mJunTuanMember == null) { JunTuanMgr.ShowTip(EMPTY_UPGRADE_MEMBER_TIP); return; }
 		JunTuanMgr.Instance.ChangeMemberJob(mJunTuanMember.roleId, true);
 	}
 

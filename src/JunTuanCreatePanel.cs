@@ -55,7 +55,7 @@ public class JunTuanCreatePanel : View {
 
 	private void OnClickCreate(GameObject go) {
 		string name = uiInput.value.Trim();
-		if (name.Length == 0 || name.Length > 4) return; // EMPTY_NAME, EXCEED_JUN_TUAN_NAME_LENGTH_TIP
+		if (name.Length == 0 || name.Length > 4) { JunTuanMgr.ShowTip(name.Length == 0 ? EMPTY_NAME : EXCEED_JUN_TUAN_NAME_LENGTH_TIP); return; }
 		JunTuanMgr.Instance.CreateJunTuan(name);
 	}
 	

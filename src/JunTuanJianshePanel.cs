@@ -38,6 +38,8 @@ public class JunTuanJianshePanel : View {
 
 	protected override void onInit ()
 	{
+		Bind(btn_close, OnClickClose);
+		Bind(btn_do, OnClickDo);
 	}
 
 	protected override void onDestroy ()
@@ -46,29 +48,50 @@ public class JunTuanJianshePanel : View {
 
 	protected override void onShow (object param = null, Type childView = null)
 	{
+		mType = (int)param;
+		JunTuanEvent.OnUpgradeKeji += OnUpgradeKeji;
+		JunTuanEvent.OnWuziChanged += OnWuziChanged;
+		fillInfo();
 	}
 
 	protected override void onHide (Type childView = null)
 	{
+		JunTuanEvent.OnUpgradeKeji -= OnUpgradeKeji;
+		JunTuanEvent.OnWuziChanged -= OnWuziChanged;
 	}
 												
 	private void OnClickClose (GameObject go)
 	{
+		Hide();
     }
 
 	private void OnClickDo (GameObject go)
 	{
+		if (mTxt_costNum == 0) { JunTuanMgr.ShowTip(TXT_NO_ENOUGH_JIANCAI); return; }
+		JunTuanMgr.Instance.UpgradeKeji(mType, mTxt_costNum);
 	}
 	
+	// 建设投入军团的全部物资
 	private void fillInfo ()
 	{
+		SetLabelText(txt_level, JunTuanMgr.Instance.GetKeji(mType).level);
+		mTxt_costNum = JunTuanMgr.Instance.WuziAmount;
+		SetLabelText(txt_cost, mTxt_costNum);
+		fillJianzhuExp();
 	}
     private void fillJianzhuExp()
     {
+    	SetLabelText(txt_exp, JunTuanMgr.Instance.GetKeji(mType).exp);
     }
 
     private void OnUpgradeKeji(int type)
 	{
+		if (type == mType) fillInfo();
+	}
+
+	private void OnWuziChanged(int wuzi)
+	{
+		fillInfo();
 	}
 	
 	protected override void Awake ()

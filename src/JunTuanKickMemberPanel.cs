@@ -91,7 +91,7 @@ public class JunTuanKickMemberPanel : View {
 
 	private void OnClickKick (GameObject go)
 	{
-		if (memberId == 0) return; // EMPTY_MEMBER_TIP
+		if (memberId == 0) { JunTuanMgr.ShowTip(EMPTY_MEMBER_TIP); return; }
 		KickOff();
 	}
 

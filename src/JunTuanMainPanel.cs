@@ -63,6 +63,7 @@ public class JunTuanMainPanel : View {
 		JunTuanEvent.OnSApplyJunTuan += OnSApplyJunTuan;
 		JunTuanEvent.OnSCancelApply += OnSCancelApply;
 		JunTuanEvent.OnJoinJunTuan += OnJoinJunTuan;
+		JunTuanEvent.OnCreateJunTuan += OnCreateJunTuan;
 		SSearchJunTuan.handler += OnSSearchJunTuan;
 		JunTuanMgr.Instance.GetJunTuanList();
 	}
@@ -73,6 +74,7 @@ public class JunTuanMainPanel : View {
 		JunTuanEvent.OnSApplyJunTuan -= OnSApplyJunTuan;
 		JunTuanEvent.OnSCancelApply -= OnSCancelApply;
 		JunTuanEvent.OnJoinJunTuan -= OnJoinJunTuan;
+		JunTuanEvent.OnCreateJunTuan -= OnCreateJunTuan;
 		SSearchJunTuan.handler -= OnSSearchJunTuan;
 	}
 
@@ -86,6 +88,12 @@ public class JunTuanMainPanel : View {
 	{
 		Hide();
 		ViewManager.Ins.ShowView<JunTuanPanel>();
+	}
+
+	/* 创建了军团: 同加入 */
+	private void OnCreateJunTuan(string name)
+	{
+		OnJoinJunTuan();
 	}
 												
 	/* 填充军团列表 */
@@ -179,7 +187,7 @@ public class JunTuanMainPanel : View {
 	
 	private void OnClickSearch(GameObject go)
 	{
-		if (mInput.value.Trim().Length == 0) return; // EMPTY_INPUT_TIP
+		if (mInput.value.Trim().Length == 0) { JunTuanMgr.ShowTip(EMPTY_INPUT_TIP); return; }
 		JunTuanMgr.Instance.SearchJunTuan(mInput.value.Trim());
 	}
 	
@@ -195,7 +203,7 @@ public class JunTuanMainPanel : View {
 	
 	private void OnSSearchJunTuan(SSearchJunTuan msg)
 	{
-		if (!msg.find) return; // NOT_FOUND_TIP
+		if (!msg.find) { JunTuanMgr.ShowTip(NOT_FOUND_TIP); return; }
 		mList = new List<JunTuanInfo> { msg.info };
 		checkedName = msg.info.name;
 		FillList();

@@ -169,6 +169,8 @@ public class JunTuanMgr : Singleton<JunTuanMgr>
 		SGetFuliRecord.handler = OnSGetFuliRecord;
 		SGetJianSheRecord.handler = OnSGetJianSheRecord;
 		SClearFuli.handler = OnSClearFuli;
+		SJoinJunTuan.handler = OnSJoinJunTuan;
+		SMemberJobChanged.handler = OnSMemberJobChanged;
 		online.msg.SLoginRole.handler += msg => mRoleId = msg.roleId;
 	}
 
@@ -203,7 +205,18 @@ public class JunTuanMgr : Singleton<JunTuanMgr>
 		_autoApplyZhanli = msg.autoApplyZhanli;
 		_applyLevel = msg.applyLevel;
 		_applyZhanli = msg.applyZhanli;
+		CountFuliTypeNum();
 		NotifyApplyHint();
+		if (JunTuanEvent.OnJoinJunTuan != null) JunTuanEvent.OnJoinJunTuan();
+	}
+
+	// 申请通过, 加入军团
+	void OnSJoinJunTuan(SJoinJunTuan msg)
+	{
+		isInJunTuan = true;
+		junTuanName = msg.name;
+		job = JunTuanMember.TUANYUAN;
+		appliedJunTuanNames.Clear();
 		if (JunTuanEvent.OnJoinJunTuan != null) JunTuanEvent.OnJoinJunTuan();
 	}
 
@@ -293,7 +306,10 @@ public class JunTuanMgr : Singleton<JunTuanMgr>
 	{
 		foreach (JunTuanMember m in junTuanMembers ?? new List<JunTuanMember>())
 			if (m.roleId == msg.fromRole || m.roleId == msg.toRole)
+			{
 				m.job = m.roleId == msg.toRole ? JunTuanMember.TUANZHANG : JunTuanMember.TUANYUAN;
+				if (m.roleId == msg.toRole) _tuanzhangName = m.name;
+			}
 		// Only the guild leader hands over, so a leader here is the fromRole.
 		if (job == JunTuanMember.TUANZHANG) job = JunTuanMember.TUANYUAN;
 		if (JunTuanEvent.OnSShiftTuanZhang != null) JunTuanEvent.OnSShiftTuanZhang();
@@ -315,6 +331,16 @@ public class JunTuanMgr : Singleton<JunTuanMgr>
 	{
 		JunTuanMember member = junTuanMembers == null ? null : junTuanMembers.Find(m => m.roleId == msg.memberId);
 		if (member != null) member.job = msg.job;
+		if (JunTuanEvent.OnSChangeMemberJob != null) JunTuanEvent.OnSChangeMemberJob(msg.memberId);
+		NotifyRefreshMember();
+	}
+
+	// 成员职位变化的通知 (也可能是自己)
+	void OnSMemberJobChanged(SMemberJobChanged msg)
+	{
+		JunTuanMember member = junTuanMembers == null ? null : junTuanMembers.Find(m => m.roleId == msg.memberId);
+		if (member != null) member.job = msg.newJob;
+		if (msg.memberId == mRoleId) job = msg.newJob;
 		if (JunTuanEvent.OnSChangeMemberJob != null) JunTuanEvent.OnSChangeMemberJob(msg.memberId);
 		NotifyRefreshMember();
 	}
@@ -363,7 +389,35 @@ public class JunTuanMgr : Singleton<JunTuanMgr>
 
 	void OnSGetFuli(SGetFuli msg)
 	{
+		if (mDicFuliInfo == null) mDicFuliInfo = new Dictionary<int, FuliInfo>();
+		if (!mDicFuliInfo.ContainsKey(msg.id)) mDicFuliInfo[msg.id] = new FuliInfo();
+		mDicFuliInfo[msg.id].num++;
+		CountFuliTypeNum();
 		if (JunTuanEvent.OnGetFuli != null) JunTuanEvent.OnGetFuli(msg.id);
+	}
+
+	// 每类福利的剩余次数: 该类的次数上限减去该类各项已领的次数
+	void CountFuliTypeNum()
+	{
+		mDicFuliTypeNum = new Dictionary<int, int>();
+		foreach (cfg.JunTuanFuliCfg c in cfg.JunTuanFuliCfg.GetAll())
+		{
+			FuliInfo info;
+			int used = mDicFuliInfo != null && mDicFuliInfo.TryGetValue(c.id, out info) ? info.num : 0;
+			mDicFuliTypeNum[c.type] = (mDicFuliTypeNum.ContainsKey(c.type) ? mDicFuliTypeNum[c.type] : c.limit) - used;
+		}
+	}
+
+	public int FuliTypeNum(int type)
+	{
+		int num;
+		return mDicFuliTypeNum != null && mDicFuliTypeNum.TryGetValue(type, out num) ? num : 0;
+	}
+
+	public JunTuanKeJi GetKeji(int type)
+	{
+		JunTuanKeJi keji;
+		return mDicJunTuanKeJi != null && mDicJunTuanKeJi.TryGetValue(type, out keji) ? keji : new JunTuanKeJi();
 	}
 
 	void OnSWuziChanged(SWuZiChanged msg)
@@ -405,6 +459,13 @@ public class JunTuanMgr : Singleton<JunTuanMgr>
 			typeof(JunTuanShiftTuanZhangPanel), typeof(JunTuanApplyInfoPanel), typeof(JunTuanApplyConditionPanel), typeof(JunTuanFuliPanel),
 			typeof(JunTuanJianshePanel), typeof(JunTuanFarmPanel), typeof(JuntuanLogPanel) })
 			ViewManager.Ins.HideView(t);
+		ShowTip(tip);
+	}
+
+	// 军团的提示 (cfg.Strings) 显示在消息框中
+	public static void ShowTip(int textId)
+	{
+		ViewManager.Ins.ShowModalView<UIMessageBox>(View.LAYER_ALERT, cfg.Strings.Get(textId).content);
 	}
 
 	/// <summary>
@@ -422,6 +483,7 @@ public class JunTuanMgr : Singleton<JunTuanMgr>
 		appliedJunTuanNames = new HashSet<string>();
 		mDicJunTuanKeJi = null;
 		mDicFuliInfo = null;
+		mDicFuliTypeNum = null;
 		appliers = new HashSet<long>();
 		_wuziAmount = 0;
 		_rank = 0;
@@ -488,6 +550,7 @@ public class JunTuanMgr : Singleton<JunTuanMgr>
 	{
 		if (mDicFuliInfo != null)
 			foreach (FuliInfo info in mDicFuliInfo.Values) info.num = 0;
+		CountFuliTypeNum();
 		if (JunTuanEvent.OnClearFuli != null) JunTuanEvent.OnClearFuli();
 	}
 }

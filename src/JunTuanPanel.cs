@@ -121,11 +121,12 @@ public class JunTuanPanel : View {
 		Bind(btn_manager, OnClickManager);
 		Bind(btn_log_jianshe, OnClickJiansheLog);
 		Bind(btn_log_fuli, OnClickFuliLog);
-		Bind(m_nongchang, OnClickFuli);
+		Bind(m_nongchang, OnClickFarm);
 		Bind(m_tiejiangpu, OnClickFuli);
 		foreach (GameObject jianzhu in new[] { m_shuaizhang, m_diaoxiang, m_majiu, m_zhanzheng, m_wuzi, m_fangyu })
 			Bind(jianzhu, OnClickJianzhu);
 		m_cell.gameObject.SetActive(false);
+		m_gonggao_edit.SetActive(false);
 	}
 
 	protected override void onDestroy ()
@@ -139,6 +140,9 @@ public class JunTuanPanel : View {
 		JunTuanEvent.OnReviewMember += OnReviewMember;
 		JunTuanEvent.OnSetGonggao += OnSetGonggao;
 		JunTuanEvent.OnWuziChanged += OnWuziChanged;
+		JunTuanEvent.OnGetFuli += OnGetFuli;
+		JunTuanEvent.OnClearFuli += OnClearFuli;
+		JunTuanEvent.OnUpgradeKeji += OnUpgradeKeji;
         // Three things happen on every show, in this order: the guild info request goes out
         // first, then the applicant list is requested, then the info tab is selected.
         JunTuanMgr.Instance.ReviewMembers();
@@ -156,6 +160,9 @@ public class JunTuanPanel : View {
 		JunTuanEvent.OnReviewMember -= OnReviewMember;
 		JunTuanEvent.OnSetGonggao -= OnSetGonggao;
 		JunTuanEvent.OnWuziChanged -= OnWuziChanged;
+		JunTuanEvent.OnGetFuli -= OnGetFuli;
+		JunTuanEvent.OnClearFuli -= OnClearFuli;
+		JunTuanEvent.OnUpgradeKeji -= OnUpgradeKeji;
     }
 	
 	private void OnClickBack (GameObject go)
@@ -278,15 +285,27 @@ public class JunTuanPanel : View {
 	private void fillFuli ()
 	{
 		fillWuziInFuli();
+		SetLabelText(txt_left_times_nongchang, JunTuanMgr.Instance.FuliTypeNum(cfg.JunTuanFuliType.Farm));
+		SetLabelText(txt_left_times_tiejiangpu, JunTuanMgr.Instance.FuliTypeNum(cfg.JunTuanFuliType.JingTie));
 	}
 
 	private void fillJianshe()
 	{
+		GameObject[] levels = { txt_level_shuaizhang, txt_level_diaoxiang, txt_level_majiu, txt_level_zhanzheng, txt_level_wuzi, txt_level_fangyu };
+		for (int i = 0; i < levels.Length; i++)
+			SetLabelText(levels[i], JunTuanMgr.Instance.GetKeji(JianzhuType(i)).level);
+	}
+
+	// 建筑按 m_shuaizhang, m_diaoxiang, m_majiu, m_zhanzheng, m_wuzi, m_fangyu 的顺序对应的科技类型
+	private static int JianzhuType(int index)
+	{
+		return new[] { cfg.JunTuanUpgradeType.YingZhang, cfg.JunTuanUpgradeType.DiaoXiang, cfg.JunTuanUpgradeType.MaJiu,
+			cfg.JunTuanUpgradeType.ZhanYuan, cfg.JunTuanUpgradeType.CangKu, cfg.JunTuanUpgradeType.FangYuan }[index];
 	}
 
 	private void OnClickQuit(GameObject go)
 	{
-		if (JunTuanMgr.Instance.Job == JunTuanMember.TUANZHANG) return; // TXT_TUANZHANG_CANNOT_QUIT
+		if (JunTuanMgr.Instance.Job == JunTuanMember.TUANZHANG) { JunTuanMgr.ShowTip(TXT_TUANZHANG_CANNOT_QUIT); return; }
 		JunTuanMgr.Instance.Quit();
 	}
 													
@@ -307,7 +326,8 @@ public class JunTuanPanel : View {
 
 	private void OnClickJianzhu(GameObject go)
 	{
-		ViewManager.Ins.ShowView<JunTuanJianshePanel>(LAYER_DIALOG);
+		int index = Array.IndexOf(new[] { m_shuaizhang, m_diaoxiang, m_majiu, m_zhanzheng, m_wuzi, m_fangyu }, go);
+		ViewManager.Ins.ShowView<JunTuanJianshePanel>(LAYER_DIALOG, JianzhuType(index));
 	}
 													
 	private void OnClickGonggaoOk(GameObject go)
@@ -324,6 +344,11 @@ public class JunTuanPanel : View {
 	private void OnClickFuli(GameObject go)
 	{
 		ViewManager.Ins.ShowView<JunTuanFuliPanel>(LAYER_DIALOG);
+	}
+
+	private void OnClickFarm(GameObject go)
+	{
+		ViewManager.Ins.ShowView<JunTuanFarmPanel>(LAYER_DIALOG);
 	}
 													
 	private void OnWuziChanged(int wuzi)
@@ -344,10 +369,12 @@ public class JunTuanPanel : View {
 
     private void OnGetFuli(int fuliId)
     {
+    	fillFuli();
     }
 
     private void OnUpgradeKeji(int type)
     {
+    	fillJianshe();
     }
 	
 	private void OnClickCloseGonggaoEdit(GameObject go)
@@ -366,6 +393,7 @@ public class JunTuanPanel : View {
 	}
 	
 	private void OnClearFuli(){
+		fillFuli();
 	}
 
 	protected override void Awake ()

@@ -69,7 +69,7 @@ public class JunTuanShiftTuanZhangPanel : View {
 
 	private void OnClickShift (GameObject go)
 	{
-		if (memberId == 0) return; // EMPTY_MEMBER_TIP
+		if (memberId == 0) { JunTuanMgr.ShowTip(EMPTY_MEMBER_TIP); return; }
 		ShiftTuanZhang();
 	}
 

@@ -31,6 +31,7 @@ public class JunTuanZhanMgr : Singleton<JunTuanZhanMgr>
 		SJuntuanzhanRound.handler = OnSJuntuanzhanRound;
 		SGetJuntuanzhanInfo.handler = OnSGetJuntuanzhanInfo;
 		SJuntuanzhanBuyNums.handler = OnSJuntuanzhanBuyNums;
+		SJuntuanzhanFenzuResult.handler = OnSJuntuanzhanFenzuResult;
 	}
 
 	// 当前阶段
@@ -74,6 +75,14 @@ public class JunTuanZhanMgr : Singleton<JunTuanZhanMgr>
 	{
 		m_round = msg.round;
 		m_prepare = msg.prepare;
+		// 开始: 自己所在分组的对战界面
+		JuntuanDuizhanPanel panel = ViewManager.Ins.GetView<JuntuanDuizhanPanel>();
+		if (panel == null || !panel.gameObject.activeSelf) ViewManager.Ins.ShowView<JuntuanDuizhanPanel>(View.LAYER_DIALOG, msg.fenzuId);
+	}
+
+	private void OnSJuntuanzhanFenzuResult(SJuntuanzhanFenzuResult msg)
+	{
+		if (JunTuanZhanEvent.OnFenzuResult != null) JunTuanZhanEvent.OnFenzuResult(msg);
 	}
 
 	private void OnSJuntuanzhanBuyNums(SJuntuanzhanBuyNums msg) { mBuyNums = msg; }

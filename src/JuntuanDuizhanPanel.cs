@@ -5,6 +5,11 @@ using UnityEngine;
 
 public class JuntuanDuizhanPanel : View {
 
+    // Constants
+    private const int TXT_BUY_NO_REMAIN = 1247;
+    private const int TXT_BUY_NO_ZHUANSHI = 1248;
+    private const int TXT_HUIFU_NO_NEED = 1249;
+
     // Member Fields
     private static int mFenzuId = 0;
     private SGetJuntuanzhanInfo mInfo;
@@ -25,6 +30,9 @@ public class JuntuanDuizhanPanel : View {
     private GameObject scp_records;
     private GJuntuanZhanRecord m_cell;
     private GameObject btn_attack;
+    // 已购买的连胜和恢复次数
+    private GameObject txt_liansheng_num;
+    private GameObject txt_huifu_num;
 
     private GDuizhanJuntuan m_juntuan1;
     private GDuizhanJuntuan m_juntuan2;
@@ -71,6 +79,7 @@ public class JuntuanDuizhanPanel : View {
 		SJtzRoleFormationChanged.handler += OnSJtzRoleFormationChanged;
 		SGetJuntuanzhanRoleInfo.handler += OnSGetJuntuanzhanRoleInfo;
 		JunTuanZhanEvent.OnPhaseChanged += OnPhaseChanged;
+		FillBuyNums();
 		JunTuanZhanMgr.Instance.GetJuntuanzhanInfo(mFenzuId);
 	}
 
@@ -146,11 +155,22 @@ public class JuntuanDuizhanPanel : View {
 	private void OnSJtzBuyLiansheng(SJtzBuyLiansheng msg)
 	{
 		if (msg.resultCode == SJtzBuyLiansheng.SUCCESS) LianshengBuyNum++;
+		else JunTuanMgr.ShowTip(msg.resultCode == SJtzBuyLiansheng.NO_REMAIN ? TXT_BUY_NO_REMAIN : TXT_BUY_NO_ZHUANSHI);
+		FillBuyNums();
 	}
 
 	private void OnSJtzBuyHuifu(SJtzBuyHuifu msg)
 	{
 		if (msg.resultCode == SJtzBuyHuifu.SUCCESS) HuifuBuyNum++;
+		else JunTuanMgr.ShowTip(msg.resultCode == SJtzBuyHuifu.NO_REMAIN ? TXT_BUY_NO_REMAIN
+			: msg.resultCode == SJtzBuyHuifu.NO_ZHUANSHI ? TXT_BUY_NO_ZHUANSHI : TXT_HUIFU_NO_NEED);
+		FillBuyNums();
+	}
+
+	private void FillBuyNums()
+	{
+		SetLabelText(txt_liansheng_num, LianshengBuyNum);
+		SetLabelText(txt_huifu_num, HuifuBuyNum);
 	}
 
     private void OnSJtzHeroHpChanged(SJtzHeroHpChanged msg)
@@ -244,7 +264,7 @@ public class JuntuanDuizhanPanel : View {
     	SetLabelText(gJuntuan.txt_name, roleInfo.name);
     	SetLabelText(gJuntuan.txt_zhanli, roleInfo.zhanli);
     	SetLabelText(gJuntuan.txt_liansheng, roleInfo.winNum);
-    	gJuntuan.m_lose.SetActive(roleInfo.dead);
+    	gJuntuan.m_lose.SetActive(mInfo.juntuans.Exists(j => j.roles.Exists(m => m.roleId == roleInfo.roleId && m.dead)));
     	GJuntuanDuizhanHeroHead[] heads = { gJuntuan.m_head1, gJuntuan.m_head2, gJuntuan.m_head3, gJuntuan.m_head4 };
     	for (int i = 0; i < heads.Length; i++)
     	{

@@ -50,6 +50,7 @@ public class JuntuanFenzuPanel : View {
     protected override void onShow(object param = null, Type childView = null)
 	{
         SGetJuntuanzhanFenzu.handler += OnSGetJuntuanzhanFenzu;
+        JunTuanZhanEvent.OnFenzuResult += OnFenzuResult;
         // Groups are requested for the current war phase. Any tab switching to other phases
         // happens after this first request.
         JunTuanZhanMgr.Instance.GetJuntuanzhanFenzu(JunTuanZhanMgr.Instance.Phase);
@@ -58,6 +59,18 @@ public class JuntuanFenzuPanel : View {
     protected override void onHide(Type childView = null)
     {
     	SGetJuntuanzhanFenzu.handler -= OnSGetJuntuanzhanFenzu;
+    	JunTuanZhanEvent.OnFenzuResult -= OnFenzuResult;
+    }
+
+    // A group's result: its winner and loser
+    private void OnFenzuResult(SJuntuanzhanFenzuResult msg)
+    {
+    	if (mFenzu == null || mFenzu.fenzus == null) return;
+    	JuntuanzhanFenzu f = mFenzu.fenzus.Find(z => z.fenzuId == msg.fuzuId);
+    	if (f == null) return;
+    	f.is1win = f.juntuan1 == msg.winJuntuan;
+    	f.is2win = f.juntuan2 == msg.winJuntuan;
+    	FillContent();
     }
 
     // Called when the server is returning the group info

@@ -15,6 +15,9 @@ public class JuntuanGongFangPanel : View {
 	// Component Referances
 	private GameObject txt_heroNum;
 	private GameObject scp_memberList;
+
+	// 被拒的提示, 按 SSetJuntuanzhanGongfang 的 resultCode (1 到 4, 4 为出错)
+	private const int TXT_GONGFANG_REFUSED = 1253;
 																					
 	public JuntuanGongFangPanel()
 	{
@@ -36,6 +39,10 @@ public class JuntuanGongFangPanel : View {
 	{
 		SGetJuntuanzhanGongfang.handler += OnSGetJuntuanzhanGongfang;
 		SSetJuntuanzhanGongfang.handler += OnSSetJuntuanzhanGongfang;
+		JunTuanEvent.OnReviewMember += FillList;
+		mGongFang = null;
+		// The members are asked for as the guild home does; the list fills once both replies are in.
+		JunTuanMgr.Instance.ReviewMembers();
 		// The member list of the player's own guild is requested on every show.
 		JunTuanZhanMgr.Instance.GetJuntuanzhanGongfang (JunTuanMgr.Instance.JunTuanName);
 	}
@@ -44,19 +51,20 @@ public class JuntuanGongFangPanel : View {
     {
     	SGetJuntuanzhanGongfang.handler -= OnSGetJuntuanzhanGongfang;
     	SSetJuntuanzhanGongfang.handler -= OnSSetJuntuanzhanGongfang;
+    	JunTuanEvent.OnReviewMember -= FillList;
     }
 
     // Called when the member list is returned
     private void OnSGetJuntuanzhanGongfang(SGetJuntuanzhanGongfang msg)
     {
-    	if (msg.resultCode != SGetJuntuanzhanGongfang.SUCCESS) return;
+    	if (msg.resultCode != SGetJuntuanzhanGongfang.SUCCESS) { JunTuanMgr.ShowTip(TXT_GONGFANG_REFUSED + SSetJuntuanzhanGongfang.ERROR); return; }
     	mGongFang = msg;
     	FillList();
     }
 
     private void OnSSetJuntuanzhanGongfang(SSetJuntuanzhanGongfang msg)
     {
-    	if (msg.resultCode != SSetJuntuanzhanGongfang.SUCCESS) return;
+    	if (msg.resultCode != SSetJuntuanzhanGongfang.SUCCESS) { JunTuanMgr.ShowTip(TXT_GONGFANG_REFUSED + msg.resultCode); return; }
     	mGongFang.gongRoles.Remove(msg.roleId);
     	mGongFang.fangRoles.Remove(msg.roleId);
     	if (msg.gongfang == CSetJuntuanzhanGongfang.Gong) mGongFang.gongRoles.Add(msg.roleId);
@@ -66,6 +74,7 @@ public class JuntuanGongFangPanel : View {
 
     private void FillList()
     {
+        if (mGongFang == null || JunTuanMgr.Instance.Members == null) return;
         SetLabelText(txt_heroNum, mGongFang.gongRoles.Count + "/" + mGongFang.fangRoles.Count);
         JunTuanKickMemberPanel.FillMembers(mScrollPanel, m_cell.gameObject, JunTuanMgr.Instance.Members.Count);
     }

@@ -15,6 +15,9 @@ public class JuntuanzhanMainPanel : View
     GameObject btn_gongfang;
     GameObject m_cell;
 
+    // 报名被拒的提示, 按 SJuntuanzhanBaoming 的 resultCode (1 到 4)
+    const int TXT_BAOMING_REFUSED = 1249;
+
     public JuntuanzhanMainPanel()
     {
     }
@@ -62,6 +65,7 @@ public class JuntuanzhanMainPanel : View
     void OnSJuntuanzhanBaoming(SJuntuanzhanBaoming msg)
     {
     	if (msg.resultCode == SJuntuanzhanBaoming.SUCCESS) btn_baoming.SetActive(false);
+    	else JunTuanMgr.ShowTip(TXT_BAOMING_REFUSED + msg.resultCode);
     }
 
     private void OnClickDuizhen(GameObject go)
