@@ -29,13 +29,6 @@ public class GuildTests : IDisposable
             fuliInfo = new Dictionary<int, FuliInfo> { { 1, new FuliInfo { num = 2 } } }, applyLevel = 10, applyZhanli = 100 };
     }
 
-    static T Show<T>(GameHarness h) where T : View
-    {
-        ViewManager.Ins.ShowView<T>(View.LAYER_DIALOG);
-        h.Until(() => ViewManager.Ins.GetView<T>() != null && ViewManager.Ins.GetView<T>().gameObject.activeSelf);
-        return ViewManager.Ins.GetView<T>();
-    }
-
     static GameObject[] All(Component v, string name)
     {
         return Array.FindAll(v.GetComponentsInChildren<Transform>(true), t => t.name == name && t.gameObject.activeInHierarchy).Select(t => t.gameObject).ToArray();
@@ -170,12 +163,35 @@ public class GuildTests : IDisposable
         h.Send(new SJtzStartSetFormation { fenzuId = 3, deadHeros = new HashSet<long> { 11 } }, () => War.DeadHeros != null && War.DeadHeros.Contains(11));
     }
 
+
+    static string Tip(int id) { return cfg.Strings.Get(id).content; }
+
+    static void SeeTip(GameHarness h, int id)
+    {
+        h.Until(() => GameHarness.Text("UIMessageBox/txt_msg") == Tip(id));
+        h.Click("UIMessageBox/btn_ok");
+    }
+
+    // From the main menu into the guild home of guild "g", led by the player (role 7).
+    static void Home(GameHarness h, int wuzi = 50)
+    {
+        h.Enter();
+        h.Click("btn_juntuan");
+        h.Until(() => GameHarness.Find("JunTuanMainPanel/btn_create") != null);
+        SJunTuanInfo info = Info();
+        info.wuzi = wuzi;
+        h.Send(info, () => GameHarness.Text("JunTuanPanel/m_xinxi/txt_tuanzhang_name") == "boss");
+    }
+
     [Fact]
     public void TheGuildListPanelListsSearchesAppliesAndCreates()
     {
         using var h = new GameHarness();
+        h.Enter();
         h.Send(new SApplyJunTuan { name = "b" }, () => Mgr.AppliedJunTuanNames.Contains("b"));
-        var v = Show<JunTuanMainPanel>(h);
+        h.Click("btn_juntuan");
+        h.Until(() => GameHarness.Find("JunTuanMainPanel/btn_create") != null);
+        var v = ViewManager.Ins.GetView<JunTuanMainPanel>();
         h.Received<CGetJunTuanList>();
         h.Send(new SGetJunTuanList { total = 2, juntuans = new List<JunTuanInfo> { new JunTuanInfo { name = "a", tuanZhangName = "x" },
             new JunTuanInfo { name = "b", tuanZhangName = "y" } } }, () => All(v, "m_cell").Length == 2);
@@ -183,25 +199,22 @@ public class GuildTests : IDisposable
         Req<CApplyJunTuan>(h, () => Click(v, "btn_apply"), c => c.name == "a");
         h.Send(new SApplyJunTuan { name = "a" }, () => All(v, "btn_apply").Length == 0);
         Req<CCancelApply>(h, () => Click(v, "btn_cancel", 1), c => c.name == "b");
-        All(v, "m_input")[0].GetComponent<UIInput>().value = "c";
-        Req<CSearchJunTuan>(h, () => Click(v, "btn_search"), c => c.name == "c");
+        h.Click("btn_search");
+        SeeTip(h, 1221);
+        h.Type("JunTuanMainPanel/m_input", "c");
+        Req<CSearchJunTuan>(h, () => h.Click("btn_search"), c => c.name == "c");
+        h.Send(new SSearchJunTuan { find = false }, () => GameHarness.Text("UIMessageBox/txt_msg") == Tip(1222));
+        h.Click("UIMessageBox/btn_ok");
         h.Send(new SSearchJunTuan { find = true, info = new JunTuanInfo { name = "c", tuanZhangName = "z" } }, () => All(v, "m_cell").Length == 1);
-        Click(v, "btn_create");
-        var create = Show<JunTuanCreatePanel>(h);
-        All(create, "m_input")[0].GetComponent<UIInput>().value = "new";
-        Req<CCreateJunTuan>(h, () => Click(create, "btn_create"), c => c.name == "new");
-        h.Send(new SCreateJunTuan { name = "new" }, () => !create.gameObject.activeSelf);
+        h.Click("JunTuanMainPanel/btn_create");
+        h.Click("JunTuanCreatePanel/btn_create");
+        SeeTip(h, 1201);
+        h.Type("JunTuanCreatePanel/m_input", "new");
+        Req<CCreateJunTuan>(h, () => h.Click("JunTuanCreatePanel/btn_create"), c => c.name == "new");
+        // Created: the guild home opens as on joining.
+        h.Send(new SCreateJunTuan { name = "new" }, () => GameHarness.Text("JunTuanPanel/m_xinxi/txt_juntuan_name_info") == "new");
+        Assert.Null(GameHarness.Find("JunTuanMainPanel/btn_create"));
     }
-
-    static cfg.JunTuanFuliCfg Fuli(int id, int type)
-    {
-        var row = (cfg.JunTuanFuliCfg)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(typeof(cfg.JunTuanFuliCfg));
-        row.id = id;
-        row.type = type;
-        row.consume = new List<cfg.JunTuanConsume>();
-        return row;
-    }
-
     [Fact]
     public void BeingKickedLeavesTheGuild()
     {
@@ -214,77 +227,157 @@ public class GuildTests : IDisposable
         Assert.False(ViewManager.Ins.GetView<JunTuanPanel>().gameObject.activeSelf);
     }
 
+
     [Fact]
-    public void TheWelfarePanelClaimsTheRowOfItsButton()
+    public void TheGuildHomeShowsOneTabAndUpgradesABuilding()
     {
         using var h = new GameHarness();
-        cfg.JunTuanFuliCfg.Load(Share.Misc.marsh_array(new List<cfg.JunTuanFuliCfg> {
-            Fuli(1, cfg.JunTuanFuliType.Farm), Fuli(2, cfg.JunTuanFuliType.JingTie), Fuli(3, cfg.JunTuanFuliType.Farm), Fuli(4, cfg.JunTuanFuliType.JingTie) }));
-        var v = Show<JunTuanFuliPanel>(h);
-        h.Received<CReviewJunTuanMember>();
-        Req<CGetFuli>(h, () => UICamera.Notify(v.transform.Find("m_duanzao/btn_do_2").gameObject, "OnClick", null), c => c.id == 4);
-        Req<CGetFuli>(h, () => UICamera.Notify(v.transform.Find("m_kaiken/btn_do_1").gameObject, "OnClick", null), c => c.id == 1);
+        Home(h);
+        Assert.Null(GameHarness.Find("m_gonggao_edit"));
+        Assert.Null(GameHarness.Find("m_shuaizhang"));
+        h.Click("btn_jianshe_off");
+        h.Until(() => GameHarness.Find("txt_notice") == null);
+        h.Click("m_shuaizhang");
+        h.Until(() => GameHarness.Text("JunTuanJianshePanel/txt_cost") == "50");
+        Req<CUpgradeKeji>(h, () => h.Click("JunTuanJianshePanel/btn_do"), c => c.type == cfg.JunTuanUpgradeType.YingZhang && c.itemNum == 50);
+        h.Send(new SUpgradeKeji { type = 0, keji = new JunTuanKeJi { level = 2, exp = 4 } },
+            () => GameHarness.Text("JunTuanJianshePanel/txt_level") == "2" && GameHarness.Text("txt_level_shuaizhang") == "2");
+        h.Click("JunTuanJianshePanel/btn_close");
+        h.Until(() => GameHarness.Find("JunTuanJianshePanel/btn_do") == null);
+    }
+
+    [Fact]
+    public void BuildingWithNoSuppliesIsRefused()
+    {
+        using var h = new GameHarness();
+        Home(h, 0);
+        h.Click("btn_jianshe_off");
+        h.Click("m_fangyu");
+        h.Click("JunTuanJianshePanel/btn_do");
+        SeeTip(h, 1235);
+    }
+
+    [Fact]
+    public void FarmAndForgeWelfareCountTheUsesLeft()
+    {
+        using var h = new GameHarness();
+        Home(h);
+        h.Click("btn_fuli_off");
+        // Welfare 1 (farm) was taken twice of three.
+        h.Until(() => GameHarness.Text("txt_left_times_nongchang") == "1" && GameHarness.Text("txt_left_times_tiejiangpu") == "3");
+        h.Click("m_nongchang");
+        Req<CGetFuli>(h, () => h.Click("JunTuanFarmPanel/btn_do_2"), c => c.id == 2);
+        h.Send(new SGetFuli { id = 2 }, () => GameHarness.Text("txt_left_times_nongchang") == "0");
+        h.Click("JunTuanFarmPanel/btn_close");
+        h.Click("m_tiejiangpu");
+        Req<CGetFuli>(h, () => h.Click("m_duanzao/btn_do_2"), c => c.id == 4);
+        h.Send(new SGetFuli { id = 4 }, () => GameHarness.Text("txt_left_times_tiejiangpu") == "2");
+        h.Send(new SClearFuli(), () => GameHarness.Text("txt_left_times_nongchang") == "3" && GameHarness.Text("txt_left_times_tiejiangpu") == "3");
     }
 
     [Fact]
     public void TheLeaderKicksAndHandsOverFromTheMemberPanels()
     {
         using var h = new GameHarness();
-        h.Send(Info(), () => Mgr.JunTuanName == "g");
-        h.Send(new SReviewJunTuanMember { members = new List<JunTuanMember> { M(1, JunTuanMember.TUANZHANG), M(2, 0), M(3, JunTuanMember.JINGYING) } },
+        Home(h);
+        h.Send(new SReviewJunTuanMember { members = new List<JunTuanMember> { M(7, JunTuanMember.TUANZHANG), M(2, 0), M(3, JunTuanMember.JINGYING) } },
             () => Mgr.Members != null && Mgr.Members.Count == 3);
-        var kick = Show<JunTuanKickMemberPanel>(h);
-        Assert.Equal(2, All(kick, "m_cell").Length);
-        Click(kick, "m_cell", 1);
-        Req<CKickOffMember>(h, () => Click(kick, "btn_kick"), c => c.memberId == 3);
-        h.Send(new SKickOffMember { memberId = 3 }, () => All(kick, "m_cell").Length == 1);
-        kick.Hide();
-        var shift = Show<JunTuanShiftTuanZhangPanel>(h);
-        Click(shift, "m_cell");
-        Req<CShiftTuanZhang>(h, () => Click(shift, "btn_shift"), c => c.memberId == 2);
-        h.Send(new SShiftTuanZhang { fromRole = 1, toRole = 2 }, () => !shift.gameObject.activeSelf);
+        h.Click("m_xinxi/btn_quit");
+        SeeTip(h, 1228);
+        h.Click("btn_chengyuan_off");
+        h.Click("btn_manager");
+        h.Click("JunTuanManagementPanel/btn_kick");
+        h.Click("JunTuanKickMemberPanel/btn_kick");
+        SeeTip(h, 1212);
+        h.Click("JunTuanKickMemberPanel/m_scroll/m_cell#2");
+        Req<CKickOffMember>(h, () => h.Click("JunTuanKickMemberPanel/btn_kick"), c => c.memberId == 3);
+        h.Send(new SKickOffMember { memberId = 3 }, () => GameHarness.Find("JunTuanKickMemberPanel/m_scroll/m_cell#2") == null);
+        ViewManager.Ins.HideView<JunTuanKickMemberPanel>();
+        h.Click("btn_manager");
+        h.Click("JunTuanManagementPanel/btn_shift");
+        h.Click("JunTuanShiftTuanZhangPanel/m_scroll/m_cell");
+        Req<CShiftTuanZhang>(h, () => h.Click("JunTuanShiftTuanZhangPanel/btn_shift"), c => c.memberId == 2);
+        h.Send(new SShiftTuanZhang { fromRole = 7, toRole = 2 }, () => GameHarness.Find("JunTuanShiftTuanZhangPanel/btn_shift") == null);
         Assert.Equal(JunTuanMember.TUANYUAN, Mgr.Job);
+        h.Click("btn_xinxi_off");
+        h.Until(() => GameHarness.Text("txt_tuanzhang_name") == "r2");
     }
 
     [Fact]
-    public void TheWarPanelsSignUpSetRolesAndAttack()
+    public void TheWarPanelsSignUpAndSetRolesFirstThing()
     {
         using var h = new GameHarness();
+        h.Enter();
         h.Send(Info(), () => Mgr.JunTuanName == "g");
-        h.Send(new SReviewJunTuanMember { members = new List<JunTuanMember> { M(1, JunTuanMember.TUANZHANG), M(2, 0) } }, () => Mgr.Members != null && Mgr.Members.Count == 2);
         h.Send(new SJuntuanzhanPhase { phase = JunTuanZhanPhase.BAOMING }, () => War.Phase == JunTuanZhanPhase.BAOMING);
-        var v = Show<JuntuanzhanMainPanel>(h);
-        Req<CJuntuanzhanBaoming>(h, () => Click(v, "btn_baoming"), c => c.juntuan == "g");
-        h.Send(new SJuntuanzhanBaoming { resultCode = SJuntuanzhanBaoming.SUCCESS }, () => All(v, "btn_baoming").Length == 0);
-        Click(v, "btn_gongfang");
-        var gf = Show<JuntuanGongFangPanel>(h);
+        h.Click("btn_juntuanzhan");
+        h.Until(() => GameHarness.Find("JuntuanzhanMainPanel/btn_kaishi") != null);
+        Req<CJuntuanzhanBaoming>(h, () => h.Click("btn_baoming"), c => c.juntuan == "g");
+        h.Send(new SJuntuanzhanBaoming { resultCode = SJuntuanzhanBaoming.NOT_TUANZHANG }, () => GameHarness.Text("UIMessageBox/txt_msg") == Tip(1252));
+        h.Click("UIMessageBox/btn_ok");
+        h.Send(new SJuntuanzhanBaoming { resultCode = SJuntuanzhanBaoming.SUCCESS }, () => GameHarness.Find("btn_baoming") == null);
+        // No member list was fetched yet: the panel asks for it and fills once both replies are in.
+        h.Click("btn_gongfang");
+        h.Received<CReviewJunTuanMember>();
         h.Received<CGetJuntuanzhanGongfang>();
-        h.Send(new SGetJuntuanzhanGongfang { gongRoles = new HashSet<long> { 1 }, fangRoles = new HashSet<long>() }, () => All(gf, "m_cell").Length == 2);
-        Req<CSetJuntuanzhanGongfang>(h, () => Click(gf, "rdb_fang", 1), c => c.juntuan == "g" && c.roleId == 2 && c.gongfang == CSetJuntuanzhanGongfang.Fang);
+        h.Send(new SGetJuntuanzhanGongfang { gongRoles = new HashSet<long> { 7 }, fangRoles = new HashSet<long>() }, () => true);
+        h.Send(new SReviewJunTuanMember { members = new List<JunTuanMember> { M(7, JunTuanMember.TUANZHANG), M(2, 0) } },
+            () => GameHarness.Text("scp_memberList/m_cell/txt_name#2") == "r2");
+        Req<CSetJuntuanzhanGongfang>(h, () => h.Click("scp_memberList/m_cell/rdb_fang#2"), c => c.juntuan == "g" && c.roleId == 2 && c.gongfang == CSetJuntuanzhanGongfang.Fang);
         h.Send(new SSetJuntuanzhanGongfang { roleId = 2, gongfang = CSetJuntuanzhanGongfang.Fang },
-            () => All(gf, "rdb_fang")[1].GetComponent<UIToggle>().value);
-        ViewManager.Ins.ShowView<JuntuanDuizhanPanel>(View.LAYER_DIALOG, 3);
+            () => GameHarness.Find("scp_memberList/m_cell/rdb_fang#2").GetComponent<UIToggle>().value);
+        h.Send(new SSetJuntuanzhanGongfang { resultCode = SSetJuntuanzhanGongfang.GONG_MAX, roleId = 7, gongfang = CSetJuntuanzhanGongfang.Gong },
+            () => GameHarness.Text("UIMessageBox/txt_msg") == Tip(1255));
+    }
+
+    static JtzJuntuanInfo Side(string name, params long[] ids)
+    {
+        return new JtzJuntuanInfo { juntuanName = name, roles = ids.Select(id => new JtzMember { roleId = id, name = "r" + id }).ToList() };
+    }
+
+    static SGetJuntuanzhanInfo Duel(params JtzJuntuanInfo[] sides)
+    {
+        return new SGetJuntuanzhanInfo { fenzuId = 3, juntuans = sides.ToList(), round = 1, showRoleInfos = new List<JtzRoleInfo>(),
+            rolePairs = new Dictionary<long, long>(), records = new List<JtzRecord>() };
+    }
+
+    // From the main menu the war's start opens the duel of the player's group.
+    static JuntuanDuizhanPanel Start(GameHarness h, params JtzJuntuanInfo[] sides)
+    {
+        h.Enter();
+        h.Send(Info(), () => Mgr.JunTuanName == "g");
+        h.Click("btn_juntuanzhan");
+        h.Until(() => GameHarness.Find("JuntuanzhanMainPanel/btn_kaishi") != null);
+        Req<CGetSelfJuntuanzhanInfo>(h, () => h.Click("btn_kaishi"), c => true);
+        h.Send(Duel(sides), () => true);
         Assert.Equal(3, h.Received<CGetJuntuanzhanInfo>().fenzuId);
-        var d = ViewManager.Ins.GetView<JuntuanDuizhanPanel>();
-        JtzJuntuanInfo Side(string name, long id) { return new JtzJuntuanInfo { juntuanName = name, roles = new List<JtzMember> { new JtzMember { roleId = id, name = "r" } } }; }
-        h.Send(new SGetJuntuanzhanInfo { fenzuId = 3, juntuans = new List<JtzJuntuanInfo> { Side("g", 1), Side("e", 9) } }, () => All(d, "9").Length == 1);
-        Req<CGetJuntuanzhanRoleInfo>(h, () => Click(d, "9"), c => c.fenzuId == 3 && c.showRoleId == 9);
-        Req<CJuntuanzhanAttackRole>(h, () => Click(d, "btn_attack"), c => c.fenzuId == 3 && c.targetRoleId == 9);
-        Req<CJtzBuyHuifu>(h, () => Click(d, "btn_huifu"), c => c.fenzuId == 3);
+        h.Send(Duel(sides), () => GameHarness.Text("m_juntuan1/txt_name") == "g");
+        return ViewManager.Ins.GetView<JuntuanDuizhanPanel>();
+    }
+
+    [Fact]
+    public void TheWarStartOpensTheDuelWhereTheStreakAndHealAreBought()
+    {
+        using var h = new GameHarness();
+        Start(h, Side("g", 7), Side("e", 9));
+        Req<CGetJuntuanzhanRoleInfo>(h, () => h.Click("m_juntuan2/scp_members/9"), c => c.fenzuId == 3 && c.showRoleId == 9);
+        Req<CJuntuanzhanAttackRole>(h, () => h.Click("btn_attack"), c => c.fenzuId == 3 && c.targetRoleId == 9);
+        h.Click("m_juntuan1/btn_liansheng");
+        Req<CJtzBuyLiansheng>(h, () => h.Click("m_buyLiansheng/btn_ok"), c => c.fenzuId == 3);
+        h.Send(new SJtzBuyLiansheng { resultCode = SJtzBuyLiansheng.SUCCESS }, () => GameHarness.Text("txt_liansheng_num") == "1");
+        Req<CJtzBuyHuifu>(h, () => h.Click("m_juntuan1/btn_huifu"), c => c.fenzuId == 3);
+        h.Send(new SJtzBuyHuifu { resultCode = SJtzBuyHuifu.NO_ZHUANSHI }, () => GameHarness.Text("UIMessageBox/txt_msg") == Tip(1248));
+        Assert.Equal("0", GameHarness.Text("txt_huifu_num"));
+        h.Click("UIMessageBox/btn_ok");
+        h.Send(new SJtzBuyHuifu { resultCode = SJtzBuyHuifu.SUCCESS }, () => GameHarness.Text("txt_huifu_num") == "1");
     }
 
     [Fact]
     public void TheDuelPanelFollowsItsReplies()
     {
         using var h = new GameHarness();
-        h.Send(Info(), () => Mgr.JunTuanName == "g");
-        ViewManager.Ins.ShowView<JuntuanDuizhanPanel>(View.LAYER_DIALOG, 3);
-        h.Received<CGetJuntuanzhanInfo>();
-        var d = ViewManager.Ins.GetView<JuntuanDuizhanPanel>();
+        var d = Start(h, Side("g", 1), Side("e", 8, 9));
         string Text(string path) { return d.transform.Find(path).GetComponent<UILabel>().text; }
-        JtzMember R(long id) { return new JtzMember { roleId = id }; }
-        h.Send(new SGetJuntuanzhanInfo { fenzuId = 3, juntuans = new List<JtzJuntuanInfo> { new JtzJuntuanInfo { juntuanName = "g", roles = new List<JtzMember> { R(1) } },
-            new JtzJuntuanInfo { juntuanName = "e", roles = new List<JtzMember> { R(8), R(9) } } } }, () => All(d, "9").Length == 1);
         h.Send(new SJuntuanzhanRoleDie { fenzuId = 3, loseRoleId = 8 }, () => d.transform.Find("m_juntuan2/scp_members").GetChild(0).name == "9");
         h.Send(new SJuntuanzhanRound { round = 4, prepare = true }, () => Text("txt_chang") == "4" && All(d, "m_waitting").Length == 1);
         h.Send(new SJuntuanzhanRecord { fenzuId = 3, record = new JtzRecord { strId = 843, args = new List<string> { "a" } } },
@@ -292,14 +385,39 @@ public class GuildTests : IDisposable
         JtzHeroInfo Hero(long id) { return new JtzHeroInfo { id = id, level = 7, hpPercent = 1 }; }
         h.Send(new SGetJuntuanzhanRoleInfo { roleInfos = new List<JtzRoleInfo> { new JtzRoleInfo { roleId = 9, name = "nine", heros = new List<JtzHeroInfo> { Hero(5) } } } },
             () => Text("m_juntuan2/txt_name") == "nine" && All(d, "m_head2").Length == 1);
+        Assert.False(d.transform.Find("m_juntuan2/m_lose").gameObject.activeSelf);
         h.Send(new SJtzHeroHpChanged { roleId = 9, heroHps = new Dictionary<long, float> { { 5, 0.5f } } },
             () => d.transform.Find("m_juntuan2/m_head1/pgsb_hp").GetComponent<UIProgressBar>().value == 0.5f);
         h.Send(new SJtzRoleFormationChanged { roleId = 9, heros = new List<JtzHeroInfo> { Hero(5), Hero(6) } }, () => All(d, "m_head2").Length == 2);
+        // The shown role lost: its side shows the lost marker.
+        h.Send(new SJuntuanzhanRoleDie { fenzuId = 3, loseRoleId = 9 }, () => d.transform.Find("m_juntuan2/m_lose").gameObject.activeSelf);
         h.Send(new SJuntuanzhanRolePairs { fenzuId = 3, rolePairs = new Dictionary<long, long> { { 1, 9 } } }, () => true);
         Click(d, "1");
         h.Until(() => All(d, "9")[0].GetComponent<GJuntuanZhanCell>().m_select.activeSelf);
         h.Received<CGetJuntuanzhanRoleInfo>();
         h.Send(new SJuntuanzhanPhase { phase = JunTuanZhanPhase.TOP4 }, () => !d.gameObject.activeSelf);
         Assert.Equal(3, h.Received<CCloseJuntuanzhanUI>().fenzuId);
+    }
+
+    [Fact]
+    public void JoinJobChangeAndGroupResultFollowTheirMessages()
+    {
+        using var h = new GameHarness();
+        h.Enter();
+        h.Click("btn_juntuan");
+        h.Until(() => GameHarness.Find("JunTuanMainPanel/btn_create") != null);
+        h.Send(new SJoinJunTuan { name = "j" }, () => GameHarness.Text("JunTuanPanel/m_xinxi/txt_juntuan_name_info") == "j");
+        h.Send(new SMemberJobChanged { memberId = 7, newJob = JunTuanMember.FUTUANZHANG }, () => Mgr.Job == JunTuanMember.FUTUANZHANG);
+        ViewManager.Ins.HideView<JunTuanPanel>();
+        h.Send(new SJuntuanzhanPhase { phase = JunTuanZhanPhase.TOP8 }, () => War.Phase == JunTuanZhanPhase.TOP8);
+        h.Click("btn_juntuanzhan");
+        h.Until(() => GameHarness.Find("JuntuanzhanMainPanel/btn_kaishi") != null);
+        h.Click("btn_duizhen");
+        h.Received<CGetJuntuanzhanFenzu>();
+        h.Send(new SGetJuntuanzhanFenzu { phase = JunTuanZhanPhase.TOP8, fenzus = new List<JuntuanzhanFenzu> {
+            new JuntuanzhanFenzu { fenzuId = 5, juntuan1 = "j", juntuan2 = "k" } } }, () => GameHarness.Text("txt_name2") == "k");
+        Assert.Null(GameHarness.Find("m_win2"));
+        h.Send(new SJuntuanzhanFenzuResult { fuzuId = 5, winJuntuan = "k", loseJuntuan = "j" },
+            () => GameHarness.Find("m_win2") != null && GameHarness.Find("m_lose1") != null);
     }
 }
