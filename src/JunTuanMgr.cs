@@ -215,8 +215,6 @@ public class JunTuanMgr : Singleton<JunTuanMgr>
 	{
 		isInJunTuan = true;
 		junTuanName = msg.name;
-		job = JunTuanMember.TUANYUAN;
-		appliedJunTuanNames.Clear();
 		if (JunTuanEvent.OnJoinJunTuan != null) JunTuanEvent.OnJoinJunTuan();
 	}
 

@@ -40,7 +40,6 @@ public class JuntuanGongFangPanel : View {
 		SGetJuntuanzhanGongfang.handler += OnSGetJuntuanzhanGongfang;
 		SSetJuntuanzhanGongfang.handler += OnSSetJuntuanzhanGongfang;
 		JunTuanEvent.OnReviewMember += FillList;
-		mGongFang = null;
 		// The members are asked for as the guild home does; the list fills once both replies are in.
 		JunTuanMgr.Instance.ReviewMembers();
 		// The member list of the player's own guild is requested on every show.
