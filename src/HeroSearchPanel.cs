@@ -257,6 +257,7 @@ public class HeroSearchPanel : View
 
 	private void ShowShopPanel()
 	{
+		ViewManager.Ins.ShowView<ShopPanel>(LAYER_DIALOG);
 	}
 
 	private void OnFreeTimeChanged(int id, int num)

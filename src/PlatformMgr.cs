@@ -20,6 +20,7 @@ public class PlatformMgr : Singleton<PlatformMgr>
     private const int TXT_PRODUCT_GENERAL_NAME = 508;
     private const int TXT_PRODUCT_NAME_PP_NORMAL = 541;
     private const int TXT_PRODUCT_NAME_PP_YUEKA = 542;
+    private const int TXT_PAY_UNPAID = 2651;
 
     /// <summary>
     /// Placeholder keys that must be replaced before the platform SDK can start.
@@ -177,6 +178,12 @@ public class PlatformMgr : Singleton<PlatformMgr>
     public void OnPaySuccess(string userId, string orderId, int fen, string currency)
     {
         Debug.Log("paid " + orderId + ": " + fen + " " + currency);
+    }
+
+    //未支付: 什么也不到账
+    public void OnPayFail(string orderId)
+    {
+        ViewManager.Ins.ShowModalView<UIMessageBox>(View.LAYER_ALERT, cfg.Strings.Get(TXT_PAY_UNPAID).content);
     }
     #endregion
 }

@@ -40,6 +40,8 @@ public class SdkMessager : MonoBehaviour
         string[] w = paramNoti.Split(' ');
         if (w[0] == "0")
             PlatformMgr.Instance.OnPaySuccess(PlatformMgr.Instance.UserId, w[1], int.Parse(w[2]), "CNY");
+        else
+            PlatformMgr.Instance.OnPayFail(w[1]);
     }
 
     public void U3D_ppCenterDidShowCallBack(string msg)

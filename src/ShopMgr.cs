@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using cfg;
+using emperor.msg;
 using shop.msg;
 using UnityEngine;
 
@@ -67,6 +68,13 @@ public partial class ShopMgr : Singleton<ShopMgr>
 		}
 	}
 
+	/// <summary>
+	/// VIP level and total pay, kept for both VIP panels.
+	/// </summary>
+	public int VipLevel { get; private set; }
+
+	public int TotalPay { get; private set; }
+
 	public bool CanCharge
 	{
 		get
@@ -86,6 +94,10 @@ public partial class ShopMgr : Singleton<ShopMgr>
 		SBuyItemInfo.handler = OnSBuyItemInfo;
 		SClearBuyItemInfo.handler = OnSClearBuyItemInfo;
 		SSetChargeEnable.handler = OnSSetChargeEnable;
+		SYuekaDayLeftChanged.handler = OnSYuekaDayLeftChanged;
+		SCharge.handler = OnSCharge;
+		SEmperorUpdateVipLevel.handler = msg => VipLevel = msg.vipLevel;
+		SEmperorUpdateTotalPay.handler = msg => TotalPay = msg.totalPay;
 		OnlineEvent.OnCloseSession -= OnCloseSession;
 		OnlineEvent.OnCloseSession += OnCloseSession;
 	}
@@ -120,6 +132,27 @@ public partial class ShopMgr : Singleton<ShopMgr>
 		}
 	}
 
+	// 持有的月卡剩余天数变了
+	private void OnSYuekaDayLeftChanged(SYuekaDayLeftChanged msg)
+	{
+		foreach (int id in yuekaIdSet)
+			yuekaInfo[id] = msg.dayLeft;
+	}
+
+	// 服务器确认的充值订单, 元宝由服务器另发
+	private void OnSCharge(SCharge msg)
+	{
+		PlatformMgr.Instance.OnPaySuccess(PlatformMgr.Instance.UserId, msg.orderId, msg.amount, msg.unit);
+	}
+
+	// 商店的商品, 按 order 排
+	public List<ShopCfg> GetShopItems()
+	{
+		List<ShopCfg> list = new List<ShopCfg>(DataCache.getArrayByCls<ShopCfg>() ?? new List<ShopCfg>());
+		list.Sort(new ShopCfgComparer());
+		return list;
+	}
+
 	private void OnCloseSession()
 	{
 		buyItemInfo = new Dictionary<int, int>();
@@ -127,6 +160,7 @@ public partial class ShopMgr : Singleton<ShopMgr>
 		yuekaInfo = new Dictionary<int, int>();
 		yuekaIdSet = new HashSet<int>();
 		_canCharge = false;
+		VipLevel = TotalPay = 0;
 	}
 
 	// 充值类商品带订单号, 去平台支付; 其余已买到

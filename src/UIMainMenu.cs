@@ -28,6 +28,7 @@ public class UIMainMenu : View
     GameObject btn_login_reward;
     GameObject btn_online_reward;
     GameObject btn_welfare;
+    GameObject btn_shop;
     GameObject btn_gm;
 
     protected override void onInit()
@@ -53,6 +54,7 @@ public class UIMainMenu : View
         Bind(btn_login_reward, OnClickLoginReward);
         Bind(btn_online_reward, go => Open<OnlineRewardPanel>());
         Bind(btn_welfare, go => Open<WelfareView>());
+        Bind(btn_shop, go => Open<ShopPanel>());
         Bind(btn_gm, go => Open<GmConsole>());
     }
 
