@@ -46,11 +46,23 @@ public class LoginRewardPanel:View
 	{
 		WelfareEvent.OnRefreshLogin += OnSLoginGetAward;
 		showReward();
+		StartCoroutine(CountDownCor());
+	}
+
+	// 倒计时每秒走一次
+	private System.Collections.IEnumerator CountDownCor()
+	{
+		while (true)
+		{
+			yield return new WaitForSeconds(1);
+			showReward();
+		}
 	}
 
 	protected override void onHide(Type childView = null)
 	{
 		WelfareEvent.OnRefreshLogin -= OnSLoginGetAward;
+		StopAllCoroutines();
 	}
 
 	void OnSLoginGetAward()
@@ -66,10 +78,12 @@ public class LoginRewardPanel:View
 		SetLabelText(txt_days, mgr.nextRewardId);
 		SetLabelText(txt_left_time, string.Format("{0:D2}:{1:D2}:{2:D2}", left / 3600, left / 60 % 60, left % 60));
 		btn_receive.SetActive(!mgr.rewardEnd && left == 0);
+		fillReward();
 	}
 	private void fillReward()
 	{
-
+		cfg.LoginAwardCfg award = DataCache.getArrayByCls<cfg.LoginAwardCfg>()?.Find(a => a.id == WelfareMgr.Instance.nextRewardId);
+		SetLabelText(txt_cardName, award == null ? "" : string.Join(", ", WelfareMgr.GetDropItems(award.dropId).ConvertAll(i => i.name + " x" + i.num)));
 	}
 	protected override void onDestroy()
 	{

@@ -129,6 +129,14 @@ public class OnlineRewardPanel : View
     {
         int left = Mathf.CeilToInt(OnlineRewardMgr.Instance.RemainTime);
         SetLabelText(txt_time, string.Format("{0:D2}:{1:D2}", left / 60, left % 60));
+        cfg.OnlineRewardCfg reward = DataCache.getArrayByCls<cfg.OnlineRewardCfg>()?.Find(r => r.id == OnlineRewardMgr.Instance.NextRewardId);
+        List<ItemMgr.ItemDescInfo> items = reward == null ? new List<ItemMgr.ItemDescInfo>() : WelfareMgr.GetDropItems(reward.dropId);
+        for (int i = 0; i < m_rewards.Length; i++)
+        {
+            m_rewards[i].SetActive(i < items.Count);
+            if (i < items.Count)
+                FillReward(m_rewards[i].GetComponent<GOnlineRewardCell>(), items[i]);
+        }
     }
 
     private void OnClickHide(GameObject go)
@@ -158,6 +166,8 @@ public class OnlineRewardPanel : View
 
     private void FillReward(GOnlineRewardCell gRewardGrid, ItemMgr.ItemDescInfo itemDescInfo)
     {
+        SetLabelText(gRewardGrid.txt_reward_desc, itemDescInfo.name);
+        SetLabelText(gRewardGrid.txt_reward_amount, itemDescInfo.num);
     }
 
     private void onRemainTimeChanged()

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using cfg;
 using Net;
@@ -12,6 +13,9 @@ public enum EmModule { WelfareType0 = 0, WelfareType1 = 1, WelfareType7 = 7, Wel
 
 public class WelfareMgr : Singleton<WelfareMgr>
 {
+    // 奖励里银两, 粮食, 元宝的名字
+    private static readonly Dictionary<int, int> DROP_NAME_TXT = new Dictionary<int, int> { { DropType.Money, 2652 }, { DropType.Food, 2653 }, { DropType.Yuanbao, 2654 } };
+
     private bool m_firstDataRecv;
 
     private int m_curDay;
@@ -32,6 +36,8 @@ public class WelfareMgr : Singleton<WelfareMgr>
         OnlineEvent.OnCloseSession += OnCloseSession;
         OnlineEvent.OnDayChanged -= OnDayChanged;
         OnlineEvent.OnDayChanged += OnDayChanged;
+        OnlineEvent.onLoginFinished -= ReqData;
+        OnlineEvent.onLoginFinished += ReqData;
     }
 
     private void OnDayChanged()
@@ -123,6 +129,22 @@ public class WelfareMgr : Singleton<WelfareMgr>
             }
             FireRefresh();
         }
+    }
+
+    // 掉落表里的固定奖励: 名字和数量
+    public static List<ItemMgr.ItemDescInfo> GetDropItems(int dropId)
+    {
+        List<ItemMgr.ItemDescInfo> list = new List<ItemMgr.ItemDescInfo>();
+        DropItemCfg drop = DataCache.getArrayByCls<DropItemCfg>()?.Find(d => d.id == dropId);
+        if (drop == null)
+            return list;
+        foreach (FixDrop fix in drop.fixDrops)
+        {
+            int txt;
+            string name = fix.dropType == DropType.Item ? ItemsCfg.Get(fix.id).name : DROP_NAME_TXT.TryGetValue(fix.dropType, out txt) ? Strings.Get(txt).content : "";
+            list.Add(new ItemMgr.ItemDescInfo { id = fix.id, type = fix.dropType, name = name, num = fix.value });
+        }
+        return list;
     }
 
     // Send
