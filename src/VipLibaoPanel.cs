@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using cfg;
 using emperor.msg;
 using monarch.msg;
@@ -87,6 +88,9 @@ public class VipLibaoPanel : View
 	{
 		Bind(btn_close, OnClickBack);
 		Bind(btn_obtain_reward, OnObtainReward);
+		Bind(btn_chongzhi, OnClickchongzhi);
+		m_cell_1.gameObject.SetActive(false);
+		m_cell_2.gameObject.SetActive(false);
 	}
 
 	protected override void onDestroy()
@@ -99,8 +103,9 @@ public class VipLibaoPanel : View
 	protected override void onShow(object param = null, Type childView = null)
 	{
 		SVipReward.handler += OnSVipReward;
-		if (param != null)
-			ShowLibaoReward((int)param);
+		SetBasicInfo();
+		ShowLibaoReward(param != null ? (int)param : _curVipLevel);
+		ShowLibao();
 	}
 
 	private void OnSVipReward(SVipReward msg)
@@ -114,6 +119,7 @@ public class VipLibaoPanel : View
 
 	private void OnClickchongzhi(GameObject go)
 	{
+		ViewManager.Ins.ShowView<ShopPanel>(LAYER_DIALOG);
 	}
 
 	private void ShowVipLibao()
@@ -154,16 +160,34 @@ public class VipLibaoPanel : View
 	{
 	}
 
+	// 每个 VIP 等级一个礼包页签
 	private void ShowLibao()
 	{
+		foreach (Transform child in scp_vipLibao.transform)
+			Destroy(child.gameObject);
+		for (int i = 0; i <= _vipMaxLevel; i++)
+		{
+			GameObject go = NGUITools.AddChild(scp_vipLibao, m_cell_1.gameObject);
+			go.SetActive(true);
+			go.transform.localPosition = new Vector3(0, -i * 100, 0);
+			FillLibaoTab(go, i);
+		}
 	}
 
 	private void FillLibaoTab(GameObject go, int index)
 	{
+		go.name = index.ToString();
+		GVipLibaotab tab = go.GetComponent<GVipLibaotab>();
+		SetLabelText(tab.txt_vipdengji, index);
+		tab.m_select.SetActive(index == _selectedLevelLibao);
+		Bind(go, OnClickVipLibaoTab);
 	}
 
 	private void OnClickVipLibaoTab(GameObject go)
 	{
+		ShowLibaoReward(int.Parse(go.name));
+		foreach (GVipLibaotab tab in scp_vipLibao.GetComponentsInChildren<GVipLibaotab>())
+			tab.m_select.SetActive(tab.name == go.name);
 	}
 
 	private void ShowLibaoReward(int level)
@@ -171,6 +195,28 @@ public class VipLibaoPanel : View
 		_selectedLevelLibao = level;
 		m_obtained.SetActive(false);
 		btn_obtain_reward.SetActive(true);
+		foreach (Transform child in scp_ViplibaoReward.transform)
+			Destroy(child.gameObject);
+		VipCfg vip = DataCache.getArrayByCls<VipCfg>()?.Find(v => v.id == level);
+		List<ItemMgr.ItemDescInfo> items = vip == null ? new List<ItemMgr.ItemDescInfo>() : WelfareMgr.GetDropItems(vip.dropId);
+		// 一行四个奖励
+		for (int i = 0; i < items.Count; i += 4)
+		{
+			GameObject go = NGUITools.AddChild(scp_ViplibaoReward, m_cell_2.gameObject);
+			go.SetActive(true);
+			go.transform.localPosition = new Vector3(0, -i / 4 * 100, 0);
+			GVipRewardRow row = go.GetComponent<GVipRewardRow>();
+			GRewardGrid[] grids = { row.m_reward_1, row.m_reward_2, row.m_reward_3, row.m_reward_4 };
+			for (int k = 0; k < grids.Length; k++)
+			{
+				grids[k].gameObject.SetActive(i + k < items.Count);
+				if (i + k < items.Count)
+				{
+					SetLabelText(grids[k].txt_reward_desc, items[i + k].name);
+					SetLabelText(grids[k].txt_reward_amount, items[i + k].num);
+				}
+			}
+		}
 	}
 
 	private void OnClickRewardGrid(GameObject go)
@@ -179,6 +225,10 @@ public class VipLibaoPanel : View
 
 	private void SetBasicInfo()
 	{
+		List<VipCfg> levels = DataCache.getArrayByCls<VipCfg>();
+		_vipMaxLevel = levels == null ? 0 : levels.Count - 1;
+		_curVipLevel = ShopMgr.Instance.VipLevel;
+		SetLabelText(txt_money, ShopMgr.Instance.TotalPay);
 	}
 
 	protected override void onHide(Type childView = null)

@@ -80,8 +80,6 @@ public class VipRightPanel : View
 		Bind(btn_obtain_reward, OnObtainReward);
 		Bind(btn_left, OnShowLowerLevel);
 		Bind(btn_right, OnShowHigherLevel);
-		SEmperorUpdateVipLevel.handler = OnSEmperoUpdateVipLevel;
-		SEmperorUpdateTotalPay.handler = OnSEmperorUpdateTotalPay;
 	}
 
 	private void OnObtainReward(GameObject go)
@@ -116,14 +114,18 @@ public class VipRightPanel : View
 	protected override void onShow(object param = null, Type childView = null)
 	{
 		SVipReward.handler += OnSVipReward;
-		if (param != null)
-			_curShowVipLevel = (int)param;
+		SEmperorUpdateVipLevel.handler += OnSEmperoUpdateVipLevel;
+		SEmperorUpdateTotalPay.handler += OnSEmperorUpdateTotalPay;
+		_curShowVipLevel = param != null ? (int)param : ShopMgr.Instance.VipLevel;
+		SetBasicInfo();
 		OnDataChange();
 	}
 
 	protected override void onHide(Type childView = null)
 	{
 		SVipReward.handler -= OnSVipReward;
+		SEmperorUpdateVipLevel.handler -= OnSEmperoUpdateVipLevel;
+		SEmperorUpdateTotalPay.handler -= OnSEmperorUpdateTotalPay;
 	}
 
 	private void OnSVipReward(SVipReward msg)
@@ -144,6 +146,7 @@ public class VipRightPanel : View
 
 	private void SetBasicInfo()
 	{
+		SetLabelText(txt_money, ShopMgr.Instance.TotalPay);
 	}
 
 	private void OnSEmperoUpdateVipLevel(SEmperorUpdateVipLevel msg)

@@ -23,48 +23,35 @@ public class ShopTests
     static void Click(View v, string path) { UICamera.Notify(v.transform.Find(path).gameObject, "OnClick", null); }
 
     [Fact]
-    public void BuyCountsFollowTheServerAndTheMonthCard()
+    public void ShopBuysAnItemAndAChargeComesBackUnpaid()
     {
         using var h = new GameHarness();
-        ShopMgr shop = ShopMgr.Instance;
-        h.Send(new SBuyItemInfo { buyItemInfo = new Dictionary<int, int> { { 5, 1 } }, totalBuyItemInfo = new Dictionary<int, int> { { 5, 3 } } },
-            () => shop.GetBuyTimes(5) == 1);
-        shop.Buy(5);
-        Assert.Equal(5, h.Received<CBuyItem>().id);
-        int bought = 0, cleared = 0;
-        ShopEvent.onSBuyItem = id => bought = id;
-        ShopEvent.onClearItemBuyTime = () => cleared++;
-        h.Send(new SBuyItem { id = 5 }, () => bought == 5);
-        Assert.Equal(2, shop.GetBuyTimes(5));
-        Assert.Equal(4, shop.GetTotalBuyTimes(5));
-        // The daily clear keeps the total.
-        h.Send(new SClearBuyItemInfo(), () => cleared == 1);
-        Assert.Equal(0, shop.GetBuyTimes(5));
-        Assert.Equal(4, shop.GetTotalBuyTimes(5));
-        h.Send(new SSetChargeEnable { enable = true }, () => shop.CanCharge);
-        h.Send(new SYuekaInfo { info = new Dictionary<int, YuekaInfo> { { 1, new YuekaInfo { dayLeft = 20 } } } }, () => shop.GetYuekaDayLeft(1) == 20);
-        ShopEvent.onSBuyItem = null;
-        ShopEvent.onClearItemBuyTime = null;
+        h.Enter();
+        h.Click("btn_shop");
+        h.Click("scp_items/1");
+        Assert.Equal(1, h.Received<CBuyItem>().id);
+        h.Send(new SBuyItem { id = 1 }, () => GameHarness.Text("ShopPanel/scp_items/1/txt_limit") == "1/5");
+        h.Click("scp_items/2");
+        Assert.Equal(2, h.Received<CBuyItem>().id);
+        // A charge goes to the platform's payment, which answers unpaid: nothing is credited.
+        h.Send(new SBuyItem { id = 2, orderId = "o2" }, () => GameHarness.Text("UIMessageBox/txt_msg") != "");
+        Assert.Equal(0, ShopMgr.Instance.GetTotalBuyTimes(2));
     }
 
     [Fact]
-    public void ChargePurchaseGoesToPaymentAndEndsUnpaid()
+    public void DailyClearKeepsTheTotalAndTheHeldMonthCardCountsDown()
     {
         using var h = new GameHarness();
-        ShopCfg row = Row<ShopCfg>();
-        row.id = 9;
-        row.name = "yuanbao";
-        row.price = 6;
-        ShopCfg.Load(Misc.marsh_rows(new List<ShopCfg> { row }));
-        ShopMgr.Instance.Buy(9);
-        Assert.Equal(9, h.Received<CBuyItem>().id);
-        int bought = 0;
-        ShopEvent.onSBuyItem = id => bought = id;
-        h.Send(new SBuyItem { id = 9, orderId = "o1" }, () => bought == 9);
-        h.Until(() => true);
-        Assert.Equal(0, ShopMgr.Instance.GetBuyTimes(9));
-        Assert.Equal(0, ShopMgr.Instance.GetTotalBuyTimes(9));
-        ShopEvent.onSBuyItem = null;
+        h.Enter();
+        ShopMgr shop = ShopMgr.Instance;
+        h.Send(new SBuyItemInfo { buyItemInfo = new Dictionary<int, int> { { 1, 1 } }, totalBuyItemInfo = new Dictionary<int, int> { { 1, 3 } } },
+            () => shop.GetBuyTimes(1) == 1);
+        h.Send(new SClearBuyItemInfo(), () => shop.GetBuyTimes(1) == 0);
+        Assert.Equal(3, shop.GetTotalBuyTimes(1));
+        h.Send(new SYuekaInfo { info = new Dictionary<int, YuekaInfo> { { 3, new YuekaInfo { dayLeft = 20 } } } }, () => shop.GetYuekaDayLeft(3) == 20);
+        h.Send(new SYuekaDayLeftChanged { dayLeft = 19 }, () => true);
+        h.Click("btn_shop");
+        h.Until(() => GameHarness.Text("ShopPanel/scp_items/3/txt_dayleft") == "19");
     }
 
     [Fact]
@@ -101,37 +88,35 @@ public class ShopTests
     public void LoginRewardIsClaimedFromItsPanel()
     {
         using var h = new GameHarness();
-        Strings text = Row<Strings>();
-        text.id = 2017;
-        text.content = "got it";
-        Strings.Load(Misc.marsh_rows(new List<Strings> { text }));
-        h.Send(new SWelfare { nextAwardId = 4, remainTime = 0, welfaretype = 1 }, () => WelfareMgr.Instance.nextRewardId == 4);
-        LoginRewardPanel p = Show<LoginRewardPanel>(h);
-        Assert.True(p.transform.Find("btn_receive").gameObject.activeSelf);
-        Click(p, "btn_receive");
+        h.Enter();
+        Assert.Equal(1, h.Received<CFetchWelfare>().welfaretype);
+        h.Send(new SWelfare { nextAwardId = 1, remainTime = 0, welfaretype = 1 }, () => WelfareMgr.Instance.nextRewardId == 1);
+        h.Click("btn_login_reward");
+        h.Until(() => GameHarness.Text("LoginRewardPanel/txt_cardName") == "Yuanbao x20, Silver x1000");
+        h.Click("btn_receive");
         h.Received<CLoginGetAward>();
-        h.Send(new SLoginGetAward { isAward = true, rewardId = 4, nextAwardId = 5, remainTime = 600 }, () => WelfareMgr.Instance.nextRewardId == 5);
-        h.Until(() => Object.FindObjectOfType<UIMessageBox>() != null);
-        Assert.False(p.transform.Find("btn_receive").gameObject.activeSelf);
-        Assert.Equal("00:10:00", p.transform.Find("txt_left_time").GetComponent<UILabel>().text);
+        h.Send(new SLoginGetAward { isAward = true, rewardId = 1, nextAwardId = 2, remainTime = 600 }, () => WelfareMgr.Instance.nextRewardId == 2);
+        Assert.Equal("You got the login reward", GameHarness.Text("UIMessageBox/txt_msg"));
+        Assert.Null(GameHarness.Find("btn_receive"));
+        // The countdown moves.
+        h.Until(() => GameHarness.Text("LoginRewardPanel/txt_left_time") == "00:09:58");
     }
 
     [Fact]
     public void OnlyListedWelfareTypesRaiseTheEventAndTheLastRewardEnds()
     {
         using var h = new GameHarness();
+        h.Enter();
         int fired = 0;
         WelfareEvent.OnRefreshLogin = () => fired++;
         h.Send(new SWelfare { nextAwardId = 6, welfaretype = 2 }, () => WelfareMgr.Instance.nextRewardId == 6);
         Assert.Equal(0, fired);
         // Type 13 puts on the welfare panel's current button the rows that type-13 rows sum.
-        Welfare_x.Load(Misc.marsh_array(new List<Welfare_x> { new Welfare_x { type = 12, sumPara = 1 }, new Welfare_x { id = 1, type = 13, sumPara = 2 } }));
-        Welfare_1_x.Load(Misc.marsh_array(new List<Welfare_1_x> { new Welfare_1_x { para1 = 2, desc = "b" }, new Welfare_1_x { id = 1, para1 = 1, desc = "a" } }));
-        WelfareView p = Show<WelfareView>(h);
+        h.Click("btn_welfare");
+        h.Until(() => Object.FindObjectOfType<WelfareView>() != null);
         h.Send(new SWelfare { nextAwardId = 0, welfaretype = 13 }, () => fired == 1);
         Assert.True(WelfareMgr.Instance.rewardEnd);
-        Assert.Equal("b", p.transform.Find("m_curBtn/txt_desc").GetComponent<UILabel>().text);
-        Welfare_x.Load(Misc.marsh_array(new List<Welfare_x>()));
+        Assert.Equal("Pay 60 Yuanbao in total: 100 Food", GameHarness.Text("WelfareView/m_curBtn/txt_desc"));
         WelfareEvent.OnRefreshLogin = null;
     }
 
@@ -139,42 +124,52 @@ public class ShopTests
     public void OnlineRewardIsClaimedOnceItsTimeIsUp()
     {
         using var h = new GameHarness();
-        h.Send(new SOnlineReward { awardId = 3, timeleft = 1 }, () => OnlineRewardMgr.Instance.NextRewardId == 3);
-        OnlineRewardPanel p = Show<OnlineRewardPanel>(h);
-        Assert.Equal("01:00", p.transform.Find("txt_time").GetComponent<UILabel>().text);
+        h.Enter();
+        h.Send(new SOnlineReward { awardId = 2, timeleft = 1 }, () => OnlineRewardMgr.Instance.NextRewardId == 2);
+        h.Click("btn_online_reward");
+        h.Until(() => GameHarness.Text("OnlineRewardPanel/m_rewardsObj/m_rewards_1/txt_reward_desc") == "Food");
+        Assert.Equal("01:00", GameHarness.Text("OnlineRewardPanel/txt_time"));
         // Before its time the claim is not sent.
-        Click(p, "btn_get");
-        h.Send(new SOnlineReward { awardId = 4, timeleft = 0 }, () => OnlineRewardMgr.Instance.NextRewardId == 4);
-        Click(p, "btn_get");
-        Assert.Equal(4, h.Received<CGetOnlineAward>().awardId);
-        h.Until(() => !p.gameObject.activeSelf);
+        h.Click("btn_get");
+        h.Send(new SOnlineReward { awardId = 1, timeleft = 0 }, () => GameHarness.Text("OnlineRewardPanel/m_rewardsObj/m_rewards_0/txt_reward_desc") == "Silver");
+        h.Click("btn_get");
+        Assert.Equal(1, h.Received<CGetOnlineAward>().awardId);
+        h.Until(() => GameHarness.Find("btn_get") == null);
     }
 
     [Fact]
-    public void VipRewardAndLevelOnTheRightsPanel()
+    public void VipLevelAndPaySentBeforeTheRightsPanelShows()
     {
         using var h = new GameHarness();
-        VipRightPanel p = Show<VipRightPanel>(h, 2);
-        Click(p, "btn_obtain_reward");
+        h.Enter();
+        h.Send(new SEmperorUpdateVipLevel { vipLevel = 2 }, () => true);
+        h.Send(new SEmperorUpdateTotalPay { totalPay = 100 }, () => true);
+        h.Click("btn_vip");
+        h.Until(() => GameHarness.Text("VipRightPanel/txt_money") == "100");
+        h.Click("btn_obtain_reward");
         Assert.Equal(2, h.Received<CVipReward>().vipLevel);
-        h.Send(new SVipReward { vipLevel = 2 }, () => p.transform.Find("m_obtained").gameObject.activeSelf);
-        Assert.False(p.transform.Find("btn_obtain_reward").gameObject.activeSelf);
-        h.Send(new SEmperorUpdateTotalPay { totalPay = 100 }, () => p.transform.Find("txt_money").GetComponent<UILabel>().text == "100");
-        h.Send(new SEmperorUpdateVipLevel { vipLevel = 3 }, () => p.transform.Find("btn_obtain_reward").gameObject.activeSelf);
-        Click(p, "btn_obtain_reward");
+        h.Send(new SVipReward { vipLevel = 2 }, () => GameHarness.Find("btn_obtain_reward") == null);
+        h.Send(new SEmperorUpdateVipLevel { vipLevel = 3 }, () => GameHarness.Find("btn_obtain_reward") != null);
+        h.Click("btn_obtain_reward");
         Assert.Equal(3, h.Received<CVipReward>().vipLevel);
     }
 
     [Fact]
-    public void VipRewardOnThePackPanelReachesBothOpenPanels()
+    public void VipGiftOfTheLevelReachesBothOpenPanelsAndTopUpOpensTheShop()
     {
         using var h = new GameHarness();
-        VipRightPanel r = Show<VipRightPanel>(h, 2);
-        VipLibaoPanel p = Show<VipLibaoPanel>(h, 2);
-        Click(p, "btn_obtain_reward");
-        Assert.Equal(2, h.Received<CVipReward>().vipLevel);
-        h.Send(new SVipReward { vipLevel = 2 }, () => p.transform.Find("m_obtained").gameObject.activeSelf && r.transform.Find("m_obtained").gameObject.activeSelf);
-        Assert.False(p.transform.Find("btn_obtain_reward").gameObject.activeSelf);
+        h.Enter();
+        h.Send(new SEmperorUpdateVipLevel { vipLevel = 1 }, () => true);
+        h.Click("btn_vip");
+        h.Click("btn_vip_libao");
+        h.Until(() => GameHarness.Text("m_reward_1/txt_reward_desc") == "Yuanbao");
+        h.Click("VipLibaoPanel/btn_obtain_reward");
+        Assert.Equal(1, h.Received<CVipReward>().vipLevel);
+        h.Send(new SVipReward { vipLevel = 1 }, () => GameHarness.Find("btn_obtain_reward") == null);
+        h.Click("scp_vipLibao/2");
+        Assert.Equal("200", GameHarness.Text("m_reward_1/txt_reward_amount"));
+        h.Click("btn_chongzhi");
+        h.Until(() => GameHarness.Find("ShopPanel/scp_items/2") != null);
     }
 
     [Fact]
