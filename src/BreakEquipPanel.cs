@@ -31,6 +31,8 @@ public class BreakEquipPanel : View
 
 	protected override void onInit()
 	{
+		Bind(btn_close, OnClickClose);
+		Bind(btn_break, OnClickBreak);
 	}
 
 	protected override void onDestroy()
@@ -39,26 +41,44 @@ public class BreakEquipPanel : View
 
 	protected override void onShow(object param = null, System.Type childView = null)
 	{
+		mHiding = false;
+		equipId = (int)param;
+		equipment.msg.SBreakEquipment.handler -= OnSBreakEquipment;
+		equipment.msg.SBreakEquipment.handler += OnSBreakEquipment;
+		// 分解得到的道具及数量
+		Equip equip = EquipmentMgr.Instance.GetEquip(equipId);
+		cfg.EquipmentCfg equipCfg = cfg.EquipmentCfg.Get(equip.typeId);
+		SetLabelText(txt_name, cfg.ItemsCfg.Get(equipCfg.breakItemId).name);
+		SetLabelText(txt_itemNum, cfg.EquipmentUpgradeCfg.Get(equip.level).breakItem[equipCfg.quality]);
 	}
 
 	protected override void onHide(System.Type childView = null)
 	{
+		equipment.msg.SBreakEquipment.handler -= OnSBreakEquipment;
 	}
 
 	private void OnClickClose(GameObject go)
 	{
+		if (mHiding)
+			return;
+		mHiding = true;
+		Hide();
 	}
 
 	private void OnSBreakEquipment(equipment.msg.SBreakEquipment msg)
 	{
+		if (msg.instanceIds.Contains(equipId))
+			OnClickClose(null);
 	}
 
 	private void OnClickBreak(GameObject go)
 	{
+		BreakEquip();
 	}
 
 	private void BreakEquip()
 	{
+		EquipmentMgr.Instance.DecomposeEquipment(new System.Collections.Generic.HashSet<int> { equipId });
 	}
 
 	protected override void Awake()

@@ -43,6 +43,10 @@ public class BreakMultiEquipPanel : View
 
 	protected override void onInit()
 	{
+		breakEquipIds = new HashSet<int>();
+		m_cell.gameObject.SetActive(false);
+		Bind(btn_back, OnClickBack);
+		Bind(btn_break, OnClickBreak);
 	}
 
 	protected override void onDestroy()
@@ -51,46 +55,109 @@ public class BreakMultiEquipPanel : View
 
 	private void OnClickBack(GameObject go)
 	{
+		Hide();
 	}
 
 	protected override void onShow(object param = null, Type childView = null)
 	{
+		breakEquipIds.Clear();
+		itemNum = 0;
+		EquipmentEvent.OnEquipDecompose -= OnEquipDecompose;
+		EquipmentEvent.OnEquipDecompose += OnEquipDecompose;
+		FillList();
+		FillBaseInfo();
 	}
 
 	protected override void onHide(Type childView = null)
 	{
+		EquipmentEvent.OnEquipDecompose -= OnEquipDecompose;
 	}
 
 	private void OnClickBreak(GameObject go)
 	{
+		if (breakEquipIds.Count == 0)
+		{
+			ViewManager.Ins.ShowView<UIMessageBox>(LAYER_ALERT, cfg.Strings.Get(BREAK_SET_IS_EMPTY).content);
+			return;
+		}
+		BreakEquip();
 	}
 
 	private void BreakEquip()
 	{
+		EquipmentMgr.Instance.DecomposeEquipment(new HashSet<int>(breakEquipIds));
 	}
 
 	private void FillBaseInfo()
 	{
+		// 选中装备分解得到的道具总数
+		itemNum = 0;
+		foreach (int id in breakEquipIds)
+		{
+			Equip equip = EquipmentMgr.Instance.GetEquip(id);
+			itemNum += cfg.EquipmentUpgradeCfg.Get(equip.level).breakItem[cfg.EquipmentCfg.Get(equip.typeId).quality];
+		}
+		SetLabelText(txt_name, mEquips.Count > 0 ? cfg.ItemsCfg.Get(cfg.EquipmentCfg.Get(mEquips[0].typeId).breakItemId).name : "");
+		SetLabelText(txt_num, itemNum);
+		SetLabelText(txt_equipNum, breakEquipIds.Count);
 	}
 
 	private void FillList()
 	{
+		// 背包里（未穿戴）的装备
+		mEquips = EquipmentMgr.Instance.GetEquips().FindAll(equip => equip.heroId == 0);
+		mEquips.Sort(new EquipCompare(EquipCompare.SortMethod.OnlyEquip));
+		foreach (Transform child in m_scroll.transform)
+			Destroy(child.gameObject);
+		for (int row = 0; row * CELL_NUM < mEquips.Count; row++)
+		{
+			GameObject cell = NGUITools.AddChild(m_scroll, m_cell.gameObject);
+			cell.SetActive(true);
+			FillCell(cell, row);
+		}
 	}
 
 	private void FillCell(GameObject cell, int row)
 	{
+		GBreakEquipRow gRow = cell.GetComponent<GBreakEquipRow>();
+		GBreakEquipCell[] cells = { gRow.grp_cell1, gRow.grp_cell2, gRow.grp_cell3, gRow.grp_cell4, gRow.grp_cell5 };
+		for (int k = 0; k < cells.Length; k++)
+		{
+			int i = row * CELL_NUM + k;
+			cells[k].gameObject.SetActive(i < mEquips.Count);
+			if (i >= mEquips.Count)
+				continue;
+			cells[k].name = mEquips[i].id.ToString();
+			SetLabelText(cells[k].txt_name, cfg.EquipmentCfg.Get(mEquips[i].typeId).name);
+			Bind(cells[k].ckb_select, OnClickCheckBox);
+		}
+		UpdateCell(cell, row);
 	}
 
 	private void UpdateCell(GameObject cell, int row)
 	{
+		foreach (GBreakEquipCell gCell in cell.GetComponentsInChildren<GBreakEquipCell>())
+		{
+			bool selected = breakEquipIds.Contains(int.Parse(gCell.name));
+			SetCheckbox(gCell.ckb_select, selected);
+			gCell.m_ck.SetActive(selected);
+		}
 	}
 
 	private void OnClickCheckBox(GameObject go)
 	{
+		int id = int.Parse(go.transform.parent.name);
+		if (!breakEquipIds.Remove(id))
+			breakEquipIds.Add(id);
+		int row = 0;
+		foreach (Transform child in m_scroll.transform)
+			UpdateCell(child.gameObject, row++);
+		FillBaseInfo();
 	}
 
 	private void OnEquipDecompose(int itemAmount)
 	{
+		Hide();
 	}
 
 	protected override void Awake()

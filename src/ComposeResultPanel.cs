@@ -39,6 +39,9 @@ public class ComposeResultPanel : View
 
 	protected override void onInit()
 	{
+		Bind(btn_ok, OnClickOK);
+		Bind(m_main, OnClickClose);
+		Bind(m_icon, OnClickIcon);
 	}
 
 	protected override void onDestroy()
@@ -47,6 +50,10 @@ public class ComposeResultPanel : View
 
 	protected override void onShow(object param = null, System.Type childView = null)
 	{
+		mHiding = false;
+		mComposeContext = (ComposeContext)param;
+		SetLabelText(txt_name, "");
+		StartCoroutine(fillInfo());
 	}
 
 	protected override void onHide(System.Type childView = null)
@@ -59,18 +66,29 @@ public class ComposeResultPanel : View
 	IEnumerator fillInfo()
 	{
 		yield return null;
+		bool equip = mComposeContext.type == ComposeContext.ComposeType.Equip;
+		m_caption_equip.SetActive(equip);
+		m_caption_hero.SetActive(!equip);
+		SetLabelText(txt_name, equip ? cfg.EquipmentCfg.Get(mComposeContext.id).name : cfg.HeroCfg.Get(mComposeContext.id).name);
 	}
 
 	void OnClickOK(GameObject go)
 	{
+		OnClickClose(go);
 	}
 
 	void OnClickClose(GameObject go)
 	{
+		if (mHiding)
+			return;
+		mHiding = true;
+		Hide();
 	}
 
 	void OnClickIcon(GameObject go)
 	{
+		if (mComposeContext.type == ComposeContext.ComposeType.Equip)
+			ViewManager.Ins.ShowView<EquipmentInfoPanel>(LAYER_ALERT, new EquipContext { equipTypeId = mComposeContext.id });
 	}
 
 	protected override void Awake()

@@ -55,6 +55,7 @@ public class DropFromPanel : View
 
     protected override void onInit()
 	{
+		Bind(m_main, OnClickClose);
 	}
 
 	protected override void onDestroy()
@@ -63,6 +64,14 @@ public class DropFromPanel : View
 
 	protected override void onShow(object param = null, System.Type childView = null)
 	{
+		mHiding = false;
+		mDropFromContext = (DropFromContext)param;
+		if (mDropFromContext.IdType == DropFromContext.IDType.Item)
+			fillItem();
+		else if (mDropFromContext.IdType == DropFromContext.IDType.Equip)
+			fillEquip();
+		else
+			fillHero();
 	}
 
 	protected override void onHide(System.Type childView = null)
@@ -71,14 +80,25 @@ public class DropFromPanel : View
 
 	void OnClickClose(GameObject go)
 	{
+		if (mHiding)
+			return;
+		mHiding = true;
+		Hide();
 	}
 
 	void fillItem()
 	{
+		fillItem_noHero(mDropFromContext.id, ItemMgr.Instance.GetItemNum(mDropFromContext.id));
 	}
 
 	void fillItem_noHero(int itemId, int num)
 	{
+		cfg.ItemsCfg item = cfg.ItemsCfg.Get(itemId);
+		m_frag_mask.SetActive(cfg.EquipmentCfg.GetAll().Exists(c => c.synthesisItemId == itemId));
+		SetLabelText(txt_name, item.name);
+		SetLabelText(txt_item_amount, num);
+		SetLabelText(txt_drop_desc, item.description);
+		fillDropFromInfo(item.dropFrom);
 	}
 
 	void fillHero()
@@ -87,10 +107,19 @@ public class DropFromPanel : View
 
 	void fillEquip()
 	{
+		cfg.EquipmentCfg equipCfg = cfg.EquipmentCfg.Get(mDropFromContext.id);
+		m_frag_mask.SetActive(false);
+		SetLabelText(txt_name, equipCfg.name);
+		SetLabelText(txt_item_amount, "");
+		SetLabelText(txt_drop_desc, equipCfg.desc);
+		fillDropFromInfo(equipCfg.dropFrom);
 	}
 
 	void fillDropFromInfo(int dropFromId)
 	{
+		// 来源表（DropFromCfg）不在 res 中：不列来源
+		foreach (GDropFromInfo info in new GDropFromInfo[] { grp_drop_from_1, grp_drop_from_2, grp_drop_from_3 })
+			info.gameObject.SetActive(false);
 	}
 
 	void OnClickDropFromLink(GameObject go)

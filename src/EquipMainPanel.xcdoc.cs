@@ -24,6 +24,8 @@ public class EquipMainPanel : View
     /// </summary>
     private const int GRID_NUM_IN_CELL = 3;
     private const int TXT_CANNOT_DECOMPOSE_WHEN_PUT_ON = 555;
+    private const int TXT_DECOMPOSE_ITEM_GOT = 862;
+    private const int EQUIP_TYPE_ALL = -1;          //全部类型
 
     /// <summary>
     /// Selects which equipment category the grid lists; it is changed only through the classify
@@ -122,6 +124,17 @@ public class EquipMainPanel : View
     //初始化
     protected override void onInit()
     {
+        m_cell.gameObject.SetActive(false);
+        Bind(btn_back, OnClickBack);
+        foreach (GameObject go in new GameObject[] { btn_all_off, btn_wuqi_off, btn_shuji_off, btn_bingfu_off, btn_zuoji_off })
+            Bind(go, OnClickClassifyBtn);
+        Bind(btn_equip_off, OnClickEquipBtn);
+        Bind(btn_frag_off, OnClickFragBtn);
+        Bind(btn_upgrade, OnClickUpgrade);
+        Bind(btn_decompose_single, OnClickDecomposeSingle);
+        Bind(btn_decompose_patch, OnClickDecomposePatch);
+        Bind(btn_compose, OnClickCompose);
+        Bind(btn_drop_from, OnClickDropFrom);
     }
 
     //销毁
@@ -132,73 +145,232 @@ public class EquipMainPanel : View
     //界面打开时调用
     protected override void onShow(object param = null, Type childView = null)
     {
+        EquipmentEvent.OnEquipChanged -= OnDataChange;
+        EquipmentEvent.OnEquipChanged += OnDataChange;
+        EquipmentEvent.OnEquipUpgrade -= OnEquipUpgrade;
+        EquipmentEvent.OnEquipUpgrade += OnEquipUpgrade;
+        EquipmentEvent.OnEquipCompose -= OnEquipCompose;
+        EquipmentEvent.OnEquipCompose += OnEquipCompose;
+        EquipmentEvent.OnEquipDecompose -= OnEquipDecompose;
+        EquipmentEvent.OnEquipDecompose += OnEquipDecompose;
+        ItemEvent.itemChangedEvent -= OnItemChanged;
+        ItemEvent.itemChangedEvent += OnItemChanged;
+        setClassifyButtons(mEquipType);
+        setFunctionButtons(mFunction);
     }
 
     //装备信息改变回调
     private void OnDataChange()
     {
+        filter();
+        List<int> ids = mFunction == Function.equip ? mListEquipIds : mListFragIds;
+        if (!ids.Contains(mSelectId))
+            mSelectId = ids.Count > 0 ? ids[0] : 0;
+        fillEquipGrids();
+        updateSelect();
+        fillInfo();
+        fillEquipNum();
+        updateComposeHint();
     }
 
     //界面关闭时调用
     protected override void onHide(Type childView = null)
     {
+        EquipmentEvent.OnEquipChanged -= OnDataChange;
+        EquipmentEvent.OnEquipUpgrade -= OnEquipUpgrade;
+        EquipmentEvent.OnEquipCompose -= OnEquipCompose;
+        EquipmentEvent.OnEquipDecompose -= OnEquipDecompose;
+        ItemEvent.itemChangedEvent -= OnItemChanged;
     }
 
     //点击左边头像按钮回调
     private void OnClickClassifyBtn(GameObject go)
     {
+        if (go == btn_all_off)
+            setClassifyButtons(EQUIP_TYPE_ALL);
+        else if (go == btn_wuqi_off)
+            setClassifyButtons(EquipmentType.Weapon);
+        else if (go == btn_shuji_off)
+            setClassifyButtons(EquipmentType.Book);
+        else if (go == btn_bingfu_off)
+            setClassifyButtons(EquipmentType.BingFu);
+        else
+            setClassifyButtons(EquipmentType.Ride);
+        OnDataChange();
     }
 
     //刷新装备类型
     private void setClassifyButtons(int equipType)
     {
+        mEquipType = equipType;
+        btn_all_on.SetActive(equipType == EQUIP_TYPE_ALL);
+        btn_all_off.SetActive(equipType != EQUIP_TYPE_ALL);
+        btn_wuqi_on.SetActive(equipType == EquipmentType.Weapon);
+        btn_wuqi_off.SetActive(equipType != EquipmentType.Weapon);
+        btn_shuji_on.SetActive(equipType == EquipmentType.Book);
+        btn_shuji_off.SetActive(equipType != EquipmentType.Book);
+        btn_bingfu_on.SetActive(equipType == EquipmentType.BingFu);
+        btn_bingfu_off.SetActive(equipType != EquipmentType.BingFu);
+        btn_zuoji_on.SetActive(equipType == EquipmentType.Ride);
+        btn_zuoji_off.SetActive(equipType != EquipmentType.Ride);
     }
 
     private void filter()
     {
+        mListEquipIds.Clear();
+        mListFragIds.Clear();
+        if (mFunction == Function.equip)
+        {
+            EquipmentMgr.Instance.Sort(EquipCompare.SortMethod.WithHero);
+            foreach (Equip equip in EquipmentMgr.Instance.GetEquips())
+                if (mEquipType == EQUIP_TYPE_ALL || EquipmentCfg.Get(equip.typeId).type == mEquipType)
+                    mListEquipIds.Add(equip.id);
+            return;
+        }
+        foreach (EquipmentCfg cfg in EquipmentCfg.GetAll())
+            if (ItemMgr.Instance.GetItemNum(cfg.synthesisItemId) > 0 && (mEquipType == EQUIP_TYPE_ALL || cfg.type == mEquipType))
+                mListFragIds.Add(cfg.synthesisItemId);
+        mListFragIds.Sort(new EquipFragComposeCompare());
     }
 
     //点击装备按钮回调
     private void OnClickEquipBtn(GameObject go)
     {
+        setFunctionButtons(Function.equip);
     }
 
     //点击碎片按钮回调
     private void OnClickFragBtn(GameObject go)
     {
+        setFunctionButtons(Function.frag);
     }
 
     //填充grid信息
     private void fillEquipGrid(GEquipGrid gEquipGrid, int id)
     {
+        gEquipGrid.name = id.ToString();
+        Bind(gEquipGrid.gameObject, OnClickEquipGrid);
+        bool frag = mFunction == Function.frag;
+        gEquipGrid.m_equip_frag.SetActive(frag);
+        gEquipGrid.m_frag_num.SetActive(frag);
+        gEquipGrid.m_effect_composing.SetActive(false);
+        if (frag)
+        {
+            EquipmentCfg cfg = EquipmentCfg.Get(EquipmentMgr.Instance.GetEquipTypeIdByFrag(id));
+            SetLabelText(gEquipGrid.txt_equip_name, cfg.name);
+            SetLabelText(gEquipGrid.txt_frag_num, ItemMgr.Instance.GetItemNum(id) + "/" + cfg.synthesisItemNum);
+            SetLabelText(gEquipGrid.txt_info, "");
+            return;
+        }
+        Equip equip = EquipmentMgr.Instance.GetEquip(id);
+        SetLabelText(gEquipGrid.txt_equip_name, EquipmentCfg.Get(equip.typeId).name);
+        SetLabelText(gEquipGrid.txt_frag_num, "");
+        SetLabelText(gEquipGrid.txt_info, equip.heroId != 0 ? EquipmentMgr.GetHeroName(equip.heroId) : Strings.Get(TXT_UNEQUIPED).content);
     }
 
     //填充grids
     private void fillEquipGrids()
     {
+        foreach (Transform child in scp_equip.transform)
+            Destroy(child.gameObject);
+        int count = mFunction == Function.equip ? mListEquipIds.Count : mListFragIds.Count;
+        for (int i = 0; i * GRID_NUM_IN_CELL < count; i++)
+        {
+            GameObject cell = NGUITools.AddChild(scp_equip, m_cell.gameObject);
+            cell.SetActive(true);
+            fillEquipCell(cell, i);
+        }
     }
 
     //Fill cell's info by index
     private void fillEquipCell(GameObject cell, int index)
     {
+        List<int> ids = mFunction == Function.equip ? mListEquipIds : mListFragIds;
+        GEquipCell gEquipCell = cell.GetComponent<GEquipCell>();
+        GEquipGrid[] grids = { gEquipCell.grp_grid_1, gEquipCell.grp_grid_2, gEquipCell.grp_grid_3 };
+        for (int k = 0; k < grids.Length; k++)
+        {
+            int i = index * GRID_NUM_IN_CELL + k;
+            grids[k].gameObject.SetActive(i < ids.Count);
+            if (i < ids.Count)
+                fillEquipGrid(grids[k], ids[i]);
+        }
     }
 
     //根据功能填写按钮
     private void setFunctionButtons(Function function)
     {
+        mFunction = function;
+        bool equip = function == Function.equip;
+        btn_equip_on.SetActive(equip);
+        btn_equip_off.SetActive(!equip);
+        btn_frag_on.SetActive(!equip);
+        btn_frag_off.SetActive(equip);
+        m_equip_function.SetActive(equip);
+        m_frag_function.SetActive(!equip);
+        foreach (GameObject go in new GameObject[] { btn_upgrade, btn_decompose_single, btn_decompose_patch, m_equip_num, txt_equip_num })
+            go.SetActive(equip);
+        btn_compose.SetActive(!equip);
+        btn_drop_from.SetActive(!equip);
+        OnDataChange();
     }
 
     //填充装备信息，包括属性
     private void fillInfo()
     {
+        m_default_mask.SetActive(mSelectId == 0);
+        m_equip_info.SetActive(mSelectId != 0);
+        GEquipProp[] rows = { grp_attribute_1, grp_attribute_2 };
+        if (mSelectId == 0)
+        {
+            SetLabelText(txt_equip_name, "");
+            SetLabelText(txt_add_prop_desc, "");
+            foreach (GEquipProp row in rows)
+                row.gameObject.SetActive(false);
+            return;
+        }
+        EquipmentCfg cfg;
+        int level;
+        if (mFunction == Function.equip)
+        {
+            Equip equip = EquipmentMgr.Instance.GetEquip(mSelectId);
+            cfg = EquipmentCfg.Get(equip.typeId);
+            level = equip.level;
+        }
+        else
+        {
+            cfg = EquipmentCfg.Get(EquipmentMgr.Instance.GetEquipTypeIdByFrag(mSelectId));
+            level = cfg.initLevel;
+        }
+        SetLabelText(txt_equip_name, cfg.name);
+        SetLabelText(txt_add_prop_desc, cfg.extraAttributeDesc);
+        int[] labels = { TXT_BINGLI_LABEL, TXT_WULI_LABEL, TXT_ZHILI_LABEL };
+        int[] props = EquipmentMgr.GetProps(cfg, level);
+        int n = 0;
+        for (int i = 0; i < props.Length && n < rows.Length; i++)
+            if (props[i] != 0)
+            {
+                rows[n].gameObject.SetActive(true);
+                SetLabelText(rows[n].txt_label, Strings.Get(labels[i]).content);
+                SetLabelText(rows[n].txt_prop, props[i]);
+                n++;
+            }
+        for (; n < rows.Length; n++)
+            rows[n].gameObject.SetActive(false);
     }
 
     private void OnClickEquipGrid(GameObject go)
     {
+        mSelectId = int.Parse(go.name);
+        updateSelect();
+        fillInfo();
+        updateComposeHint();
     }
 
     private void updateSelect()
     {
+        foreach (GEquipGrid grid in scp_equip.GetComponentsInChildren<GEquipGrid>())
+            grid.m_select.SetActive(grid.name == mSelectId.ToString());
     }
 
     private void fillEquipCellSelect(GameObject cell, int index)
@@ -234,11 +406,16 @@ public class EquipMainPanel : View
 
     private void OnClickUpgrade(GameObject go)
     {
+        if (mSelectId == 0)
+            return;
+        mUpgradeEquipId = mSelectId;
+        ViewManager.Ins.ShowView<EquipUpgradePanel>(LAYER_UP_DIALOG, mUpgradeEquipId);
     }
 
     //打开批量分解界面
     private void OnClickDecomposePatch(GameObject go)
     {
+        ViewManager.Ins.ShowView<BreakMultiEquipPanel>(LAYER_UP_DIALOG);
     }
 
     private void OnBreakMultiEquiPanelHide(Type viewType)
@@ -247,26 +424,53 @@ public class EquipMainPanel : View
 
     private void OnClickCompose(GameObject go)
     {
+        if (mSelectId == 0 || mComposing)
+            return;
+        int equipTypeId = EquipmentMgr.Instance.GetEquipTypeIdByFrag(mSelectId);
+        if (ItemMgr.Instance.GetItemNum(mSelectId) < EquipmentCfg.Get(equipTypeId).synthesisItemNum)
+        {
+            ViewManager.Ins.ShowView<UIMessageBox>(LAYER_ALERT, Strings.Get(TXT_NO_ENOUGH_FRAG).content);
+            return;
+        }
+        DoCompose(equipTypeId);
     }
 
     private void DoCompose(int equipId)
     {
+        mComposing = true;
+        mComposeEquipTypeId = equipId;
+        EquipmentMgr.Instance.ComposeEquipment(new Dictionary<int, int> { { equipId, 1 } });
     }
 
     private void OnClickDecomposeSingle(GameObject go)
     {
+        if (mSelectId == 0)
+            return;
+        if (EquipmentMgr.Instance.GetEquip(mSelectId).heroId != 0)
+        {
+            ViewManager.Ins.ShowView<UIMessageBox>(LAYER_ALERT, Strings.Get(TXT_CANNOT_DECOMPOSE_WHEN_PUT_ON).content);
+            return;
+        }
+        ViewManager.Ins.ShowView<BreakEquipPanel>(LAYER_UP_DIALOG, mSelectId);
     }
 
     private void OnClickDropFrom(GameObject go)
     {
+        if (mSelectId != 0)
+            ViewManager.Ins.ShowView<DropFromPanel>(LAYER_UP_DIALOG, new DropFromContext { id = mSelectId, IdType = DropFromContext.IDType.Item });
     }
 
     private void fillEquipNum()
     {
+        SetLabelText(txt_equip_num, string.Format(Strings.Get(TXT_EQUIP_NUM).content, EquipmentMgr.Instance.GetEquips().Count));
     }
 
     private void OnEquipCompose(int equipTypeId)
     {
+        if (!mComposing || equipTypeId != mComposeEquipTypeId)
+            return;
+        mComposing = false;
+        ViewManager.Ins.ShowView<ComposeResultPanel>(LAYER_TOP_DIALOG, new ComposeContext { type = ComposeContext.ComposeType.Equip, id = equipTypeId });
     }
 
     private void fillEquipCellComposeAnim(GameObject cell, int index)
@@ -275,15 +479,25 @@ public class EquipMainPanel : View
 
     private void updateComposeHint()
     {
+        bool canCompose = false;
+        foreach (EquipmentCfg cfg in EquipmentCfg.GetAll())
+            if (ItemMgr.Instance.GetItemNum(cfg.synthesisItemId) >= cfg.synthesisItemNum)
+                canCompose = true;
+        m_new_hint.SetActive(canCompose);
+        m_effect_can_compose.SetActive(mFunction == Function.frag && mSelectId != 0
+            && ItemMgr.Instance.GetItemNum(mSelectId) >= EquipmentCfg.Get(EquipmentMgr.Instance.GetEquipTypeIdByFrag(mSelectId)).synthesisItemNum);
     }
 
     private void OnEquipDecompose(int itemAmount)
     {
+        ViewManager.Ins.ShowView<UIMessageBox>(LAYER_ALERT, string.Format(Strings.Get(TXT_DECOMPOSE_ITEM_GOT).content, itemAmount));
     }
 
     // 装备强化回调
     private void OnEquipUpgrade(int equipId)
     {
+        if (mFunction == Function.equip && equipId == mSelectId)
+            fillInfo();
     }
 
     private void fillEquipCellUpgrade(GameObject cell, int index)
@@ -292,6 +506,11 @@ public class EquipMainPanel : View
 
     private void OnItemChanged(int itemId, int num)
     {
+        mChangedNumItemId = itemId;
+        if (mFunction == Function.frag)
+            OnDataChange();
+        else
+            updateComposeHint();
     }
 
     private void fillEquipGridFragNumChanged(GameObject cell, int index)

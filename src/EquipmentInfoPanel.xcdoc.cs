@@ -45,7 +45,9 @@ public class EquipmentInfoPanel : View
 
     //初始化
     protected override void onInit()
-    { }
+    {
+        Bind(btn_close, OnClickHide);
+    }
 
     //销毁
     protected override void onDestroy()
@@ -53,7 +55,11 @@ public class EquipmentInfoPanel : View
 
     //界面打开时被调用
     protected override void onShow(object param = null, System.Type childView = null)
-    { }
+    {
+        mHiding = false;
+        mEquipContext = (EquipContext)param;
+        fillEquipInfo();
+    }
 
     //界面关闭时被调用
     protected override void onHide(System.Type childView = null)
@@ -62,11 +68,36 @@ public class EquipmentInfoPanel : View
     //填充装备信息
     private void fillEquipInfo()
     {
+        // 有装备实例时按其等级，否则按配置的初始等级
+        EquipmentCfg equipCfg = EquipmentCfg.Get(mEquipContext.equipTypeId);
+        Equip equip = EquipmentMgr.Instance.GetEquip(mEquipContext.equipId);
+        int level = equip != null ? equip.level : equipCfg.initLevel;
+        SetLabelText(txt_equip_name, equipCfg.name);
+        SetLabelText(txt_upgrade_max, string.Format(Strings.Get(TXT_EQUIP_UPGRADE_MAX_LEVEL).content, level, equipCfg.maxLevel));
+        SetLabelText(txt_add_prop_desc, equipCfg.extraAttributeDesc);
+        int[] labels = { TXT_BINGLI_LABEL, TXT_WULI_LABEL, TXT_ZHILI_LABEL };
+        int[] props = EquipmentMgr.GetProps(equipCfg, level);
+        GEquipProp[] rows = { grp_attribute_1, grp_attribute_2 };
+        int n = 0;
+        for (int i = 0; i < props.Length && n < rows.Length; i++)
+            if (props[i] != 0)
+            {
+                rows[n].gameObject.SetActive(true);
+                SetLabelText(rows[n].txt_label, Strings.Get(labels[i]).content);
+                SetLabelText(rows[n].txt_prop, props[i]);
+                n++;
+            }
+        for (; n < rows.Length; n++)
+            rows[n].gameObject.SetActive(false);
     }
 
     //关闭界面
     private void OnClickHide(GameObject go)
     {
+        if (mHiding)
+            return;
+        mHiding = true;
+        Hide();
     }
 
     //初始化Unity组件

@@ -270,4 +270,18 @@ public class EquipmentMgr : Singleton<EquipmentMgr>
 	{
 		mListEquip.Sort(new EquipCompare(sortMethod));
 	}
+
+	// 装备在 level 级的兵力、武力、智力
+	public static int[] GetProps(EquipmentCfg cfg, int level)
+	{
+		int n = level - cfg.initLevel;
+		return new int[] { (int)(cfg.baseBingli + cfg.extraBingli * n), (int)(cfg.baseWuli + cfg.extraWuli * n), (int)(cfg.baseZhili + cfg.extraZhili * n) };
+	}
+
+	// 穿着装备的武将名，背包里的为 null
+	public static string GetHeroName(long heroId)
+	{
+		HeroInfo hero = HeroMgr.Instance.GetHero(heroId);
+		return hero == null ? null : HeroCfg.Get(hero.typeId).name;
+	}
 }
