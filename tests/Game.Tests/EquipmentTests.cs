@@ -1,153 +1,176 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.CompilerServices;
-using cfg;
+using System.Reflection;
 using equipment.msg;
-using Share;
+using packages.msg;
+using UnityEngine;
 using Xunit;
 
 public class EquipmentTests
 {
     static EquipmentMgr Mgr { get { return EquipmentMgr.Instance; } }
 
-    static T Row<T>(Action<T> set)
+    static Equipment E(int id, int typeId, int level, long heroId, int exp = 0)
     {
-        T row = (T)RuntimeHelpers.GetUninitializedObject(typeof(T));
-        set(row);
-        return row;
+        return new Equipment { instanceId = id, equipmentId = typeId, level = level, heroId = heroId, exp = exp };
     }
 
-    static Equipment E(int id, int typeId, int level, long heroId)
-    {
-        return new Equipment { instanceId = id, equipmentId = typeId, level = level, heroId = heroId };
-    }
-
-    // Weapons 101 (green) and 102 (purple), book 201 (blue); equips 1 (101 lv2), 2 (102 lv1), 3 (201 lv1, on hero 7), 4 (101 lv5).
+    // The shipped rows: weapons 101 (green) and 102 (purple), book 201 (blue); equips 1 (101 lv2), 2 (102 lv1),
+    // 3 (201 lv1, on hero 7), 4 (101 lv1); 25 Refining Stones, 12 fragments of 101, 3 of 102.
     static GameHarness Start()
     {
+        // panels of an earlier harness left their handlers on the static events
+        foreach (FieldInfo f in typeof(EquipmentEvent).GetFields(BindingFlags.Public | BindingFlags.Static))
+            f.SetValue(null, null);
+        ItemEvent.itemChangedEvent = null;
         GameHarness h = new GameHarness();
-        EquipmentCfg.Load(Misc.marsh_array(new List<EquipmentCfg> {
-            Row<EquipmentCfg>(c => { c.id = 101; c.type = EquipmentType.Weapon; c.quality = EquipmentQuality.Green; }),
-            Row<EquipmentCfg>(c => { c.id = 102; c.type = EquipmentType.Weapon; c.quality = EquipmentQuality.Purple; }),
-            Row<EquipmentCfg>(c => { c.id = 201; c.type = EquipmentType.Book; c.quality = EquipmentQuality.Blue; }) }));
-        EquipmentUpgradeCfg.Load(Misc.marsh_array(new List<EquipmentUpgradeCfg> {
-            Row<EquipmentUpgradeCfg>(c => { c.level = 1; c.breakItem = new List<int> { 1, 2, 3, 4, 5 }; }),
-            Row<EquipmentUpgradeCfg>(c => { c.level = 2; c.breakItem = new List<int> { 10, 20, 30, 40, 50 }; }) }));
-        int changed = 0;
-        EquipmentEvent.OnEquipChanged = () => changed++;
+        h.Enter();
+        h.Send(new SItems { items = new Dictionary<int, int> { { 3001, 25 }, { 3101, 12 }, { 3102, 3 } } }, () => true);
         h.Send(new SEquipment { equipments = new List<Equipment> { E(1, 101, 2, 0), E(2, 102, 1, 0), E(3, 201, 1, 7) } },
-            () => changed == 1);
-        h.Send(new SAddEquipment { equipment = E(4, 101, 5, 0) }, () => changed == 2);
+            () => Mgr.GetEquips().Count == 3);
+        h.Send(new SAddEquipment { equipment = E(4, 101, 1, 0, 5) }, () => Mgr.GetEquip(4) != null);
         return h;
     }
 
-    [Fact]
-    public void SyncAndAddFillTheManager()
+    static string[] Grid()
     {
-        List<int> added = new List<int>();
-        EquipmentEvent.OnAddEquip = added.Add;
-        using GameHarness h = Start();
-        Assert.Equal(new[] { 1, 2, 3, 4 }, Mgr.GetEquips().Select(e => e.id));
-        Assert.Equal(5, Mgr.GetEquip(4).level);
-        Assert.Equal(new HashSet<int> { 3 }, Mgr.GetHeroEquips(7));
-        Assert.True(Mgr.IsInPack(1) && !Mgr.IsInPack(3));
-        Assert.Equal(new List<int> { 4 }, added);
-        h.Send(new SEquipment { equipments = new List<Equipment> { E(9, 102, 1, 0) } }, () => Mgr.GetEquip(1) == null);
-        Assert.Single(Mgr.GetEquips());
-        Assert.Empty(Mgr.GetHeroEquips(7));
+        EquipMainPanel panel = Object.FindObjectOfType<EquipMainPanel>();
+        return panel == null ? new string[0] : panel.GetComponentsInChildren<GEquipGrid>().Select(g => g.name).ToArray();
     }
 
     [Fact]
-    public void UpgradeSendsAndTheReplyUpdatesTheEquip()
+    public void TheMenuOpensTheSortedEquipmentAndTheClassButtonsFilterIt()
     {
         using GameHarness h = Start();
-        Mgr.UpgradeEquipment(3, 6);
+        h.Click("btn_equip");
+        h.Until(() => Grid().Length == 3);
+        Assert.Equal(new[] { "2", "1", "4" }, Grid());
+        Assert.Equal("Dragon Blade", GameHarness.Text("EquipMainPanel/txt_equip_name"));
+        Assert.Equal("Equipment: 4", GameHarness.Text("EquipMainPanel/txt_equip_num"));
+        h.Click("btn_all_off");
+        Assert.Equal(new[] { "3", "2", "1", "4" }, Grid());
+        h.Click("btn_shuji_off");
+        Assert.Equal(new[] { "3" }, Grid());
+        Assert.Equal("Wisdom", GameHarness.Text("EquipMainPanel/grp_attribute_2/txt_label"));
+    }
+
+    [Fact]
+    public void UpgradeSendsTheStonesForTheNextLevelAndTheReplyShowsIt()
+    {
+        using GameHarness h = Start();
+        h.Click("btn_equip");
+        h.Click("m_cell/4");
+        h.Click("btn_upgrade");
+        h.Until(() => GameHarness.Text("EquipUpgradePanel/txt_exp") == "5/30");
+        Assert.Equal("3/25", GameHarness.Text("EquipUpgradePanel/txt_item_cost_num"));
+        h.Click("EquipUpgradePanel/btn_upgrade");
         CUpgradeEquipment c = h.Received<CUpgradeEquipment>();
-        Assert.Equal(3, c.instanceId);
-        Assert.Equal(6, c.itemNum);
-        int upgraded = 0; long heroProp = 0;
-        EquipmentEvent.OnEquipUpgrade = id => upgraded = id;
-        EquipmentEvent.OnHeroEquipPropChanged = id => heroProp = id;
-        h.Send(new SUpgradeEquipment { instanceId = 3, level = 4, exp = 30 }, () => upgraded == 3);
-        Assert.Equal(4, Mgr.GetEquip(3).level);
-        Assert.Equal(30, Mgr.GetEquip(3).exp);
-        Assert.Equal(7, heroProp);
+        Assert.Equal(4, c.instanceId);
+        Assert.Equal(3, c.itemNum);
+        h.Send(new SUpgradeEquipment { instanceId = 4, level = 2, exp = 5 }, () => true);
+        Assert.Equal("Lv 2/5", GameHarness.Text("EquipUpgradePanel/txt_upgrade_max"));
+        Assert.Equal("25", GameHarness.Text("EquipMainPanel/grp_attribute_2/txt_prop"));
+        h.Send(new SItemChanged { itemId = 3001, num = 22 }, () => true);
+        Assert.Equal("6/22", GameHarness.Text("EquipUpgradePanel/txt_item_cost_num"));
     }
 
     [Fact]
-    public void BreakOneAndManyRemovesThemAndTellsTheItemAmount()
+    public void BreakOneSendsItAndTheReplyTellsTheStonesGained()
     {
         using GameHarness h = Start();
-        Mgr.DecomposeEquipment(new HashSet<int> { 2 });
-        Assert.Equal(new HashSet<int> { 2 }, h.Received<CBreakEquipment>().instanceIds);
-        int amount = -1;
-        EquipmentEvent.OnEquipDecompose = n => amount = n;
-        h.Send(new SBreakEquipment { instanceIds = new HashSet<int> { 2 } }, () => amount >= 0);
-        Assert.Equal(4, amount);
-        Mgr.DecomposeEquipment(new HashSet<int> { 1, 3 });
-        Assert.Equal(new HashSet<int> { 1, 3 }, h.Received<CBreakEquipment>().instanceIds);
-        amount = -1;
-        h.Send(new SBreakEquipment { instanceIds = new HashSet<int> { 1, 3 } }, () => amount >= 0);
-        Assert.Equal(20 + 3, amount);
-        Assert.Equal(new[] { 4 }, Mgr.GetEquips().Select(e => e.id));
-        Assert.Empty(Mgr.GetHeroEquips(7));
-        Assert.False(Mgr.IsInPack(1));
+        h.Click("btn_equip");
+        h.Click("m_cell/4");
+        h.Click("btn_decompose_single");
+        h.Until(() => GameHarness.Text("BreakEquipPanel/txt_itemNum") == "2");
+        h.Click("BreakEquipPanel/btn_break");
+        Assert.Equal(new HashSet<int> { 4 }, h.Received<CBreakEquipment>().instanceIds);
+        h.Send(new SBreakEquipment { instanceIds = new HashSet<int> { 4 } }, () => GameHarness.Find("BreakEquipPanel/btn_break") == null);
+        Assert.Equal("Broken: 2 Refining Stones gained", GameHarness.Text("UIMessageBox/txt_msg"));
+        Assert.Equal(new[] { "2", "1" }, Grid());
     }
 
     [Fact]
-    public void ComposeSendsTheTypesAndTheReplyTellsThem()
+    public void AWornPieceIsNotBroken()
     {
         using GameHarness h = Start();
-        Mgr.ComposeEquipment(new Dictionary<int, int> { { 102, 2 } });
-        Assert.Equal(new Dictionary<int, int> { { 102, 2 } }, h.Received<CSynthesisEquipment>().mapEquipmentIds);
-        int composed = 0;
-        EquipmentEvent.OnEquipCompose = id => composed = id;
-        h.Send(new SSynthesisEquipment { mapEquipmentIds = new Dictionary<int, int> { { 102, 2 } } }, () => composed == 102);
+        h.Click("btn_equip");
+        h.Click("btn_shuji_off");
+        h.Click("btn_decompose_single");
+        h.Until(() => GameHarness.Text("UIMessageBox/txt_msg") == "Take it off the hero before breaking it");
+        Assert.Null(GameHarness.Find("BreakEquipPanel/btn_break"));
     }
 
     [Fact]
-    public void PutOnSendsTheHerosWholeSetAndTheReplyMovesTheEquips()
+    public void BreakSeveralSendsThePickedOnesAndNoneShowsATip()
     {
         using GameHarness h = Start();
-        Mgr.PutOnEquipment(7, new HashSet<int> { 1, 3 });
+        h.Click("btn_equip");
+        h.Click("btn_decompose_patch");
+        h.Click("BreakMultiEquipPanel/btn_break");
+        h.Until(() => GameHarness.Text("UIMessageBox/txt_msg") == "Pick the equipment to break");
+        h.Click("2/ckb_select");
+        h.Click("1/ckb_select");
+        Assert.Equal("9", GameHarness.Text("BreakMultiEquipPanel/txt_num"));
+        Assert.Equal("2", GameHarness.Text("BreakMultiEquipPanel/txt_equipNum"));
+        h.Click("BreakMultiEquipPanel/btn_break");
+        Assert.Equal(new HashSet<int> { 1, 2 }, h.Received<CBreakEquipment>().instanceIds);
+        h.Send(new SBreakEquipment { instanceIds = new HashSet<int> { 1, 2 } }, () => GameHarness.Find("BreakMultiEquipPanel/btn_break") == null);
+        Assert.Equal("Broken: 9 Refining Stones gained", GameHarness.Text("UIMessageBox/txt_msg"));
+        Assert.Equal(new[] { "4" }, Grid());
+    }
+
+    [Fact]
+    public void ComposeFromFragmentsSendsTheTypeAndTheReplyShowsTheResult()
+    {
+        using GameHarness h = Start();
+        h.Click("btn_equip");
+        h.Click("btn_frag_off");
+        Assert.Equal(new[] { "3101", "3102" }, Grid());
+        Assert.Equal("3/20", GameHarness.Text("m_cell/3102/txt_frag_num"));
+        h.Click("m_cell/3102");
+        h.Click("btn_compose");
+        h.Until(() => GameHarness.Text("UIMessageBox/txt_msg") == "Not enough fragments");
+        h.Click("m_cell/3101");
+        h.Click("btn_compose");
+        Assert.Equal(new Dictionary<int, int> { { 101, 1 } }, h.Received<CSynthesisEquipment>().mapEquipmentIds);
+        h.Send(new SSynthesisEquipment { mapEquipmentIds = new Dictionary<int, int> { { 101, 1 } } },
+            () => GameHarness.Text("ComposeResultPanel/txt_name") == "Bronze Sword");
+        Assert.True(Object.FindObjectOfType<ComposeResultPanel>().transform.Find("m_caption_equip").gameObject.activeSelf);
+        h.Click("ComposeResultPanel/btn_ok");
+        Assert.Null(GameHarness.Find("ComposeResultPanel/btn_ok"));
+    }
+
+    [Fact]
+    public void PutOnReplacesTheSlotsPieceAndTakeOffSendsTheRest()
+    {
+        using GameHarness h = Start();
+        // the hero's weapon slot (the formation's hero slot opens it so)
+        ViewManager.Ins.ShowView<ChooseEquipPanel>(View.LAYER_UP_DIALOG, new ChooseEquipPanel.ShowArg { equipType = cfg.EquipmentType.Weapon, heroId = 7 });
+        h.Click("2/ckb_select");
+        Assert.Equal("Dragon Blade", GameHarness.Text("ChooseEquipPanel/txt_name"));
+        h.Click("ChooseEquipPanel/btn_equip");
         CPutOnEquipment c = h.Received<CPutOnEquipment>();
         Assert.Equal(7, c.heroId);
-        Assert.Equal(new HashSet<int> { 1, 3 }, c.instanceIds);
-        List<int> outOfPack = new List<int>(); List<long> heroes = new List<long>();
-        EquipmentEvent.OnEquipInPackRemoved = outOfPack.Add;
-        EquipmentEvent.OnHeroEquipChanged = heroes.Add;
-        h.Send(new SPutOnEquipment { heroId = 7, instanceIds = new HashSet<int> { 1, 3 } }, () => Mgr.GetEquip(1).heroId == 7);
-        Assert.Equal(new HashSet<int> { 1, 3 }, Mgr.GetHeroEquips(7));
-        Assert.False(Mgr.IsInPack(1));
-        Assert.Equal(new List<int> { 1 }, outOfPack);
-        Assert.Equal(new List<long> { 7 }, heroes);
-        // one weapon replaces the other weapon; the book stays
-        Mgr.PutOnEquipment(7, 2);
-        Assert.Equal(new HashSet<int> { 2, 3 }, h.Received<CPutOnEquipment>().instanceIds);
-        // an equip another hero wears moves over
-        h.Send(new SPutOnEquipment { heroId = 8, instanceIds = new HashSet<int> { 1 } }, () => Mgr.GetEquip(1).heroId == 8);
-        Assert.Equal(new HashSet<int> { 3 }, Mgr.GetHeroEquips(7));
-        Assert.Equal(new List<long> { 7, 7, 8 }, heroes);
+        Assert.Equal(new HashSet<int> { 2, 3 }, c.instanceIds);
+        h.Send(new SPutOnEquipment { heroId = 7, instanceIds = new HashSet<int> { 2, 3 } }, () => GameHarness.Find("2/ckb_select") == null);
+        Assert.Equal("Dragon Blade", GameHarness.Text("ChooseEquipPanel/txt_name"));
+        h.Click("1/ckb_select");
+        h.Click("ChooseEquipPanel/btn_equip");
+        Assert.Equal(new HashSet<int> { 1, 3 }, h.Received<CPutOnEquipment>().instanceIds);
+        h.Click("ChooseEquipPanel/btn_drop");
+        Assert.Equal(new HashSet<int> { 3 }, h.Received<CPutOnEquipment>().instanceIds);
+        h.Send(new SPutOnEquipment { heroId = 7, instanceIds = new HashSet<int> { 3 } }, () => GameHarness.Find("2/ckb_select") != null);
+        Assert.Equal("Not worn", GameHarness.Text("2/txt_heroName"));
+        Assert.Null(GameHarness.Find("ChooseEquipPanel/btn_drop"));
     }
 
     [Fact]
-    public void TakeOffSendsTheSetWithoutItAndTheReplyPutsItBackInThePack()
+    public void APieceAnotherHeroWearsMovesOver()
     {
         using GameHarness h = Start();
-        h.Send(new SPutOnEquipment { heroId = 7, instanceIds = new HashSet<int> { 1, 3 } }, () => Mgr.GetEquip(1).heroId == 7);
-        Mgr.TakeOffEquipment(7, 3);
-        CPutOnEquipment c = h.Received<CPutOnEquipment>();
-        Assert.Equal(7, c.heroId);
-        Assert.Equal(new HashSet<int> { 1 }, c.instanceIds);
-        Mgr.TakeOffAllEquipment(7);
-        Assert.Empty(h.Received<CPutOnEquipment>().instanceIds);
-        List<int> inPack = new List<int>();
-        EquipmentEvent.OnEquipInPackAdded = inPack.Add;
-        h.Send(new SPutOnEquipment { heroId = 7, instanceIds = new HashSet<int>() }, () => Mgr.GetEquip(3).heroId == 0);
-        Assert.True(Mgr.IsInPack(1) && Mgr.IsInPack(3));
+        h.Send(new SPutOnEquipment { heroId = 8, instanceIds = new HashSet<int> { 3 } }, () => Mgr.GetEquip(3).heroId == 8);
         Assert.Empty(Mgr.GetHeroEquips(7));
-        Assert.Equal(new[] { 1, 3 }, inPack.OrderBy(i => i));
+        Assert.Equal(new HashSet<int> { 3 }, Mgr.GetHeroEquips(8));
     }
 
     [Fact]
@@ -157,19 +180,5 @@ public class EquipmentTests
         h.Send(new hero.msg.SRemoveHero { heroId = 7 }, () => Mgr.IsInPack(3));
         Assert.Equal(0, Mgr.GetEquip(3).heroId);
         Assert.Empty(Mgr.GetHeroEquips(7));
-    }
-
-    [Fact]
-    public void SortOrdersByQualityLevelAndWithHeroPutsWornFirst()
-    {
-        using GameHarness h = Start();
-        Mgr.Sort(EquipCompare.SortMethod.OnlyEquip);
-        Assert.Equal(new[] { 2, 3, 4, 1 }, Mgr.GetEquips().Select(e => e.id));
-        h.Send(new SPutOnEquipment { heroId = 7, instanceIds = new HashSet<int> { 1, 3 } }, () => Mgr.GetEquip(1).heroId == 7);
-        Mgr.Sort(EquipCompare.SortMethod.WithHero);
-        Assert.Equal(new[] { 3, 1, 2, 4 }, Mgr.GetEquips().Select(e => e.id));
-        List<int> ids = new List<int> { 4, 1, 2, 3 };
-        ids.Sort(new EquipIdCompare(EquipIdCompare.SortMethod.OnlyEquip));
-        Assert.Equal(new[] { 2, 3, 4, 1 }, ids);
     }
 }
