@@ -506,7 +506,6 @@ public class EquipMainPanel : View
 
     private void OnItemChanged(int itemId, int num)
     {
-        mChangedNumItemId = itemId;
         if (mFunction == Function.frag)
             OnDataChange();
         else
