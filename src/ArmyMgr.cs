@@ -429,6 +429,9 @@ public class ArmyMgr : Singleton<ArmyMgr>
         hero.id = info.id;
         hero.posIdex = info.posIndex;
         hero.typeId = info.typeId;
+        // The start gives an army's hp as a percent of its full hp; the army counts in percents.
+        hero.hpMax = 100;
+        hero.hp = Mathf.RoundToInt(info.hpPercent);
         return hero;
     }
 

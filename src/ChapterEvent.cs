@@ -6,6 +6,7 @@ public class ChapterEvent
 	public const string CLEAR_KILL = "CLEAR_KILL";
 	public const string OPEN_CHAPTER = "OPEN_CHAPTER";
 	public const string CLOSE_CHAPTER = "CLOSE_CHAPTER";
+	public const string FIGHT_COUNT_CHANGED = "FIGHT_COUNT_CHANGED";
 
 	public delegate void Int2Delegate(int chapterId, int stageId);
 

@@ -11,6 +11,8 @@ using UnityEngine;
 /// </summary>
 public class ChapterMgr : Singleton<ChapterMgr>
 {
+    private const int TXT_CHAPTER_WIN_TIP = 2101;
+    private const int TXT_SWEEP_REFUSED = 2102;
     private readonly Dictionary<int, Chapter> mDicChapter;
     private readonly Dictionary<int, List<Chapter>> mDicChapterList;
     private readonly Dictionary<int, List<int>> mDicStageIdList;
@@ -30,9 +32,13 @@ public class ChapterMgr : Singleton<ChapterMgr>
         mDicChapterList = new Dictionary<int, List<Chapter>>();
     }
 
+    /// <summary>
+    /// Until one is set (0 at the start, -1 after a stage reset) it is the current legend chapter
+    /// of the server's info.
+    /// </summary>
     public int CurLegendChapterId
     {
-        get { return mCurLegendChapterId; }
+        get { return mCurLegendChapterId > 0 ? mCurLegendChapterId : GetCurrentChapterId(ChapterType.ZhuanJiXianren, ChapterType.ZhuanJiShu, ChapterType.ZhuanJiWei, ChapterType.ZhuanJiWu); }
         protected set { mCurLegendChapterId = value; }
     }
 
@@ -54,9 +60,13 @@ public class ChapterMgr : Singleton<ChapterMgr>
         set { mCurrentStageId = value; }
     }
 
+    /// <summary>
+    /// Until one is set (0 at the start, -1 after a stage reset) it is the current normal chapter
+    /// of the server's info.
+    /// </summary>
     public int CurrentChapterId
     {
-        get { return mCurrentChapterId; }
+        get { return mCurrentChapterId > 0 ? mCurrentChapterId : GetCurrentChapterId(ChapterType.PuTong); }
         set { mCurrentChapterId = value; }
     }
 
@@ -82,6 +92,23 @@ public class ChapterMgr : Singleton<ChapterMgr>
         Chapter chapter;
         mDicChapter.TryGetValue(chapterId, out chapter);
         return chapter;
+    }
+
+    /// <summary>
+    /// The last open chapter of these types in config order, else the first of them; -1 if config
+    /// has none.
+    /// </summary>
+    public int GetCurrentChapterId(params int[] types)
+    {
+        int current = -1;
+        foreach (ChapterCfg chapterCfg in ChapterCfg.GetAll())
+        {
+            if (Array.IndexOf(types, chapterCfg.type) >= 0 && (current == -1 || mDicChapter[chapterCfg.id].open))
+            {
+                current = chapterCfg.id;
+            }
+        }
+        return current;
     }
 
     /// <summary>
@@ -228,6 +255,10 @@ public class ChapterMgr : Singleton<ChapterMgr>
             // which marks the stage and shows the sweep page.
             onClickSkip(new SweepResult(ChapterCfg.GetChapterIDByStageID(msg.stageId), msg.stageId, msg.num, msg.dropDetail));
         }
+        else
+        {
+            ViewManager.Ins.ShowView<UIMessageBox>(View.LAYER_ALERT, Strings.Get(TXT_SWEEP_REFUSED).content);
+        }
     }
 
     private void OnSSweepChapter(SSweepChapter msg)
@@ -279,7 +310,7 @@ public class ChapterMgr : Singleton<ChapterMgr>
                 // 6-stage chapter shows it on the 6th new kill.
                 if (chapter.kill >= chapterCfg.stageIds.Count)
                 {
-                    ViewManager.Ins.ShowView<UIMessageBox>(View.LAYER_ALERT, "Chapter_Win_Tip");
+                    ViewManager.Ins.ShowView<UIMessageBox>(View.LAYER_ALERT, Strings.Get(TXT_CHAPTER_WIN_TIP).content);
                 }
             }
             // A sweep always sets 3 stars, and the chapter rating is recomputed from all stages.
@@ -369,7 +400,7 @@ public class ChapterMgr : Singleton<ChapterMgr>
         {
             if (chapter.kill >= ChapterCfg.Get(chapter.id).stageIds.Count)
             {
-                ViewManager.Ins.ShowView<UIMessageBox>(View.LAYER_ALERT, "Chapter_Win_Tip");
+                ViewManager.Ins.ShowView<UIMessageBox>(View.LAYER_ALERT, Strings.Get(TXT_CHAPTER_WIN_TIP).content);
             }
         }
     }
@@ -419,12 +450,13 @@ public class ChapterMgr : Singleton<ChapterMgr>
         // locally.
         if (msg.chapterId == 3)
         {
-            mChapterFightChanceBoughtNumJingYan++;
+            mChapterFightChanceBoughtNumJingYan = msg.boughtNum;
         }
         else if (msg.chapterId == 2)
         {
-            mChapterFightChanceBoughtNumJinQian++;
+            mChapterFightChanceBoughtNumJinQian = msg.boughtNum;
         }
+        ChapterEvent.Trigger(ChapterEvent.FIGHT_COUNT_CHANGED, msg.chapterId);
     }
     #endregion
 }

@@ -238,6 +238,11 @@ public class SaodangPanel : View
         sweepReward.dropDetail = ((SweepResult)param).Win ?? new DropDetail();
         PackagingItem();
         fillRewards2();
+        // The slots of an earlier result go first, so only this result's drops show.
+        foreach (GBattleResultRewardGrid grid in m_cell.GetComponentsInChildren<GBattleResultRewardGrid>())
+        {
+            grid.gameObject.SetActive(false);
+        }
         for (int i = 0; i < listItem.Count; i++)
         {
             fillRewards2_FillFunc(m_cell.gameObject, i);
@@ -545,9 +550,9 @@ public class SaodangPanel : View
 
     private void SetResourceAsset(string asset) { mCloseHandlers += delegate () { LoadMgr.Instance.ReleaseResource(asset); }; }
 
-    // 文本：本项目的文本表 cfg.Strings 按数字 id 取，没有这些键的行，文本即键本身
-    private static class L { public static string Get(string key) { return key; } }
-    private static class cMsgID { public const string MsgID_Saodang_Result_Item = "MsgID_Saodang_Result_Item", MsgID_Saodang_Back = "MsgID_Saodang_Back"; }
+    // 文本：本项目的文本表 cfg.Strings 按数字 id 取；图名的键即图名本身
+    private static class L { public static string Get(string key) { return key; } public static string Get(int id) { return Strings.Get(id).content; } }
+    private static class cMsgID { public const int MsgID_Saodang_Result_Item = 2104, MsgID_Saodang_Back = 2105; }
     #endregion
 
     #region ScriptBabel

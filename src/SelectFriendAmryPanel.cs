@@ -8,6 +8,7 @@ using UnityEngine;
 /// </summary>
 public class SelectFriendAmryPanel : View
 {
+    private const int TXT_CHAPTER_IS_KEPING = 2103;
     private UIScrollPanel scrollPanel;
     private SGetFriendArmy msg;
 
@@ -142,7 +143,7 @@ public class SelectFriendAmryPanel : View
             // at all.
             if (friend.bXiuLianTime)
             {
-                ViewManager.Ins.ShowView<UIMessageBox>(View.LAYER_ALERT, "Chapter_Is_Keping");
+                ViewManager.Ins.ShowView<UIMessageBox>(View.LAYER_ALERT, cfg.Strings.Get(TXT_CHAPTER_IS_KEPING).content);
                 return;
             }
         }
@@ -159,12 +160,15 @@ public class SelectFriendAmryPanel : View
                 gFriendArmyInstance = scrollPanel.createChild<GFriendArmy>("cell_army", OnClickCell);
             }
             gFriendArmyInstance.SetArmyInfo(friendArmy);
+            // Only the cell of the chosen friend shows the selected mark.
+            gFriendArmyInstance.SetShow(friendArmy.roleId != this.friendRoleId);
             gFriendArmyInstance.transform.localScale = Vector3.one;
             // A previously chosen friend's cell is handed to the Lua side so it can be shown as
             // selected again.
             if (friendArmy.roleId == this.friendRoleId)
             {
                 LuaDelegateHelper.PushDelegate("FriendAmryPanel.OnSGetFriendArmy_End", gFriendArmyInstance);
+                lastSelectedCell = gFriendArmyInstance;
             }
             // Each cell carries its role id and view, which OnClickCell reads back when the cell
             // is clicked.

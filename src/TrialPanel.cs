@@ -90,12 +90,15 @@ public class TrialPanel : View
 	{
 		fillChapter(m_trial, (int)param);
 		ChapterEvent.onEvent += OnChapterEvent;
+		TimeUtil.CancelCall(mTimerId);
+		mTimerId = TimeUtil.LoopCall(1, chapterTimer);
 		base.onShow(param, childView);
 	}
 
 	protected override void onHide(System.Type childView = null)
 	{
 		ChapterEvent.onEvent -= OnChapterEvent;
+		TimeUtil.CancelCall(mTimerId);
 		base.onHide(childView);
 	}
 
@@ -132,8 +135,15 @@ public class TrialPanel : View
 		}
 	}
 
+	/// <summary>
+	/// Each second the shown chapter has a second less left.
+	/// </summary>
 	private void chapterTimer(object[] args)
 	{
+		int chapterId = (int)m_trial.btn_trial.GetComponent<AttachHandler>().attachObj;
+		Chapter chapter = ChapterMgr.Instance.GetChapter(chapterId);
+		chapter.timeLeft = Mathf.Max(0, chapter.timeLeft - 1);
+		updateActivityChapterStatus(m_trial, chapterId);
 	}
 
 	private void OnChapterOpen(int chapterId)
@@ -153,7 +163,17 @@ public class TrialPanel : View
 		gTrialChapterGrid.m_limit_enter.SetActive(!chapter.open);
 		gTrialChapterGrid.txt_close_time.SetActive(chapter.open);
 		gTrialChapterGrid.txt_open_time.SetActive(!chapter.open);
-		SetLabelText(chapter.open ? gTrialChapterGrid.txt_close_time : gTrialChapterGrid.txt_open_time, chapter.timeLeft);
+		SetLabelText(chapter.open ? gTrialChapterGrid.txt_close_time : gTrialChapterGrid.txt_open_time,
+			string.Format(cfg.Strings.Get(chapter.open ? TXT_CLOSE_TIME : TXT_OPEN_TIME).content, formatTime(chapter.timeLeft)));
+	}
+
+	/// <summary>
+	/// Seconds as hh:mm:ss, after the days when there is one or more.
+	/// </summary>
+	private static string formatTime(int left)
+	{
+		string time = string.Format("{0:D2}:{1:D2}:{2:D2}", left / 3600 % 24, left / 60 % 60, left % 60);
+		return left >= 86400 ? string.Format(cfg.Strings.Get(TXT_DAY).content, left / 86400) + " " + time : time;
 	}
 
 	private void OnChapterClose(int chapterId)

@@ -187,9 +187,16 @@ public class ZhanyiPanel : View
 
 	private GameObject btn_buy_chapter_fight_chance;
 
+	private GameObject btn_reset_stage;
+
 	protected override void onInit()
 	{
 		Bind(btn_back, OnClickBack);
+		Bind(btn_chapter_normal_off, OnClickPutong);
+		Bind(btn_chapter_advanced_off, OnClickJingying);
+		Bind(btn_left, OnClickLeft);
+		Bind(btn_right, OnClickRight);
+		Bind(btn_reset_stage, delegate (GameObject go) { OnResetStage(mCurStageId); });
 		Bind(btn_1sweep_chapter, OnClickSaodangChapter);
 		Bind(btn_buy_chapter_fight_chance, OnClickBuyChapterFightChance);
 		foreach (string btn in new[] { "btn_skip_fight", "btn_skip_fight5", "btn_skip_fight10" })
@@ -208,6 +215,10 @@ public class ZhanyiPanel : View
 		Bind(m_stage_info_mask, OnClickCloseStageInfo);
 		Bind(btn_3select_chapter, OnClickSelectChapter);
 		Bind(btn_close_select_chapter, OnClickCloseSelectChapter);
+		// The popups open on their buttons.
+		m_stage_info.SetActive(false);
+		m_rank_reward.SetActive(false);
+		m_select_chapter.SetActive(false);
 	}
 
 	protected override void onDestroy()
@@ -232,11 +243,19 @@ public class ZhanyiPanel : View
 		if (name == ChapterEvent.SHOW_SWEEP_PAIGE)
 		{
 			OnSSweep(arg);
-			fillChapterMap(m_chapter, mChapterId);
+			fillChapter(mChapterId);
 		}
 		else if (name == ChapterEvent.GET_CHAPTER_REWARD)
 		{
 			fillRankRewards();
+		}
+		else if (name == BattleEvent.BATTLE_END || name == ChapterEvent.CLEAR_KILL)
+		{
+			fillChapter(mChapterId);
+		}
+		else if (name == ChapterEvent.FIGHT_COUNT_CHANGED)
+		{
+			OnChapterFightCountChanged((int)arg);
 		}
 	}
 
@@ -405,14 +424,35 @@ public class ZhanyiPanel : View
 
 	private void OnClickJingying(GameObject go)
 	{
+		switchChapter(ChapterMgr.Instance.GetCurrentChapterId(ChapterType.YingXiong));
 	}
 
 	private void OnClickPutong(GameObject go)
 	{
+		switchChapter(ChapterMgr.Instance.GetCurrentChapterId(ChapterType.PuTong));
+	}
+
+	/// <summary>
+	/// Shows the chapter from its first stage; -1 (no chapter of that kind) tells so instead.
+	/// </summary>
+	private void switchChapter(int chapterId)
+	{
+		if (chapterId == -1)
+		{
+			ViewManager.Ins.ShowView<UIMessageBox>(LAYER_ALERT, Strings.Get(TXT_NO_AVAILABLE_CHAPTER).content);
+			return;
+		}
+		mChapterId = chapterId;
+		mCurStageId = ChapterCfg.Get(mChapterId).stageIds[0];
+		fillChapter(mChapterId);
 	}
 
 	private void setChapterTypeButtons(int type)
 	{
+		btn_chapter_normal_on.SetActive(type == ChapterType.PuTong);
+		btn_chapter_normal_off.SetActive(type != ChapterType.PuTong);
+		btn_chapter_advanced_on.SetActive(type == ChapterType.YingXiong);
+		btn_chapter_advanced_off.SetActive(type != ChapterType.YingXiong);
 	}
 
 	/// <summary>
@@ -448,10 +488,18 @@ public class ZhanyiPanel : View
 		gStageIcon.m_star_1.SetActive(rate >= 1);
 		gStageIcon.m_star_2.SetActive(rate >= 2);
 		gStageIcon.m_star_3.SetActive(rate >= 3);
+		fillStageFightCount(gStageIcon, stageId);
 	}
 
+	/// <summary>
+	/// Only a stage with a fight count shows the fights it has left.
+	/// </summary>
 	private void fillStageFightCount(GStageIcon gStageIcon, int stageId)
 	{
+		StageCfg stageCfg = StageCfg.Get(stageId);
+		gStageIcon.m_left_fight_count.SetActive(stageCfg.fightCount > 0);
+		int left = stageCfg.fightCount - ChapterMgr.Instance.GetChapter(stageCfg.chapterId).stages[stageId].kill;
+		SetLabelText(gStageIcon.txt_left_fight_count, string.Format(Strings.Get(TXT_FIGHT_COUNT_LEFT).content, Mathf.Max(0, left)));
 	}
 
 	private void updateFightEffectStatus(int chapterId)
@@ -460,9 +508,13 @@ public class ZhanyiPanel : View
 
 	private void fillChapter(int chapterId)
 	{
+		mType = ChapterCfg.Get(chapterId).type;
 		SetLabelText(txt_chapter_name, ChapterCfg.Get(chapterId).name);
+		setChapterTypeButtons(mType);
+		updateNavButtons(mType, chapterId);
 		fillChapterMap(m_chapter, chapterId);
 		fillRankRewards();
+		fillChapterFightCount();
 	}
 
 	private void OnClickStageIcon(GameObject go)
@@ -477,6 +529,7 @@ public class ZhanyiPanel : View
 		m_stage_info.SetActive(true);
 		SetLabelText(txt_cost, stageCfg.cost);
 		SetLabelText(txt_suggest_zhanli, stageCfg.suggestZhanli);
+		btn_reset_stage.SetActive(stageCfg.fightCount > 0);
 	}
 
 	private void fillStageInfo_showButton(StageCfg stageCfg)
@@ -522,14 +575,28 @@ public class ZhanyiPanel : View
 
 	private void OnClickLeft(GameObject go)
 	{
+		switchChapter(nextChapterId(mType, mChapterId, -1));
 	}
 
 	private void OnClickRight(GameObject go)
 	{
+		switchChapter(nextChapterId(mType, mChapterId, 1));
 	}
 
 	private void updateNavButtons(int type, int chapterId)
 	{
+		btn_left.SetActive(nextChapterId(type, chapterId, -1) != -1);
+		btn_right.SetActive(nextChapterId(type, chapterId, 1) != -1);
+	}
+
+	/// <summary>
+	/// The chapter of that type step chapters on in config order, or -1.
+	/// </summary>
+	private static int nextChapterId(int type, int chapterId, int step)
+	{
+		List<ChapterCfg> chapters = ChapterCfg.GetAll().FindAll(c => c.type == type);
+		int index = chapters.FindIndex(c => c.id == chapterId) + step;
+		return index >= 0 && index < chapters.Count ? chapters[index].id : -1;
 	}
 
 	private void OnTweenChapterPositionFinished()
@@ -551,14 +618,25 @@ public class ZhanyiPanel : View
 
 	private void OnChapterFightCountChanged(int chapterId)
 	{
+		if (chapterId == mChapterId)
+		{
+			fillChapterFightCount();
+		}
 	}
 
 	private void OnStageFightCountChanged(int stageId)
 	{
 	}
 
+	/// <summary>
+	/// Only a chapter with a fight count shows the fights left (with those bought) and sells more.
+	/// </summary>
 	private void fillChapterFightCount()
 	{
+		ChapterCfg chapterCfg = ChapterCfg.Get(mChapterId);
+		m_chapter_left_fight_count.SetActive(chapterCfg.fightCount > 0);
+		int left = chapterCfg.fightCount + ChapterMgr.Instance.GetChapterFightChanceBoughtNum(mChapterId) - ChapterMgr.Instance.GetChapter(mChapterId).kill;
+		SetLabelText(txt_chapter_left_fight_count, string.Format(Strings.Get(TXT_CHAPTER_FIGHT_COUNT_LEFT).content, Mathf.Max(0, left)));
 	}
 
 	private void OnFoodChanged(int food)

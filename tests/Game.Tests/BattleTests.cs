@@ -22,16 +22,16 @@ public class BattleTests : IDisposable
         for (int i = 0; i < frames; i++) EngineLoop.Tick(0.1f);
     }
 
-    static BattleArmyInfo Info(int id, byte pos)
+    static BattleArmyInfo Info(int id, byte pos, float hpPercent = 0)
     {
-        return new BattleArmyInfo { id = id, posIndex = pos, auto = true };
+        return new BattleArmyInfo { id = id, posIndex = pos, auto = true, hpPercent = hpPercent };
     }
 
-    Army StartBattle()
+    Army StartBattle(float hpPercent = 0)
     {
         h.Send(new SBattleStart
         {
-            attackers = new List<BattleArmyInfo> { Info(1, 0), Info(2, 1) },
+            attackers = new List<BattleArmyInfo> { Info(1, 0), Info(2, 1, hpPercent) },
             defenders = new List<BattleArmyInfo> { Info(11, 0) },
         }, () => ArmyMgr.Instance.GetArmy(1) != null && Find<BattlePanel>() != null && Find<BattlePanel>().gameObject.activeInHierarchy);
         return ArmyMgr.Instance.GetArmy(1);
@@ -111,14 +111,15 @@ public class BattleTests : IDisposable
     [Fact]
     public void ExitButtonSendsTheFieldAndDebugExitQuits()
     {
-        StartBattle();
-        Play(new HpChanged { id = 1, hp = 0, realHpChange = -5 });
-        Tick(1);
+        StartBattle(60);
+        Play(new HpChanged { id = 1, hp = 0, realHpChange = -5 }, new HpChanged { id = 2, hp = 50, realHpChange = -10 });
+        Tick(2);
         UICamera.Notify(GameObject.Find("btn_exit"), "OnClick", null);
         CExitBattle exit = h.Received<CExitBattle>();
         Assert.False(exit.attackerWin);
         Assert.Equal(1, exit.attackerDie);
         Assert.Equal(new[] { 2 }, exit.attackerHpInfo.Keys);
+        Assert.Equal(50, exit.attackerHpInfo[2]);
         Assert.Null(ArmyMgr.Instance.GetArmy(2));
         StartBattle();
         UICamera.Notify(GameObject.Find("btn_debug_exit"), "OnClick", null);
