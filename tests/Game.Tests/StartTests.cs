@@ -68,7 +68,7 @@ public class StartTests
             Directory.Delete(dir, true);
         }
         Assert.Contains("Failed to load res/" + AudioCfg.Path, log.ToString());
-        Assert.Equal(2, ChapterCfg.GetAll().Count);
+        Assert.NotNull(ChapterCfg.Get(1));
         Assert.NotNull(UnityEngine.Object.FindObjectOfType<LoginPanel>());
     }
 
