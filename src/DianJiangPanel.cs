@@ -98,7 +98,7 @@ public class DianJiangPanel : View
 	void OnSPointHero(SPointHero msg)
 	{
 		m_results.SetActive(true);
-		SetLabelText(txt_name, msg.heroTypeId);
+		SetLabelText(txt_name, HeroPracticePanel.HeroName(msg.heroTypeId));
 	}
 
 	void FillDrops(ItemMgr.ItemDescInfo itemDescInfo)
@@ -130,7 +130,10 @@ public class DianJiangPanel : View
 			int idx = i * heads.Length + j;
 			heads[j].gameObject.SetActive(idx < _mHeros.size);
 			if (idx < _mHeros.size)
+			{
+				SetLabelText(heads[j].txt_name, HeroPracticePanel.HeroName(_mHeros[idx].typeId));
 				heads[j].m_select.SetActive(_mHeros[idx] == _mSelected);
+			}
 		}
 	}
 

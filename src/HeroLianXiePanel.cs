@@ -28,6 +28,7 @@ public class HeroLianXiePanel : View
     private GameObject btn_back;
     private GameObject btn_zhuying;
     private GameObject btn_lianxie;
+    private GameObject txt_lianxie;
 
     public HeroLianXiePanel()
     {
@@ -52,12 +53,20 @@ public class HeroLianXiePanel : View
         mMainHeroId = arg.Key;
         selectedLianXieId = arg.Value;
         mMaterialHeros.Clear();
+        cfg.HeroLianXieCfg lianXie = cfg.HeroLianXieCfg.Get(selectedLianXieId);
+        SetLabelText(txt_lianxie, lianXie != null ? lianXie.name + ": " + lianXie.desc : "");
+    }
+
+    private void ShowActiveTip()
+    {
+        ViewManager.Ins.ShowView<UIMessageBox>(LAYER_ALERT, cfg.Strings.Get(ALREADY_ACTIVE_TIP_ID).content);
     }
 
     private void OnSHeroLianXie(SHeroLianXie msg)
     {
         HeroMgr.Instance.GetHero(msg.targetHeroId).activeLianXie.Add(msg.lianXieId);
         mMaterialHeros.Clear();
+        ShowActiveTip();
     }
 
     protected override void onHide(Type childView = null)
@@ -86,8 +95,13 @@ public class HeroLianXiePanel : View
 
     private void OnClickLianXie(GameObject go)
     {
-        if (selectedLianXieId == 0 || HeroMgr.Instance.GetHero(mMainHeroId).activeLianXie.Contains(selectedLianXieId))
+        if (selectedLianXieId == 0)
             return;
+        if (HeroMgr.Instance.GetHero(mMainHeroId).activeLianXie.Contains(selectedLianXieId))
+        {
+            ShowActiveTip();
+            return;
+        }
         OnlineMgr.Ins.Send(new CHeroLianXie { lianXieId = selectedLianXieId, targetHeroId = mMainHeroId,
             materialHeroIds = new List<long>(mMaterialHeros) });
     }

@@ -36,6 +36,7 @@ public class HeroPracticePanel : View
     private GameObject m_wujiangshengji_003;
 
     private GameObject txt_cardLevel;
+    private GameObject txt_cardName;
 
     private GameObject txt_bingli;
     private GameObject txt_wuli;
@@ -84,6 +85,7 @@ public class HeroPracticePanel : View
         foreach (GameObject head in m_heads)
             Bind(head, onClickHeadCell);
         Bind(btn_shengji, OnClickShengji);
+        Bind(btn_back, OnClickBack);
     }
 
     protected override void onDestroy()
@@ -119,6 +121,7 @@ public class HeroPracticePanel : View
 
     #region 点击事件
 	private void OnClickBack(GameObject go) {
+		Hide();
 	}
 
 	private void OnClickAuto(GameObject go) {
@@ -184,6 +187,7 @@ public class HeroPracticePanel : View
     private void FillMainHero(long heroId)
     {
         HeroInfo hero = HeroMgr.Instance.GetHero(heroId);
+        SetLabelText(txt_cardName, HeroName(hero.typeId));
         SetLabelText(txt_cardLevel, hero.level);
         SetLabelText(txt_level, hero.level);
         SetLabelText(txt_exp, hero.exp);
@@ -196,7 +200,16 @@ public class HeroPracticePanel : View
     {
         cell.m_herohead.SetActive(hero != null);
         cell.m_defaultFrame.SetActive(hero == null);
-        SetLabelText(cell.txt_heroName, hero != null ? "Lv." + hero.level : "");
+        SetLabelText(cell.txt_heroName, hero != null ? HeroName(hero.typeId) + " Lv." + hero.level : "");
+    }
+
+    /// <summary>
+    /// The name of the hero's type, empty for a type the hero table lacks.
+    /// </summary>
+    public static string HeroName(int heroTypeId)
+    {
+        cfg.HeroCfg heroCfg = cfg.HeroCfg.Get(heroTypeId);
+        return heroCfg != null ? heroCfg.name : "";
     }
 
     private void UpdateMoney()

@@ -24,6 +24,18 @@ public class HeroSearchMgr : Singleton<HeroSearchMgr>
 
 	private float _nextFreeLeftTime;
 
+	/// <summary>
+	/// Game time at which _nextFreeLeftTime arrived; the time left counts down from there.
+	/// </summary>
+	private float _nextFreeArrivedAt;
+
+	/// <summary>
+	/// The gem single search (id 3 of HeroSearchPanel's rows), the one the free timer is for.
+	/// </summary>
+	private const int BaoShiSearchId = 3;
+
+	private int _yuanBao;
+
 	public HeroSearchMgr()
 	{
 	}
@@ -54,11 +66,19 @@ public class HeroSearchMgr : Singleton<HeroSearchMgr>
 	{
 		get
 		{
-			return _nextFreeLeftTime;
+			return Mathf.Max(0, _nextFreeLeftTime - (Time.time - _nextFreeArrivedAt));
 		}
 		protected set
 		{
 		}
+	}
+
+	/// <summary>
+	/// The gems the player holds, as the emperor messages tell.
+	/// </summary>
+	public int YuanBao
+	{
+		get { return _yuanBao; }
 	}
 
 	public List<DropDetail> Drops
@@ -80,6 +100,8 @@ public class HeroSearchMgr : Singleton<HeroSearchMgr>
 		SFreeSearchTimesChanged.handler = OnSFreeSearchTimesChanged;
 		SSearchHero.handler = OnSSearchHero;
 		SSearchTimeChanged.handler = OnYBSearchTimeChanged;
+		SEmperorInfo.handler += msg => _yuanBao = msg.info.yuanbao;
+		SEmperorUpdateYuanbao.handler += msg => _yuanBao = msg.yuanbao;
 		OnlineEvent.OnCloseSession += OnCloseSession;
 	}
 
@@ -95,6 +117,7 @@ public class HeroSearchMgr : Singleton<HeroSearchMgr>
 		_yuanBaoSearchTimes = msg.singleBaoshiSearchTimes;
 		_vipSearchTimes = msg.singleVipSearchTimes;
 		_nextFreeLeftTime = msg.freeBaoShiSearchTimeLeft;
+		_nextFreeArrivedAt = Time.time;
 		if (HeroSearchEvent.OnYuanBaoSearchTimesChanged != null)
 			HeroSearchEvent.OnYuanBaoSearchTimesChanged();
 	}
@@ -114,12 +137,12 @@ public class HeroSearchMgr : Singleton<HeroSearchMgr>
 	}
 
 	/// <summary>
-	/// A single search with no free-times counter is the baoshi search, free once its timer ran out.
+	/// The single baoshi search is free once its timer ran out.
 	/// </summary>
 	public void SearchHeros(int id, int num)
 	{
 		OnlineMgr.Ins.Send(new CSearchHero { searchId = id, num = num,
-			isFreeBaoShiSearch = num == 1 && !mDicFreeTime.ContainsKey(id) && _nextFreeLeftTime <= 0 });
+			isFreeBaoShiSearch = num == 1 && id == BaoShiSearchId && NextFreeLeftTime <= 0 });
 	}
 
 	private void OnYBSearchTimeChanged(SSearchTimeChanged msg)

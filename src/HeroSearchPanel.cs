@@ -150,6 +150,11 @@ public class HeroSearchPanel : View
 
 	private GameObject m_resultmask;
 
+	/// <summary>
+	/// The timer that counts the free gem search down on screen while the panel shows.
+	/// </summary>
+	private int _freeTimeLoopId;
+
 	
 	public HeroSearchPanel()
 	{
@@ -187,6 +192,7 @@ public class HeroSearchPanel : View
 		m_results.SetActive(false);
 		OnCloseConfirmBox(null);
 		FillSearchLabels();
+		_freeTimeLoopId = TimeUtil.LoopCall(1, args => FillSearchLabels());
 	}
 
 	protected override void onHide(Type childView = null)
@@ -194,6 +200,7 @@ public class HeroSearchPanel : View
 		HeroSearchEvent.OnSearchHeros -= OnSearchHeros;
 		HeroSearchEvent.OnFreeTimeChanged -= OnFreeTimeChanged;
 		HeroSearchEvent.OnYuanBaoSearchTimesChanged -= OnDataChange;
+		TimeUtil.CancelCall(_freeTimeLoopId);
 	}
 
 	private void OnDataChange()
@@ -224,6 +231,7 @@ public class HeroSearchPanel : View
 	private void FillSearchLabel(int idx, GSearchLabel g)
 	{
 		UpdateFreeStatus(idx, g);
+		SetLabelText(g.txt_currency_num, SearchHeroCfg.Get(_searchIds[idx]).consumeNum);
 		if (idx >= 2)
 			SetLabelText(g.txt_times, idx == 2 ? HeroSearchMgr.Instance.YuanBaoSearchTimes : HeroSearchMgr.Instance.VipSearchTimes);
 	}
@@ -231,18 +239,38 @@ public class HeroSearchPanel : View
 	private void UpdateFreeStatus(int idx, GSearchLabel g)
 	{
 		int free = HeroSearchMgr.Instance.GetFreeTime(_searchIds[idx]);
-		g.m_Free.SetActive(free > 0);
+		g.m_Free.SetActive(IsFree(idx));
 		SetLabelText(g.txt_free, free);
+		// The gem search alone waits for its free time.
+		int left = Mathf.CeilToInt(HeroSearchMgr.Instance.NextFreeLeftTime);
+		g.m_free_left_time.SetActive(_searchIds[idx] == 3 && left > 0);
+		if (_searchIds[idx] == 3 && left > 0)
+			SetLabelText(g.txt_next_free_left_time, string.Format("{0:D2}:{1:D2}:{2:D2}", left / 3600, left / 60 % 60, left % 60));
+	}
+
+	/// <summary>
+	/// A single search of row idx costs nothing: a free count is left, or the gem search's free time came.
+	/// </summary>
+	private bool IsFree(int idx)
+	{
+		return HeroSearchMgr.Instance.GetFreeTime(_searchIds[idx]) > 0 || (_searchIds[idx] == 3 && HeroSearchMgr.Instance.NextFreeLeftTime <= 0);
 	}
 
 	private void UpdateConfirm()
 	{
-		m_confirm.m_this_time_free.SetActive(HeroSearchMgr.Instance.GetFreeTime(_searchIds[_selectedIdx]) > 0);
+		m_confirm.m_this_time_free.SetActive(IsFree(_selectedIdx));
+		SetLabelText(m_confirm.txt_need_one, SearchHeroCfg.Get(_searchIds[_selectedIdx]).consumeNum);
+		SetLabelText(m_confirm.txt_need_ten, SearchHeroCfg.Get(_tenSearchIds[_selectedIdx]).consumeNum);
+		SetLabelText(m_confirm.txt_own, HeroSearchMgr.Instance.YuanBao);
 	}
 
 	private void OnClickSearch(bool ten)
 	{
-		HeroSearchMgr.Instance.SearchHeros(ten ? _tenSearchIds[_selectedIdx] : _searchIds[_selectedIdx], ten ? 10 : 1);
+		SearchHeroCfg search = SearchHeroCfg.Get(ten ? _tenSearchIds[_selectedIdx] : _searchIds[_selectedIdx]);
+		if ((ten || !IsFree(_selectedIdx)) && search.consumeType == PriceType.YuanBao && HeroSearchMgr.Instance.YuanBao < search.consumeNum)
+			ProcessCannotSearch();
+		else
+			HeroSearchMgr.Instance.SearchHeros(search.id, ten ? 10 : 1);
 	}
 
 	private void OnCloseConfirmBox(GameObject go)
@@ -253,6 +281,7 @@ public class HeroSearchPanel : View
 
 	private void ProcessCannotSearch()
 	{
+		ViewManager.Ins.ShowView<UIMessageBox>(LAYER_ALERT, Strings.Get(TxtNotEnoughRmbContent).content);
 	}
 
 	private void ShowShopPanel()
@@ -302,7 +331,7 @@ public class HeroSearchPanel : View
 			cards[_curShowDropIdx].gameObject.SetActive(_curShowDropIdx < _drops.Count);
 			if (_curShowDropIdx < _drops.Count)
 			{
-				SetLabelText(cards[_curShowDropIdx].txt_name, _drops[_curShowDropIdx].id);
+				SetLabelText(cards[_curShowDropIdx].txt_name, HeroPracticePanel.HeroName(_drops[_curShowDropIdx].id));
 				SetLabelText(cards[_curShowDropIdx].txt_num, _drops[_curShowDropIdx].num);
 			}
 		}

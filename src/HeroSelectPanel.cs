@@ -20,6 +20,10 @@ public class HeroSelectPanel : View
     /// </summary>
     private static readonly HashSet<HeroInfo> mSelected = new HashSet<HeroInfo>();
     private GameObject mLastSelected;
+    /// <summary>
+    /// The heads of the rows in the order of mHeros.
+    /// </summary>
+    private readonly List<GHeroSelectHead> mHeads = new List<GHeroSelectHead>();
     private GameObject btn_back;
     private GameObject txt_rebirth_hint;
     private GameObject m_headlist;
@@ -37,8 +41,7 @@ public class HeroSelectPanel : View
     {
         Bind(btn_ok, OnClickOk);
         Bind(btn_back, OnClickBack);
-        foreach (GHeroSelectHead head in m_cell.GetComponentsInChildren<GHeroSelectHead>(true))
-            Bind(head.gameObject, OnClickHeroHead);
+        m_cell.gameObject.SetActive(false);
     }
 
     protected override void onDestroy()
@@ -59,7 +62,7 @@ public class HeroSelectPanel : View
     }
 
     /// <summary>
-    /// Fills line i; the prefab holds one line, so the first heads of the list are shown.
+    /// Fills line i, a copy of m_cell.
     /// </summary>
     private void FillCell(GameObject cell, int i)
     {
@@ -70,8 +73,10 @@ public class HeroSelectPanel : View
             heads[j].gameObject.SetActive(idx < mHeros.size);
             if (idx >= mHeros.size)
                 continue;
+            mHeads.Add(heads[j]);
+            Bind(heads[j].gameObject, OnClickHeroHead);
+            SetLabelText(heads[j].txt_name, HeroPracticePanel.HeroName(mHeros[idx].typeId));
             SetLabelText(heads[j].txt_level, mHeros[idx].level);
-            heads[j].m_select.SetActive(mSelected.Contains(mHeros[idx]));
         }
     }
 
@@ -80,16 +85,33 @@ public class HeroSelectPanel : View
         mHeros.Clear();
         foreach (HeroInfo hero in mSelectArg.heros)
             mHeros.Add(hero);
-        FillCell(m_cell.gameObject, 0);
+        foreach (Transform child in m_headlist.transform)
+            Destroy(child.gameObject);
+        mHeads.Clear();
+        // Five heads a row, one row a copy of m_cell, as PackagePanel.fillItems does.
+        int perRow = m_cell.GetComponentsInChildren<GHeroSelectHead>(true).Length;
+        for (int i = 0; i * perRow < mHeros.size; i++)
+        {
+            GameObject row = NGUITools.AddChild(m_headlist, m_cell.gameObject);
+            row.SetActive(true);
+            FillCell(row, i);
+        }
+        UpdateSelected();
+    }
+
+    private void UpdateSelected()
+    {
+        for (int i = 0; i < mHeads.Count; i++)
+            mHeads[i].m_select.SetActive(mSelected.Contains(mHeros[i]));
         SetLabelText(txt_num, mSelected.Count + "/" + mSelectArg.maxNum);
     }
 
     private void OnClickHeroHead(GameObject go)
     {
-        HeroInfo hero = mHeros[Array.IndexOf(m_cell.GetComponentsInChildren<GHeroSelectHead>(true), go.GetComponent<GHeroSelectHead>())];
+        HeroInfo hero = mHeros[mHeads.IndexOf(go.GetComponent<GHeroSelectHead>())];
         if (!mSelected.Remove(hero) && mSelected.Count < mSelectArg.maxNum)
             mSelected.Add(hero);
-        FillHeros();
+        UpdateSelected();
     }
 
     private void OnClickOk(GameObject go)

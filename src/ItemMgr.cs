@@ -125,6 +125,12 @@ public partial class ItemMgr : Singleton<ItemMgr>
 		return ids;
 	}
 
+	// The hero type that a fragment item composes.
+	public int GetHeroTypeIdByFrag(int fragItemId)
+	{
+		return cfg.HeroCfg.GetAll().Find(hero => hero.heroFragId == fragItemId).id;
+	}
+
 	public int GetItemNum(int itemId)
 	{
 		int num = 0;

@@ -31,6 +31,10 @@ public class PackagePanel : View
 	/// Item currently highlighted in the grid; updateSelect keeps the grid in step with it.
 	/// </summary>
 	int mSelectItemId;
+	/// <summary>
+	/// The item type the grid shows (a fragment tab), -1 for all items.
+	/// </summary>
+	int mFilterType = -1;
 
 	//图纸碎片
 	GameObject btn_frag;
@@ -60,6 +64,8 @@ public class PackagePanel : View
 		m_cell.gameObject.SetActive(false);
 		Bind(btn_use, OnClickUse);
 		Bind(btn_back, OnClickBack);
+		Bind(btn_jianghun, OnClickJianghun);
+		Bind(btn_frag, OClickFrag);
 	}
 
 	protected override void onDestroy()
@@ -70,6 +76,7 @@ public class PackagePanel : View
 	{
 		ItemEvent.itemChangedEvent += OnItemChanged;
 		ItemEvent.OnUseItem += OnUseItem;
+		HeroEvent.onSynthesisHero += OnSynthesisHero;
 		fillItems();
 		selectFirstItem();
 	}
@@ -78,6 +85,7 @@ public class PackagePanel : View
 	{
 		ItemEvent.itemChangedEvent -= OnItemChanged;
 		ItemEvent.OnUseItem -= OnUseItem;
+		HeroEvent.onSynthesisHero -= OnSynthesisHero;
 	}
 
 	void OnClickBack(GameObject go)
@@ -92,22 +100,41 @@ public class PackagePanel : View
 
 	void OnClickUse(GameObject go)
 	{
-		if (mSelectItemId != 0)
+		if (mSelectItemId == 0)
+			return;
+		// A hero fragment is not used up: it composes its hero.
+		if (cfg.ItemsCfg.Get(mSelectItemId).type == cfg.ItemType.HeroFrag)
+			HeroMgr.Instance.SynthesisHero(ItemMgr.Instance.GetHeroTypeIdByFrag(mSelectItemId));
+		else
 			ItemMgr.Instance.UseItem(mSelectItemId);
 	}
 
 	void OnClickJianghun(GameObject go)
 	{
+		ShowType(cfg.ItemType.HeroFrag);
 	}
 
 	void OClickFrag(GameObject go)
 	{
+		ShowType(cfg.ItemType.EuipFrag);
+	}
+
+	/// <summary>
+	/// A fragment tab shows only its fragments; a second click on it shows all items again.
+	/// </summary>
+	void ShowType(int type)
+	{
+		mFilterType = mFilterType == type ? -1 : type;
+		fillItems();
+		selectFirstItem();
 	}
 
 	void filter()
 	{
 		mListItemIds.Clear();
 		mListItemIds.AddRange(ItemMgr.Instance.GetItemIds());
+		if (mFilterType >= 0)
+			mListItemIds.RemoveAll(id => cfg.ItemsCfg.Get(id).type != mFilterType);
 	}
 
 	void OnItemChanged(int itemId, int amount)
@@ -124,7 +151,16 @@ public class PackagePanel : View
 
 	void OnUseItem(int itemId, DropDetail dropDetail)
 	{
-		ViewManager.Ins.ShowView<RewardTip>(LAYER_ALERT, dropDetail);
+		// A point-hero item offers the heroes of its drop; the pick is DianJiangPanel's.
+		if (cfg.ItemsCfg.Get(itemId).usage == cfg.ItemUsage.PointHero && dropDetail.dropHeroes != null)
+			ViewManager.Ins.ShowView<DianJiangPanel>(LAYER_DIALOG, new KeyValuePair<int, List<int>>(itemId, new List<int>(dropDetail.dropHeroes.Keys)));
+		else
+			ViewManager.Ins.ShowView<RewardTip>(LAYER_ALERT, dropDetail);
+	}
+
+	void OnSynthesisHero(int heroTypeId)
+	{
+		ViewManager.Ins.ShowView<ComposeResultPanel>(LAYER_DIALOG, new ComposeContext { type = ComposeContext.ComposeType.Hero, id = heroTypeId });
 	}
 
 	private void fillItemGrid(GPackageItemGrid gPackageItemGrid, int itemId)

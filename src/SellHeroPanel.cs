@@ -60,6 +60,8 @@ public class SellHeroPanel : View
     {
         if (heroIds.Count > 0)
             SellHero();
+        else
+            ViewManager.Ins.ShowView<UIMessageBox>(LAYER_ALERT, cfg.Strings.Get(SELECT_HERO_TIP).content);
     }
 
     private void SellHero()
@@ -115,6 +117,7 @@ public class SellHeroPanel : View
     private void UpdateCell(GameObject cell, int i)
     {
         GSellHeroCell g = cell.GetComponent<GSellHeroCell>();
+        SetLabelText(g.txt_name, HeroPracticePanel.HeroName(mHeros[i].typeId));
         SetLabelText(g.txt_level, mHeros[i].level);
         g.m_ck.SetActive(heroIds.Contains(mHeros[i].heroId));
     }
@@ -125,6 +128,11 @@ public class SellHeroPanel : View
         int i = Array.IndexOf(m_cell.GetComponentsInChildren<GSellHeroCell>(true), go.GetComponent<GSellHeroCell>());
         if (!heroIds.Remove(mHeros[i].heroId))
             heroIds.Add(mHeros[i].heroId);
+        // The price of the picked heroes, till the reply tells what they sold for.
+        mMoney = 0;
+        foreach (HeroInfo hero in mHeros)
+            if (heroIds.Contains(hero.heroId))
+                mMoney += cfg.HeroCfg.Get(hero.typeId).price;
         UpdateCell(go, i);
         FillInfo();
     }

@@ -65,7 +65,15 @@ public class UpgradeSkillPanel : View {
 		heroInfo = HeroMgr.Instance.GetHero(heroId);
 		selectedSkillIndex = heroInfo.skills.IndexOf(selectedSkillId);
 		HeroEvent.onHeroChanged += OnHeroChanged;
-		SetLabelText(txt_skill, selectedSkillId);
+		FillSkill();
+	}
+
+	/// <summary>
+	/// The selected skill's name and level.
+	/// </summary>
+	private void FillSkill() {
+		cfg.MainHeroSkillCfg skill = cfg.MainHeroSkillCfg.Get(selectedSkillId);
+		SetLabelText(txt_skill, skill != null ? skill.name + " Lv." + skill.level : selectedSkillId.ToString());
 	}
 
 	protected override void onHide(Type childView = null) {
@@ -83,6 +91,6 @@ public class UpgradeSkillPanel : View {
 		if (hero.heroId != heroId)
 			return;
 		selectedSkillId = hero.skills[selectedSkillIndex];
-		SetLabelText(txt_skill, selectedSkillId);
+		FillSkill();
 	}
 }

@@ -85,6 +85,7 @@ public partial class HeroCfg
 {
     static Dictionary<int, HeroCfg> GetDict() { return CfgDict.Build(allList, r => r.id, Path); }
     public static HeroCfg Get(int id) { HeroCfg item; all.TryGetValue(id, out item); return item; }
+    public static List<HeroCfg> GetAll() { return allList; }
 }
 
 public partial class HeroEvolveCfg
@@ -100,6 +101,7 @@ public partial class HeroExpCfg
 public partial class HeroLianXieCfg
 {
     static Dictionary<int, HeroLianXieCfg> GetDict() { return CfgDict.Build(allList, r => r.id, Path); }
+    public static HeroLianXieCfg Get(int id) { HeroLianXieCfg item; all.TryGetValue(id, out item); return item; }
 }
 
 public partial class HeroModelCfg

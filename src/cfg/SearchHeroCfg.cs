@@ -35,6 +35,8 @@ namespace cfg
 
         private static Dictionary<int, SearchHeroCfg> all = null;
 
+        public static SearchHeroCfg Get(int id) { SearchHeroCfg item; all.TryGetValue(id, out item); return item; }
+
         public static void Load(byte[] bytes)
         {
             all = new Dictionary<int, SearchHeroCfg>();

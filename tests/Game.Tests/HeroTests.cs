@@ -1,158 +1,215 @@
 using System.Collections.Generic;
+using emperor.msg;
 using hero.msg;
 using packages.msg;
 using practice.msg;
 using searchhero.msg;
-using UnityEngine;
 using Xunit;
 
 public class HeroTests
 {
-    static Hero H(long id, int level = 1) { return new Hero { heroId = id, typeId = 100 + (int)id, level = level, activeLianXie = new HashSet<int>(), skills = new List<int> { 7, 8 } }; }
+    static Hero H(long id, int typeId, int level = 1) { return new Hero { heroId = id, typeId = typeId, level = level, activeLianXie = new HashSet<int>(), skills = new List<int> { 7001 } }; }
 
-    static void Click(GameObject go) { UICamera.Notify(go, "OnClick", null); }
-
-    static T Shown<T>(GameHarness h, object param) where T : View
-    {
-        ViewManager.Ins.ShowView<T>(View.LAYER_DIALOG, param);
-        T view = null;
-        h.Until(() => (view = Object.FindObjectOfType<T>()) != null && view.gameObject.activeSelf);
-        return view;
-    }
-
-    static GameHarness WithHeroes(params Hero[] heroes)
+    /// <summary>Signs in to the main menu with heroes 1..6 of types 101..106.</summary>
+    static GameHarness Entered()
     {
         GameHarness h = new GameHarness();
-        h.Send(new SAllHeroes { heroes = new List<Hero>(heroes) }, () => HeroMgr.Instance.GetHeros().Count == heroes.Length);
+        h.Enter();
+        List<Hero> heroes = new List<Hero>();
+        for (int i = 1; i <= 6; i++)
+            heroes.Add(H(i, 100 + i, i == 1 ? 3 : 1));
+        h.Send(new SAllHeroes { heroes = heroes }, () => HeroMgr.Instance.GetHeros().Count == 6);
         return h;
+    }
+
+    /// <summary>The main menu button, then the hero picker's first head and ok.</summary>
+    static void PickFirst(GameHarness h, string button)
+    {
+        h.Click("UIMainMenu/" + button);
+        h.Click("HeroSelectPanel/m_headlist/m_cell/m_head1");
+        h.Click("HeroSelectPanel/btn_ok");
     }
 
     [Fact]
     public void RosterArrivesAndIsKept()
     {
-        using var h = WithHeroes(H(1), H(2));
-        h.Send(new SAddHero { hero = H(3) }, () => HeroMgr.Instance.GetHero(3) != null);
+        using var h = new GameHarness();
+        h.Send(new SAllHeroes { heroes = new List<Hero> { H(1, 101), H(2, 102) } }, () => HeroMgr.Instance.GetHeros().Count == 2);
+        h.Send(new SAddHero { hero = H(3, 103) }, () => HeroMgr.Instance.GetHero(3) != null);
         h.Send(new SRemoveHero { heroId = 1 }, () => HeroMgr.Instance.GetHero(1) == null);
         h.Send(new SHeroExpChanged { heroId = 2, level = 5, exp = 40 }, () => HeroMgr.Instance.GetHero(2).level == 5);
         h.Send(new SReviewHero { heroes = new HashSet<int> { 102 } }, () => HeroMgr.Instance.IsReviewed(102));
         Assert.Equal(40, HeroMgr.Instance.GetHero(2).exp);
-        h.Send(new SAllHeroes { heroes = new List<Hero> { H(9) } }, () => HeroMgr.Instance.GetHero(3) == null);
+        h.Send(new SAllHeroes { heroes = new List<Hero> { H(9, 109) } }, () => HeroMgr.Instance.GetHero(3) == null);
     }
 
     [Fact]
-    public void PracticeWithMaterials()
+    public void PracticeWithTwoMaterials()
     {
-        using var h = WithHeroes(H(1, 3), H(2), H(3));
-        HeroPracticePanel panel = Shown<HeroPracticePanel>(h, 1L);
-        Click(panel.transform.Find("btn_shengji").gameObject); // no materials: nothing sent
-        Click(panel.transform.Find("m_head1").gameObject);
-        HeroSelectPanel select = null;
-        h.Until(() => (select = Object.FindObjectOfType<HeroSelectPanel>()) != null && select.gameObject.activeSelf);
-        GHeroSelectHead[] heads = select.GetComponentsInChildren<GHeroSelectHead>(true);
-        Click(heads[0].gameObject);
-        Click(heads[1].gameObject);
-        Click(select.transform.Find("btn_ok").gameObject);
-        Click(panel.transform.Find("btn_shengji").gameObject);
+        using var h = Entered();
+        h.Send(new SAddHero { hero = H(7, 101) }, () => HeroMgr.Instance.GetHero(7) != null);
+        PickFirst(h, "btn_practice");
+        h.Until(() => GameHarness.Text("HeroPracticePanel/txt_cardName") == "Zhao Yun");
+        h.Click("HeroPracticePanel/btn_shengji"); // no materials: nothing sent
+        h.Click("HeroPracticePanel/m_head1");
+        h.Click("m_cell/m_head1");
+        h.Click("m_cell/m_head1#2"); // the sixth candidate, on the second row
+        h.Click("HeroSelectPanel/btn_ok");
+        Assert.Equal("Guan Yu Lv.1", GameHarness.Text("HeroPracticePanel/m_head1/txt_heroName"));
+        h.Click("HeroPracticePanel/btn_shengji");
         CPractice c = h.Received<CPractice>();
         Assert.Equal(1L, c.targetHeroId);
-        Assert.Equal(new HashSet<long> { 2, 3 }, c.materialsHeroIds);
-
-        HeroResultPanel result = null;
-        h.Send(new SPractice { targetHeroId = 1 }, () => (result = Object.FindObjectOfType<HeroResultPanel>()) != null && result.gameObject.activeSelf);
-        Assert.Equal("3", result.transform.Find("txt_cur_level").GetComponent<UILabel>().text);
+        Assert.Equal(new HashSet<long> { 2, 7 }, c.materialsHeroIds);
+        h.Send(new SHeroExpChanged { heroId = 1, level = 4, exp = 20 }, () => true);
+        h.Send(new SPractice { targetHeroId = 1 }, () => GameHarness.Text("HeroResultPanel/txt_cur_level") == "4");
+        h.Click("HeroResultPanel/m_mask");
+        h.Click("HeroPracticePanel/btn_back");
+        h.Until(() => GameHarness.Find("HeroPracticePanel/btn_shengji") == null);
     }
 
     [Fact]
-    public void RecruitFreeAndPaidWithCounters()
+    public void UpgradeSkill()
     {
-        using var h = new GameHarness();
-        h.Send(new SSearchInfo { freeSearchTimes = new Dictionary<int, int> { { 1, 2 } }, singleBaoshiSearchTimes = 4, singleVipSearchTimes = 1 },
-            () => HeroSearchMgr.Instance.GetFreeTime(1) == 2);
-        HeroSearchPanel panel = Shown<HeroSearchPanel>(h, null);
-        GSearchLabel copper = panel.transform.Find("m_copper").GetComponent<GSearchLabel>();
-        Assert.True(copper.m_Free.activeSelf);
-        Click(panel.transform.Find("m_gem").gameObject);
-        Click(panel.transform.Find("m_confirm/btn_one_at_a_time").gameObject);
+        using var h = Entered();
+        PickFirst(h, "btn_skill");
+        h.Until(() => GameHarness.Text("UpgradeSkillPanel/txt_skill") == "Charge Lv.1");
+        h.Click("UpgradeSkillPanel/btn_upgrade");
+        CUpgradeSkill c = h.Received<CUpgradeSkill>();
+        Assert.Equal((1L, 7001), (c.heroId, c.skillId));
+        h.Send(new SUpgradeSkill { heroId = 1, oldSkillId = 7001, newSkillId = 7002 }, () => GameHarness.Text("UpgradeSkillPanel/txt_skill") == "Charge Lv.2");
+        h.Click("UpgradeSkillPanel/btn_upgrade");
+        Assert.Equal(7002, h.Received<CUpgradeSkill>().skillId);
+        h.Click("UpgradeSkillPanel/btn_back");
+    }
+
+    [Fact]
+    public void LinkHeroThenTheTip()
+    {
+        using var h = Entered();
+        PickFirst(h, "btn_lianxie");
+        h.Until(() => GameHarness.Text("HeroLianXiePanel/txt_lianxie").StartsWith("Five Tigers: "));
+        h.Click("HeroLianXiePanel/btn_zhuying");
+        h.Click("m_cell/m_head1");
+        h.Click("HeroSelectPanel/btn_ok");
+        h.Click("HeroLianXiePanel/btn_lianxie");
+        CHeroLianXie c = h.Received<CHeroLianXie>();
+        Assert.Equal((301, 1L, 2L), (c.lianXieId, c.targetHeroId, c.materialHeroIds[0]));
+        h.Send(new SHeroLianXie { targetHeroId = 1, lianXieId = 301, materialHeroIds = new List<long> { 2 } },
+            () => GameHarness.Text("UIMessageBox/txt_msg") == "This link is active");
+        h.Click("UIMessageBox/btn_ok");
+        h.Click("HeroLianXiePanel/btn_lianxie"); // already active: the tip again, nothing sent
+        h.Until(() => GameHarness.Text("UIMessageBox/txt_msg") == "This link is active");
+    }
+
+    [Fact]
+    public void SearchFreeThenPaidThenRefused()
+    {
+        using var h = Entered();
+        h.Send(new SEmperorUpdateYuanbao { yuanbao = 300 }, () => HeroSearchMgr.Instance.YuanBao == 300);
+        h.Send(new SSearchInfo { freeSearchTimes = new Dictionary<int, int> { { 1, 2 } }, singleBaoshiSearchTimes = 4, freeBaoShiSearchTimeLeft = 2 }, () => true);
+        h.Click("UIMainMenu/btn_hero_search");
+        h.Until(() => GameHarness.Text("m_copper/txt_currency_num") == "1000");
+        h.Click("HeroSearchPanel/m_silver");
+        h.Click("btn_one_at_a_time");
+        Assert.False(h.Received<CSearchHero>().isFreeBaoShiSearch); // only the gem search has the free time
+        h.Click("HeroSearchPanel/m_gem");
+        Assert.StartsWith("00:00:0", GameHarness.Text("m_gem/m_free_left_time/txt_next_free_left_time"));
+        h.Until(() => GameHarness.Find("m_gem/m_free_left_time/txt_next_free_left_time") == null); // counted down
+        h.Click("btn_one_at_a_time");
         CSearchHero c = h.Received<CSearchHero>();
         Assert.Equal((3, 1, true), (c.searchId, c.num, c.isFreeBaoShiSearch));
-        Click(panel.transform.Find("m_confirm/btn_ten_at_a_time").gameObject);
-        c = h.Received<CSearchHero>();
-        Assert.Equal((7, 10, false), (c.searchId, c.num, c.isFreeBaoShiSearch));
-
-        h.Send(new SFreeSearchTimesChanged { searchId = 1, value = 0 }, () => !copper.m_Free.activeSelf);
-        h.Send(new SSearchTimeChanged { baoShiSearchTime = 5, vipSearchTime = 2 }, () => HeroSearchMgr.Instance.YuanBaoSearchTimes == 5);
-        Assert.Equal("5", panel.transform.Find("m_gem/txt_times").GetComponent<UILabel>().text);
-        h.Send(new SSearchHero { drops = new List<DropDetail> { new DropDetail { dropHeroes = new Dictionary<int, int> { { 101, 1 } } } } },
-            () => panel.transform.Find("m_results").gameObject.activeSelf);
-        Assert.Equal("101", panel.transform.Find("m_card1/txt_name").GetComponent<UILabel>().text);
+        Assert.Null(GameHarness.Find("HeroSearchPanel/m_results/btn_result_yes"));
+        h.Send(new SSearchHero { drops = new List<DropDetail> { new DropDetail { dropHeroes = new Dictionary<int, int> { { 106, 1 } } } } },
+            () => GameHarness.Text("m_results/m_card1/txt_name") == "Zhuge Liang");
+        h.Send(new SSearchInfo { freeSearchTimes = new Dictionary<int, int> { { 1, 2 } }, freeBaoShiSearchTimeLeft = 3600 },
+            () => GameHarness.Text("m_gem/m_free_left_time/txt_next_free_left_time") != "");
+        h.Click("m_results/btn_result_again");
+        Assert.False(h.Received<CSearchHero>().isFreeBaoShiSearch);
+        h.Send(new SEmperorUpdateYuanbao { yuanbao = 20 }, () => HeroSearchMgr.Instance.YuanBao == 20);
+        h.Click("m_results/btn_result_again");
+        h.Until(() => GameHarness.Text("UIMessageBox/txt_msg") == "Not enough gems for this search");
+        h.Click("m_results/btn_result_ten");
+        h.Click("HeroSearchPanel/m_copper");
+        h.Click("btn_one_at_a_time");
+        Assert.Equal(1, h.Received<CSearchHero>().searchId); // the two gem searches were refused: not sent
+        h.Click("HeroSearchPanel/btn_back");
     }
 
     [Fact]
-    public void SellSelectedHeroes()
+    public void SellTwoHeroes()
     {
-        using var h = WithHeroes(H(1), H(2));
-        SellHeroPanel panel = Shown<SellHeroPanel>(h, null);
-        Click(panel.transform.Find("btn_sell").gameObject); // nothing selected: nothing sent
-        Click(panel.GetComponentsInChildren<GSellHeroCell>(true)[1].gameObject);
-        Click(panel.transform.Find("btn_sell").gameObject);
-        Assert.Equal(new List<long> { 2 }, h.Received<CSellHeroes>().heroIds);
-        h.Send(new SRemoveHero { heroId = 2 }, () => HeroMgr.Instance.GetHero(2) == null);
-        h.Send(new SSellHeroes { price = 300 }, () => panel.transform.Find("txt_money").GetComponent<UILabel>().text == "300");
-        Assert.False(panel.GetComponentsInChildren<GSellHeroCell>(true)[1].gameObject.activeSelf);
+        using var h = Entered();
+        h.Click("UIMainMenu/btn_sell_hero");
+        h.Click("SellHeroPanel/btn_sell"); // none picked: the tip, nothing sent
+        h.Until(() => GameHarness.Text("UIMessageBox/txt_msg") == "Pick the heroes to sell first");
+        h.Click("UIMessageBox/btn_ok");
+        Assert.Equal("Guan Yu", GameHarness.Text("grp_cell2/txt_name"));
+        h.Click("grp_cell2");
+        h.Click("grp_cell3");
+        Assert.Equal("1000", GameHarness.Text("SellHeroPanel/txt_money"));
+        h.Click("SellHeroPanel/btn_sell");
+        Assert.Equal(new List<long> { 2, 3 }, h.Received<CSellHeroes>().heroIds);
+        h.Send(new SRemoveHero { heroId = 2 }, () => true);
+        h.Send(new SRemoveHero { heroId = 3 }, () => true);
+        h.Send(new SSellHeroes { price = 900 }, () => GameHarness.Text("SellHeroPanel/txt_money") == "900");
+        Assert.Equal("Ma Chao", GameHarness.Text("grp_cell2/txt_name"));
+    }
+
+    /// <summary>Signs in with items in the package and opens it.</summary>
+    static GameHarness InPackage()
+    {
+        GameHarness h = Entered();
+        // The item events are static: a package an earlier test left open would still listen.
+        ItemEvent.itemChangedEvent = null;
+        ItemEvent.OnUseItem = null;
+        h.Send(new SItems { items = new Dictionary<int, int> { { 2001, 1 }, { 2002, 1 }, { 2003, 10 } } }, () => ItemMgr.Instance.GetItemNum(2003) == 10);
+        h.Click("UIMainMenu/btn_package");
+        return h;
     }
 
     [Fact]
-    public void LinkWithMaterialHero()
+    public void UseAnItem()
     {
-        using var h = WithHeroes(H(1), H(2));
-        HeroLianXiePanel panel = Shown<HeroLianXiePanel>(h, new KeyValuePair<long, int>(1, 55));
-        Click(panel.transform.Find("btn_zhuying").gameObject);
-        HeroSelectPanel select = null;
-        h.Until(() => (select = Object.FindObjectOfType<HeroSelectPanel>()) != null && select.gameObject.activeSelf);
-        Click(select.GetComponentsInChildren<GHeroSelectHead>(true)[0].gameObject);
-        Click(select.transform.Find("btn_ok").gameObject);
-        Click(panel.transform.Find("btn_lianxie").gameObject);
-        CHeroLianXie c = h.Received<CHeroLianXie>();
-        Assert.Equal((55, 1L, 2L), (c.lianXieId, c.targetHeroId, c.materialHeroIds[0]));
-        h.Send(new SHeroLianXie { targetHeroId = 1, lianXieId = 55, materialHeroIds = new List<long> { 2 } },
-            () => HeroMgr.Instance.GetHero(1).activeLianXie.Contains(55));
-    }
-
-    [Fact]
-    public void UpgradeSkillTwice()
-    {
-        using var h = WithHeroes(H(1));
-        UpgradeSkillPanel panel = Shown<UpgradeSkillPanel>(h, new KeyValuePair<long, int>(1, 8));
-        Click(panel.transform.Find("btn_upgrade").gameObject);
-        CUpgradeSkill c = h.Received<CUpgradeSkill>();
-        Assert.Equal((1L, 8), (c.heroId, c.skillId));
-        h.Send(new SUpgradeSkill { heroId = 1, oldSkillId = 8, newSkillId = 9 }, () => HeroMgr.Instance.GetHero(1).skills[1] == 9);
-        Click(panel.transform.Find("btn_upgrade").gameObject);
-        Assert.Equal(9, h.Received<CUpgradeSkill>().skillId);
-    }
-
-    [Fact]
-    public void PointHero()
-    {
-        using var h = new GameHarness();
-        DianJiangPanel panel = Shown<DianJiangPanel>(h, new KeyValuePair<int, List<int>>(900, new List<int> { 101, 102 }));
-        Click(panel.transform.Find("btn_ok").gameObject); // no hero picked: nothing sent
-        Click(panel.GetComponentsInChildren<GHeroSelectHead>(true)[1].gameObject);
-        Click(panel.transform.Find("btn_ok").gameObject);
-        CPointHero c = h.Received<CPointHero>();
-        Assert.Equal((900, 102), (c.itemId, c.heroTypeId));
-        h.Send(new SPointHero { itemId = 900, heroTypeId = 102 }, () => panel.transform.Find("m_results").gameObject.activeSelf);
+        using var h = InPackage();
+        h.Until(() => GameHarness.Text("PackagePanel/txt_item_name") == "Gift Box");
+        h.Click("PackagePanel/btn_use");
+        Assert.Equal(2001, h.Received<CUseItem>().itemId);
+        h.Send(new SItemChanged { itemId = 2001, num = 0 }, () => GameHarness.Find("scp_items/m_cell/2001") == null);
+        h.Send(new SUseItem { itemId = 2001, dropDetail = new DropDetail { dropItems = new Dictionary<int, int> { { 2003, 5 } } } },
+            () => GameHarness.Text("RewardTip/grp_reward_tip_1/txt_tip") == "Ma Chao Fragment x5");
+        h.Click("PackagePanel/btn_back");
     }
 
     [Fact]
     public void ComposeHeroFromFragments()
     {
-        using var h = new GameHarness();
-        int composed = 0;
-        HeroEvent.onSynthesisHero = id => composed = id;
-        HeroMgr.Instance.SynthesisHero(103);
-        Assert.Equal(103, h.Received<CSynthesisHero>().heroTypeId);
-        h.Send(new SSynthesisHero { heroTypeId = 103 }, () => composed == 103);
-        HeroEvent.onSynthesisHero = null;
+        using var h = InPackage();
+        h.Click("PackagePanel/btn_jianghun");
+        h.Until(() => GameHarness.Find("scp_items/m_cell/2001") == null);
+        Assert.Equal("Ma Chao Fragment", GameHarness.Text("PackagePanel/txt_item_name"));
+        h.Click("PackagePanel/btn_use");
+        Assert.Equal(104, h.Received<CSynthesisHero>().heroTypeId);
+        h.Send(new SSynthesisHero { heroTypeId = 104 }, () => GameHarness.Find("ComposeResultPanel/btn_ok") != null);
+        h.Click("PackagePanel/btn_back");
+    }
+
+    [Fact]
+    public void PointHeroFromAnItem()
+    {
+        using var h = InPackage();
+        h.Click("scp_items/m_cell/2002");
+        h.Click("PackagePanel/btn_use");
+        Assert.Equal(2002, h.Received<CUseItem>().itemId);
+        h.Send(new SUseItem { itemId = 2002, dropDetail = new DropDetail { dropHeroes = new Dictionary<int, int> { { 105, 1 }, { 106, 1 } } } },
+            () => GameHarness.Text("DianJiangPanel/m_cell/m_head2/txt_name") == "Zhuge Liang");
+        Assert.Null(GameHarness.Find("DianJiangPanel/m_results/btn_result_yes"));
+        h.Click("DianJiangPanel/btn_ok"); // no hero picked: nothing sent
+        h.Click("DianJiangPanel/m_cell/m_head2");
+        h.Click("DianJiangPanel/btn_ok");
+        CPointHero c = h.Received<CPointHero>();
+        Assert.Equal((2002, 106), (c.itemId, c.heroTypeId));
+        h.Send(new SPointHero { itemId = 2002, heroTypeId = 106 }, () => GameHarness.Text("DianJiangPanel/m_results/txt_name") == "Zhuge Liang");
+        h.Click("DianJiangPanel/m_results/btn_result_yes");
+        h.Click("PackagePanel/btn_back");
     }
 }
