@@ -100,13 +100,17 @@ public class FormationMgr : Singleton<FormationMgr>
         SUpgradeForm.handler = OnSUpgradeForm;
         SHeroNumChanged.handler = OnSHeroNumChanged;
         SSwapPosition.handler = OnSSwapPosition;
+        OnlineEvent.OnCloseSession -= OnCloseSession;
+        OnlineEvent.OnCloseSession += OnCloseSession;
     }
 
     // OnCloseSession
     private void OnCloseSession()
     {
-        // The level is stored at logout so a level-up during the next session can be detected.
-        mOldLevel = mFormation.troops.Find(t => t.isMain).level;
+        // The level is stored at logout so a level-up during the next session can be detected;
+        // a refused login closes the session before any formation came.
+        if (mFormation != null)
+            mOldLevel = mFormation.troops.Find(t => t.isMain).level;
 
         // Resetting to zero makes the power hint show again after the next login.
         mLastShowedZhanli = 0;
@@ -234,9 +238,10 @@ public class FormationMgr : Singleton<FormationMgr>
         }
     }
 
-    // A new form starts with the heroes of the troops.
+    // A new form starts with the heroes of the troops, in position order.
     private void onSActivateForm(Formation formation, SActivateForm msg)
     {
+        formation.troops.Sort(new TroopPositionCompare());
         foreach (int formId in msg.formIds)
             formation.activeForms[formId] = new ActiveForm { heroes = formation.troops.ConvertAll(t => t.heroId) };
     }

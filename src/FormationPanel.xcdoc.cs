@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using cfg;
 using formation.msg;
+using juntuan.msg;
 
 //布阵系统界面
 public partial class FormationPanel : View
@@ -16,6 +17,7 @@ public partial class FormationPanel : View
     private const int TXT_NO_JIBAN_ACTIVATED = 101;
     private const int TXT_NO_MAJOR_SKILL = 136;
     private const int TXT_ALREADY_MAX_ZHANLI = 818;
+    private const int TXT_MAIN = 304;
     //点击界面后上阵的战将
     private GFormationCard mSelectCard;
 
@@ -39,6 +41,13 @@ public partial class FormationPanel : View
     
     // 来自出征界面的切换阵型的标志： true为从出征界面而来
     private bool mIsFromYuanjun;
+
+    // 军团战布阵：为空时布的是玩家自己的阵
+    private SJtzStartSetFormation mJtz;
+    // 卡牌按战位排列：grp_wujiangwei_N 为第 N 位
+    private GFormationCard[] mCards;
+    // 拖动前卡牌的位置
+    private Vector3 mPressPos;
 
     //控件的功能变换
     enum Operation
@@ -106,9 +115,31 @@ public partial class FormationPanel : View
 
     #region 函数
 
+    // 布的阵：军团战的阵，或玩家自己的阵
+    private Formation CurFormation
+    {
+        get { return mJtz != null ? mJtz.formation : FormationMgr.Instance.Formation; }
+    }
+
     //初始化
     protected override void onInit()
     {
+        mCards = new GFormationCard[] { grp_wujiangwei_1, grp_wujiangwei_2, grp_wujiangwei_3, grp_wujiangwei_4 };
+        Bind(btn_back, OnClickBack);
+        Bind(btn_main, OnMain);
+        Bind(btn_formation, OnClickFormation);
+        Bind(btn_relationship, OnClickJiban);
+        Bind(btn_close_jiban, OnClickCloseJiban);
+        foreach (GFormationCard card in mCards)
+        {
+            Bind(card.gameObject, OnClickCard);
+            UIEventListener listener = UIEventListener.Get(card.gameObject);
+            listener.onPress = OnPressCard;
+            listener.onDrag = OnDragCard;
+            listener.onDrop = OnDropCard;
+            SetLabelText(card.m_Main, Strings.Get(TXT_MAIN).content);
+        }
+        m_relationship.SetActive(false);
     }
 
     //销毁
@@ -119,16 +150,33 @@ public partial class FormationPanel : View
     //界面打开时被调用
     protected override void onShow(object param = null, System.Type childView = null)
     {
+        // param: 出征的关卡id，军团战的布阵，或无
+        mIsFromYuanjun = param is int;
+        mJtz = param as SJtzStartSetFormation;
+        mOperation = Operation.SelectHero;
+        SetLabelText(txt_herohint, "");
+        FormationEvent.OnFormationChanged += OnSelectedHeroFinished;
+        FormationEvent.OnMainHeroChanged += OnMainHeroChanged;
+        FormationEvent.OnSetForm += OnSetForm;
+        OnSelectedHeroFinished();
+        base.onShow(param, childView);
     }
 
     //界面关闭时被调用
     protected override void onHide(System.Type childView = null)
     {
+        FormationEvent.OnFormationChanged -= OnSelectedHeroFinished;
+        FormationEvent.OnMainHeroChanged -= OnMainHeroChanged;
+        FormationEvent.OnSetForm -= OnSetForm;
+        base.onHide(childView);
     }
 
-    //返回主界面
+    //返回主界面：军团战的阵在此保存
     private void OnClickBack(GameObject go)
     {
+        if (mJtz != null)
+            JunTuanZhanMgr.Instance.SetFormation(mJtz.fenzuId, mJtz.formation);
+        PopView();
     }
 
 
@@ -140,11 +188,14 @@ public partial class FormationPanel : View
     //开启专属武将上阵界面
     private void OnMain(GameObject go)
     {
+        mOperation = Operation.SetMain;
+        SetLabelText(txt_herohint, Strings.Get(HINT_MAIN).content);
     }
 
 
     private void OnClickFormation(GameObject go)
     {
+        ViewManager.Ins.ShowView<FormSetPanel>(LAYER_DIALOG, CurFormation);
     }
 
     //点击界面 关闭上阵武将选择界面
@@ -158,6 +209,36 @@ public partial class FormationPanel : View
     /// <param name="go"></param>
     private void OnClickCard(GameObject go)
     {
+        int position = System.Array.IndexOf(mCards, go.GetComponent<GFormationCard>()) + 1;
+        if (mOperation == Operation.SetMain)
+        {
+            setMain(position);
+            return;
+        }
+        mSelectCard = mCards[position - 1];
+        List<HeroInfo> heros = HeroMgr.Instance.GetHeros();
+        if (mJtz != null && mJtz.deadHeros != null)
+            heros.RemoveAll(hero => mJtz.deadHeros.Contains(hero.heroId));
+        List<HeroInfo> selected = new List<HeroInfo>();
+        ViewManager.Ins.ShowView<HeroSelectPanel>(LAYER_DIALOG, new HeroSelectArg { heros = heros, selected = selected, maxNum = 1,
+            onOk = delegate
+            {
+                if (selected.Count == 0 || CurFormation == null)
+                    return;
+                long heroId = selected[0].heroId;
+                if (CurFormation.troops.Exists(t => t.heroId == heroId))
+                {
+                    ViewManager.Ins.ShowModalView<UIMessageBox>(LAYER_ALERT, Strings.Get(HAVE_SAME_HERO).content);
+                    return;
+                }
+                if (mJtz == null)
+                    FormationMgr.Instance.SetHero(position, heroId);
+                else
+                {
+                    FormationMgr.Instance.SetHeroByPosition(CurFormation, position, heroId);
+                    OnSelectedHeroFinished();
+                }
+            } });
     }
 
     /// <summary>
@@ -166,6 +247,18 @@ public partial class FormationPanel : View
     /// <param name="iPosIndex"></param>
     private void setMain(int iPosIndex)
     {
+        mOperation = Operation.SelectHero;
+        SetLabelText(txt_herohint, "");
+        Troop troop = CurFormation == null ? null : CurFormation.troops.Find(t => t.position == iPosIndex);
+        if (troop == null || troop.heroId == 0)
+            return;
+        if (mJtz == null)
+            FormationMgr.Instance.SetMainHero(iPosIndex);
+        else
+        {
+            FormationMgr.Instance.SetMainHeroByPosition(CurFormation, iPosIndex);
+            OnSelectedHeroFinished();
+        }
     }
 
     /// <summary>
@@ -180,6 +273,13 @@ public partial class FormationPanel : View
     /// </summary>
     private void OnSelectedHeroFinished()
     {
+        for (int i = 0; i < mCards.Length; i++)
+        {
+            Troop troop = CurFormation == null ? null : CurFormation.troops.Find(t => t.position == i + 1);
+            fillCard(i + 1, troop == null ? 0 : troop.heroId);
+        }
+        FormationCfg form = CurFormation == null ? null : FormationCfg.Get(CurFormation.formId);
+        SetLabelText(txt_cur_form_name, form == null ? "" : form.name);
     }
 
     /// <summary>
@@ -189,6 +289,14 @@ public partial class FormationPanel : View
     /// <param name="heroId"></param>
     private void fillCard(int position, long heroId)
     {
+        GFormationCard card = mCards[position - 1];
+        Troop troop = heroId == 0 ? null : CurFormation.troops.Find(t => t.position == position);
+        // 武将的等级在武将管理器中，布阵只带着上阵时的
+        HeroInfo hero = HeroMgr.Instance.GetHero(heroId);
+        HeroCfg heroCfg = troop == null ? null : HeroCfg.Get(hero != null ? hero.typeId : troop.heroTypeId);
+        SetLabelText(card.txt_name, heroCfg == null ? "" : heroCfg.name);
+        SetLabelText(card.txt_level, troop == null ? "" : (hero != null ? hero.level : troop.level).ToString());
+        card.m_Main.SetActive(troop != null && troop.isMain);
     }
     
     /// <summary>
@@ -227,11 +335,15 @@ public partial class FormationPanel : View
     //关闭情缘界面
     private void OnClickCloseJiban(GameObject go)
     {
+        m_relationship.SetActive(false);
     }
 
     //点击情缘按钮
     private void OnClickJiban(GameObject go)
     {
+        getJiban();
+        fillJiban();
+        m_relationship.SetActive(true);
     }
 
     /// <summary>
@@ -254,6 +366,13 @@ public partial class FormationPanel : View
     /// <param name="mainHeroId"></param>
     private void OnMainHeroChanged(long mainHeroId)
     {
+        OnSelectedHeroFinished();
+    }
+
+    // 当前布阵改变
+    private void OnSetForm(int oldFormId, int newFormId)
+    {
+        OnSelectedHeroFinished();
     }
 
     /// <summary>
@@ -263,6 +382,7 @@ public partial class FormationPanel : View
     /// <param name="delta"></param>
     private void OnDragCard(GameObject go, Vector2 delta)
     {
+        go.transform.localPosition += new Vector3(delta.x, delta.y, 0);
     }
 
     /// <summary>
@@ -272,6 +392,10 @@ public partial class FormationPanel : View
     /// <param name="isPress"></param>
     private void OnPressCard(GameObject go, bool isPress)
     {
+        if (isPress)
+            mPressPos = go.transform.localPosition;
+        else
+            go.transform.localPosition = mPressPos;
     }
 
     /// <summary>
@@ -281,6 +405,18 @@ public partial class FormationPanel : View
     /// <param name="goDrag"></param>
     private void OnDropCard(GameObject goDrop, GameObject goDrag)
     {
+        int pos1 = System.Array.IndexOf(mCards, goDrag.GetComponent<GFormationCard>()) + 1;
+        int pos2 = System.Array.IndexOf(mCards, goDrop.GetComponent<GFormationCard>()) + 1;
+        if (pos1 == 0 || pos1 == pos2 || CurFormation == null)
+            return;
+        if (mJtz == null)
+            FormationMgr.Instance.SwapPosition(pos1, pos2);
+        else
+        {
+            foreach (Troop troop in CurFormation.troops)
+                troop.position = troop.position == pos1 ? pos2 : troop.position == pos2 ? pos1 : troop.position;
+            OnSelectedHeroFinished();
+        }
     }
 
 	//初始化Unity组件

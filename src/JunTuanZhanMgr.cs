@@ -62,7 +62,12 @@ public class JunTuanZhanMgr : Singleton<JunTuanZhanMgr>
 		if (JunTuanZhanEvent.OnPhaseChanged != null) JunTuanZhanEvent.OnPhaseChanged();
 	}
 
-	private void OnSJtzStartSetFormation(SJtzStartSetFormation msg) { m_deadHeros = msg.deadHeros; }
+	// 开始布阵：打开军团战的布阵界面，返回时保存
+	private void OnSJtzStartSetFormation(SJtzStartSetFormation msg)
+	{
+		m_deadHeros = msg.deadHeros;
+		ViewManager.Ins.ShowView<FormationPanel>(View.LAYER_DIALOG, msg);
+	}
 
 	private void OnSJuntuanzhanRound(SJuntuanzhanRound msg)
 	{
