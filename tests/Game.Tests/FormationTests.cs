@@ -1,15 +1,26 @@
 using System.Collections.Generic;
 using formation.msg;
+using hero.msg;
+using juntuan.msg;
+using UnityEngine;
 using Xunit;
 
 public class FormationTests
 {
     static FormationMgr Mgr { get { return FormationMgr.Instance; } }
 
-    /// <summary>Boots the client and gives it a formation: heroes 11 (main) and 12 at positions 1 and 2, form 1 in use.</summary>
+    /// <summary>
+    /// Signs in with heroes 11, 12, 13 (Zhao Yun, Guan Yu, Zhang Fei) and a formation of 11 (main) and 12 at
+    /// positions 1 and 2, form 1 in use, and opens the formation panel from the main menu.
+    /// </summary>
     static GameHarness Start()
     {
         var h = new GameHarness();
+        h.Enter();
+        var heroes = new List<Hero>();
+        for (int i = 1; i <= 3; i++)
+            heroes.Add(new Hero { heroId = 10 + i, typeId = 100 + i, level = i, activeLianXie = new HashSet<int>(), skills = new List<int>() });
+        h.Send(new SAllHeroes { heroes = heroes }, () => HeroMgr.Instance.GetHeros().Count == 3);
         var f = new Formation
         {
             troops = new List<Troop> { new Troop { heroId = 11, position = 1, isMain = true }, new Troop { heroId = 12, position = 2 } },
@@ -18,91 +29,131 @@ public class FormationTests
         };
         var old = Mgr.Formation;
         h.Send(new SFormation { formation = f }, () => Mgr.Formation != old);
+        h.Click("UIMainMenu/btn_formation");
+        h.Until(() => Card(1, "txt_name") == "Zhao Yun");
         return h;
     }
 
+    static string Card(int position, string label) { return GameHarness.Text("FormationPanel/grp_wujiangwei_" + position + "/" + label); }
+
     static Troop At(int position) { return Mgr.Formation.troops.Find(t => t.position == position); }
 
-    [Fact]
-    public void SFormationFillsTheFormations()
+    /// <summary>Drags one object onto another, as the example's "drop NAME ONTO".</summary>
+    static void Drop(string path, string onto)
     {
-        using var h = Start();
-        Assert.Equal(1, Mgr.CurFormId);
-        Assert.Equal(new List<int> { 1 }, Mgr.CurFormList);
-        Assert.Equal(new List<long> { 11, 12 }, Mgr.Formation.activeForms[1].heroes);
-        Assert.True(At(1).isMain);
+        GameObject go = GameHarness.Find(path);
+        UICamera.Notify(go, "OnPress", true);
+        UICamera.Notify(go, "OnDrag", Vector2.zero);
+        UICamera.Notify(GameHarness.Find(onto), "OnDrop", go);
+        UICamera.Notify(go, "OnPress", false);
     }
 
     [Fact]
-    public void SetHeroPutsTheHeroInThePositionAndInTheForms()
+    public void ACardPicksItsHero()
     {
         using var h = Start();
-        Mgr.SetHero(2, 13);
+        Assert.Equal("Main", Card(1, "m_Main"));
+        Assert.Equal("Guan Yu", Card(2, "txt_name"));
+        h.Click("FormationPanel/grp_wujiangwei_3");
+        h.Click("HeroSelectPanel/m_cell/m_head3");
+        h.Click("HeroSelectPanel/btn_ok");
         var c = h.Received<CSetHero>();
-        Assert.Equal(2, c.position);
-        Assert.Equal(13, c.heroId);
-        h.Send(new SSetHero { position = 2, heroId = 13 }, () => At(2).heroId == 13);
-        Assert.Equal(new List<long> { 11, 13 }, Mgr.Formation.activeForms[1].heroes);
-        h.Send(new SSetHero { position = 3, heroId = 14 }, () => At(3) != null);
-        Assert.Equal(14, At(3).heroId);
+        Assert.Equal((3, 13L), (c.position, c.heroId));
+        h.Send(new SSetHero { position = 3, heroId = 13 }, () => Card(3, "txt_name") == "Zhang Fei");
+        Assert.Equal("3", Card(3, "txt_level"));
     }
 
     [Fact]
-    public void SetMainHeroMovesTheMainMark()
+    public void DroppingACardOnAnotherSwapsThem()
     {
         using var h = Start();
-        long changed = 0;
-        FormationEvent.OnMainHeroChanged = id => changed = id;
-        Mgr.SetMainHero(2);
-        Assert.Equal(2, h.Received<CSetMainHero>().position);
-        h.Send(new SSetMainHero { position = 2 }, () => At(2).isMain);
-        Assert.False(At(1).isMain);
-        h.Send(new SMainHeroChanged { heroId = 11 }, () => changed == 11);
-        Assert.True(At(1).isMain);
-        Assert.False(At(2).isMain);
-    }
-
-    [Fact]
-    public void SwapPositionSwapsTheTroops()
-    {
-        using var h = Start();
-        Mgr.SwapPosition(1, 2);
+        Drop("FormationPanel/grp_wujiangwei_1", "FormationPanel/grp_wujiangwei_2");
         var c = h.Received<CSwapPosition>();
         Assert.Equal((1, 2), (c.pos1, c.pos2));
-        h.Send(new SSwapPosition { pos1 = 1, pos2 = 2 }, () => At(1).heroId == 12);
-        Assert.Equal(11, At(2).heroId);
-        h.Send(new SSwapPosition { pos1 = 2, pos2 = 4 }, () => At(4) != null);
-        Assert.Equal(11, At(4).heroId);
-        Assert.Null(At(2));
+        h.Send(new SSwapPosition { pos1 = 1, pos2 = 2 }, () => Card(1, "txt_name") == "Guan Yu");
+        Assert.Equal("Zhao Yun", Card(2, "txt_name"));
+        Assert.Equal("Main", Card(2, "m_Main"));
     }
 
     [Fact]
-    public void ActivateAndPickAFormation()
+    public void TheMainButtonThenACardSetsTheMainHero()
     {
         using var h = Start();
-        int activated = 0, oldForm = 0, newForm = 0;
-        FormationEvent.OnActivateForm = id => activated = id;
-        FormationEvent.OnSetForm = (o, n) => { oldForm = o; newForm = n; };
-        h.Send(new SActivateForm { formIds = new HashSet<int> { 2 } }, () => activated == 2);
-        Assert.Equal(new List<int> { 1, 2 }, Mgr.CurFormList);
-        Assert.Equal(new List<long> { 11, 12 }, Mgr.Formation.activeForms[2].heroes);
-        Mgr.SetFormId(2);
+        h.Click("FormationPanel/btn_main");
+        h.Click("FormationPanel/grp_wujiangwei_2");
+        Assert.Equal(2, h.Received<CSetMainHero>().position);
+        h.Send(new SSetMainHero { position = 2 }, () => Card(2, "m_Main") == "Main");
+        Assert.Equal("", Card(1, "m_Main"));
+        h.Send(new SMainHeroChanged { heroId = 11 }, () => Card(1, "m_Main") == "Main");
+    }
+
+    [Fact]
+    public void AnActivatedFormIsSetAndSwappedInTheFormPanel()
+    {
+        using var h = Start();
+        h.Click("FormationPanel/btn_formation");
+        h.Send(new SActivateForm { formIds = new HashSet<int> { 2 } }, () => GameHarness.Text("FormSetPanel/grp_form_2/txt_form_level") == "1");
+        h.Click("FormSetPanel/grp_form_2");
+        h.Click("FormSetPanel/btn_set");
         Assert.Equal(2, h.Received<CSetFormId>().formId);
-        h.Send(new SSetFormId { formId = 2 }, () => newForm == 2);
-        Assert.Equal(1, oldForm);
-        Assert.Equal(2, Mgr.CurFormId);
+        h.Send(new SSetFormId { formId = 2 }, () => GameHarness.Text("FormationPanel/txt_cur_form_name") == "Wedge");
+        Drop("FormSetPanel/grp_position_1", "FormSetPanel/grp_position_2");
+        var c = h.Received<CSwapPositionInForm>();
+        Assert.Equal((2, 0, 1), (c.formId, c.pos1, c.pos2));
+        h.Send(new SSwapPositionInForm { formId = 2, pos1 = 0, pos2 = 1 }, () => GameHarness.Text("FormSetPanel/grp_position_1/m_info") == "Guan Yu");
+        Assert.Equal("Zhao Yun", GameHarness.Text("FormSetPanel/grp_position_2/m_info"));
+        Assert.Equal(11, At(1).heroId);
     }
 
     [Fact]
-    public void SwapPositionInFormSwapsOnlyThatForm()
+    public void BackClosesThePanel()
     {
         using var h = Start();
-        Mgr.SwapPositionInForm(1, 0, 1);
-        var c = h.Received<CSwapPositionInForm>();
-        Assert.Equal((1, 0, 1), (c.formId, c.pos1, c.pos2));
-        h.Send(new SSwapPositionInForm { formId = 1, pos1 = 0, pos2 = 1 }, () => Mgr.Formation.activeForms[1].heroes[0] == 12);
-        Assert.Equal(11, Mgr.Formation.activeForms[1].heroes[1]);
-        Assert.Equal(11, At(1).heroId);
+        h.Click("FormationPanel/btn_back");
+        h.Until(() => GameHarness.Find("FormationPanel/btn_back") == null);
+    }
+
+    [Fact]
+    public void TheGuildWarFormationOpensOnItsReplyAndIsSentOnBack()
+    {
+        using var h = Start();
+        h.Click("FormationPanel/btn_back");
+        var war = new Formation
+        {
+            troops = new List<Troop> { new Troop { heroId = 12, position = 1, isMain = true } },
+            heroNum = 2, formId = 1, activeForms = new Dictionary<int, ActiveForm>(),
+        };
+        h.Send(new SJtzStartSetFormation { fenzuId = 4, deadHeros = new HashSet<long> { 11 }, formation = war }, () => Card(1, "txt_name") == "Guan Yu");
+        h.Click("FormationPanel/grp_wujiangwei_2");
+        h.Click("HeroSelectPanel/m_cell/m_head2");
+        h.Click("HeroSelectPanel/btn_ok");
+        h.Until(() => Card(2, "txt_name") == "Zhang Fei");
+        Drop("FormationPanel/grp_wujiangwei_1", "FormationPanel/grp_wujiangwei_2");
+        h.Until(() => Card(1, "txt_name") == "Zhang Fei");
+        h.Click("FormationPanel/btn_back");
+        var c = h.Received<CJtzSetFormation>();
+        Assert.Equal(4, c.fenzuId);
+        Assert.Equal(13, c.formation.troops.Find(t => t.position == 1).heroId);
+        Assert.True(c.formation.troops.Find(t => t.position == 2).isMain);
+        Assert.Equal(12, At(2).heroId);
+    }
+
+    [Fact]
+    public void ANewFormTakesTheTroopsInPositionOrder()
+    {
+        using var h = Start();
+        h.Send(new SSwapPosition { pos1 = 1, pos2 = 2 }, () => At(1).heroId == 12);
+        h.Send(new SActivateForm { formIds = new HashSet<int> { 2 } }, () => Mgr.CurFormList.Contains(2));
+        Assert.Equal(new List<long> { 12, 11 }, Mgr.Formation.activeForms[2].heroes);
+    }
+
+    [Fact]
+    public void LogoutEndsTheFormationsSession()
+    {
+        using var h = Start();
+        Mgr.UpdateLastShowedZhanli(100);
+        OnlineMgr.Ins.DoLogout();
+        Assert.Equal(0, Mgr.LastShowedZhanli);
     }
 
     [Fact]
