@@ -35,9 +35,9 @@ public partial class FormationPanel : View
     private bool mMainChanged;
 
     // 激活情缘信息：
-    private readonly Dictionary<long, HashSet<int>> mDicJibanActivated; //key = HeroId
+    private readonly Dictionary<long, HashSet<int>> mDicJibanActivated = new Dictionary<long, HashSet<int>>(); //key = HeroId
     // 情缘信息
-    private readonly Dictionary<long, List<int>> mDicJiban; //key = HeroId
+    private readonly Dictionary<long, List<int>> mDicJiban = new Dictionary<long, List<int>>(); //key = HeroId
     
     // 来自出征界面的切换阵型的标志： true为从出征界面而来
     private bool mIsFromYuanjun;
@@ -140,6 +140,7 @@ public partial class FormationPanel : View
             SetLabelText(card.m_Main, Strings.Get(TXT_MAIN).content);
         }
         m_relationship.SetActive(false);
+        m_cell.gameObject.SetActive(false);
     }
 
     //销毁
@@ -293,7 +294,7 @@ public partial class FormationPanel : View
         Troop troop = heroId == 0 ? null : CurFormation.troops.Find(t => t.position == position);
         // 武将的等级在武将管理器中，布阵只带着上阵时的
         HeroInfo hero = HeroMgr.Instance.GetHero(heroId);
-        HeroCfg heroCfg = troop == null ? null : HeroCfg.Get(hero != null ? hero.typeId : troop.heroTypeId);
+        HeroCfg heroCfg = troop == null ? null : HeroCfg.Get(heroTypeOf(troop));
         SetLabelText(card.txt_name, heroCfg == null ? "" : heroCfg.name);
         SetLabelText(card.txt_level, troop == null ? "" : (hero != null ? hero.level : troop.level).ToString());
         card.m_Main.SetActive(troop != null && troop.isMain);
@@ -351,6 +352,37 @@ public partial class FormationPanel : View
     /// </summary>
     private void getJiban()
     {
+        mDicJiban.Clear();
+        mDicJibanActivated.Clear();
+        if (CurFormation == null)
+            return;
+        // 随阵的情缘：其武将都在阵中；常驻的情缘：武将已激活
+        HashSet<int> heroTypes = new HashSet<int>();
+        foreach (Troop troop in CurFormation.troops)
+            heroTypes.Add(heroTypeOf(troop));
+        foreach (Troop troop in CurFormation.troops)
+        {
+            HeroInfo hero = HeroMgr.Instance.GetHero(troop.heroId);
+            HeroCfg heroCfg = troop.heroId == 0 ? null : HeroCfg.Get(heroTypeOf(troop));
+            if (heroCfg == null)
+                continue;
+            mDicJiban[troop.heroId] = heroCfg.lianXieIds;
+            HashSet<int> activated = new HashSet<int>();
+            foreach (int jibanId in heroCfg.lianXieIds)
+            {
+                HeroLianXieCfg jiban = HeroLianXieCfg.Get(jibanId);
+                if (hero != null && hero.activeLianXie.Contains(jibanId) || jiban != null && jiban.heroTypeIds.TrueForAll(heroTypes.Contains))
+                    activated.Add(jibanId);
+            }
+            mDicJibanActivated[troop.heroId] = activated;
+        }
+    }
+
+    // 武将类型：武将管理器中的，或布阵带来的
+    private static int heroTypeOf(Troop troop)
+    {
+        HeroInfo hero = HeroMgr.Instance.GetHero(troop.heroId);
+        return hero != null ? hero.typeId : troop.heroTypeId;
     }
 
     /// <summary>
@@ -358,6 +390,29 @@ public partial class FormationPanel : View
     /// </summary>
     private void fillJiban()
     {
+        foreach (Transform child in scp_relationship.transform)
+            if (child != m_cell.transform)
+                NGUITools.Destroy(child.gameObject);
+        foreach (Troop troop in CurFormation.troops)
+        {
+            HashSet<int> activated;
+            if (!mDicJibanActivated.TryGetValue(troop.heroId, out activated))
+                continue;
+            HeroInfo hero = HeroMgr.Instance.GetHero(troop.heroId);
+            foreach (int jibanId in activated)
+            {
+                HeroLianXieCfg jiban = HeroLianXieCfg.Get(jibanId);
+                GameObject cell = NGUITools.AddChild(scp_relationship, m_cell.gameObject);
+                cell.SetActive(true);
+                GHeroActivatedJiban heroJiban = cell.GetComponent<GActivatedJibanCell>().m_hero_jiban;
+                SetLabelText(heroJiban.txt_hero_name, HeroCfg.Get(heroTypeOf(troop)).name);
+                SetLabelText(heroJiban.m_jiban.txt_name_1, jiban == null ? "" : jiban.name);
+                SetLabelText(heroJiban.m_jiban.txt_jiban_desc, jiban == null ? "" : jiban.desc);
+                bool forever = hero != null && hero.activeLianXie.Contains(jibanId);
+                heroJiban.m_jiban.m_activated_forever.SetActive(forever);
+                heroJiban.m_jiban.m_activated_formation.SetActive(!forever);
+            }
+        }
     }
 
     /// <summary>

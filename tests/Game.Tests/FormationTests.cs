@@ -10,7 +10,8 @@ public class FormationTests
     static FormationMgr Mgr { get { return FormationMgr.Instance; } }
 
     /// <summary>
-    /// Signs in with heroes 11, 12, 13 (Zhao Yun, Guan Yu, Zhang Fei) and a formation of 11 (main) and 12 at
+    /// Signs in with heroes 11, 12, 13, 14 (Zhao Yun, who has the bond Five Tigers, Guan Yu, Zhang Fei, Zhuge
+    /// Liang) and a formation of 11 (main) and 12 at
     /// positions 1 and 2, form 1 in use, and opens the formation panel from the main menu.
     /// </summary>
     static GameHarness Start()
@@ -20,7 +21,9 @@ public class FormationTests
         var heroes = new List<Hero>();
         for (int i = 1; i <= 3; i++)
             heroes.Add(new Hero { heroId = 10 + i, typeId = 100 + i, level = i, activeLianXie = new HashSet<int>(), skills = new List<int>() });
-        h.Send(new SAllHeroes { heroes = heroes }, () => HeroMgr.Instance.GetHeros().Count == 3);
+        heroes.Add(new Hero { heroId = 14, typeId = 106, level = 4, activeLianXie = new HashSet<int>(), skills = new List<int>() });
+        heroes[0].activeLianXie.Add(301);
+        h.Send(new SAllHeroes { heroes = heroes }, () => HeroMgr.Instance.GetHeros().Count == 4);
         var f = new Formation
         {
             troops = new List<Troop> { new Troop { heroId = 11, position = 1, isMain = true }, new Troop { heroId = 12, position = 2 } },
@@ -103,6 +106,21 @@ public class FormationTests
         h.Send(new SSwapPositionInForm { formId = 2, pos1 = 0, pos2 = 1 }, () => GameHarness.Text("FormSetPanel/grp_position_1/m_info") == "Guan Yu");
         Assert.Equal("Zhao Yun", GameHarness.Text("FormSetPanel/grp_position_2/m_info"));
         Assert.Equal(11, At(1).heroId);
+    }
+
+    [Fact]
+    public void TheBondsShowTheHeroesActivatedOnesAndTheFormations()
+    {
+        using var h = Start();
+        h.Send(new SSetHero { position = 3, heroId = 14 }, () => Card(3, "txt_name") == "Zhuge Liang");
+        h.Click("FormationPanel/btn_relationship");
+        const string cell = "FormationPanel/m_relationship/scp_relationship/m_cell/m_hero_jiban/";
+        Assert.Equal("Zhao Yun", GameHarness.Text(cell + "txt_hero_name"));
+        Assert.Equal("Five Tigers", GameHarness.Text(cell + "m_jiban/txt_name_1"));
+        Assert.Equal("Zhuge Liang", GameHarness.Text(cell + "txt_hero_name#2"));
+        Assert.Equal("Sleeping Dragon", GameHarness.Text(cell + "m_jiban/txt_name_1#2"));
+        h.Click("FormationPanel/m_relationship/btn_close_jiban");
+        Assert.Null(GameHarness.Find(cell + "txt_hero_name"));
     }
 
     [Fact]
