@@ -124,11 +124,17 @@ public class FormationTests
     }
 
     [Fact]
-    public void BackClosesThePanel()
+    public void BackClosesThePanelFromTheMenuAndBeforeAStage()
     {
         using var h = Start();
         h.Click("FormationPanel/btn_back");
         h.Until(() => GameHarness.Find("FormationPanel/btn_back") == null);
+        ViewManager.Ins.ShowView<SelectFriendAmryPanel>(View.LAYER_DIALOG, 101);
+        h.Click("SelectFriendAmryPanel/btn_formation");
+        h.Until(() => GameHarness.Find("FormationPanel/btn_back") != null);
+        h.Click("FormationPanel/btn_back");
+        h.Until(() => GameHarness.Find("FormationPanel/btn_back") == null);
+        Assert.NotNull(GameHarness.Find("SelectFriendAmryPanel/btn_formation"));
     }
 
     [Fact]
