@@ -38,29 +38,3 @@ public class MonarchSkillRow
 	}
 }
 
-namespace cfg
-{
-public partial class MilitaryCfg
-{
-    /// <summary>null for an id that is not in the table.</summary>
-    public static MilitaryCfg Get(int id) { MilitaryCfg item; all.TryGetValue(id, out item); return item; }
-}
-
-public partial class MonarchActivitySkillNotFightCfg
-{
-    /// <summary>null for an id that is not in the table.</summary>
-    public static MonarchActivitySkillNotFightCfg Get(int id) { MonarchActivitySkillNotFightCfg item; all.TryGetValue(id, out item); return item; }
-}
-
-public partial class MonarchPassivitySkillNotFightCfg
-{
-    /// <summary>null for an id that is not in the table.</summary>
-    public static MonarchPassivitySkillNotFightCfg Get(int id) { MonarchPassivitySkillNotFightCfg item; all.TryGetValue(id, out item); return item; }
-}
-
-public partial class DropItemCfg
-{
-    /// <summary>null for an id that is not in the table.</summary>
-    public static DropItemCfg Get(int id) { DropItemCfg item; all.TryGetValue(id, out item); return item; }
-}
-}

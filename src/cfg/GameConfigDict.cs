@@ -26,6 +26,7 @@ static class CfgDict
 public partial class DropItemCfg
 {
     static Dictionary<int, DropItemCfg> GetDict() { return CfgDict.Build(allList, r => r.id, Path); }
+    public static DropItemCfg Get(int id) { DropItemCfg item; all.TryGetValue(id, out item); return item; }
 }
 
 public partial class DropItemDetailCfg
@@ -69,6 +70,8 @@ public partial class FestAwardCfg
 public partial class FormationCfg
 {
     static Dictionary<int, FormationCfg> GetDict() { return CfgDict.Build(allList, r => r.id, Path); }
+    public static FormationCfg Get(int id) { FormationCfg item; all.TryGetValue(id, out item); return item; }
+    public static List<FormationCfg> GetAll() { return allList; }
 }
 
 public partial class FunctionActivateCfg
@@ -169,6 +172,7 @@ public partial class MainHeroSkillCfg
 public partial class MilitaryCfg
 {
     static Dictionary<int, MilitaryCfg> GetDict() { return CfgDict.Build(allList, r => r.id, Path); }
+    public static MilitaryCfg Get(int id) { MilitaryCfg item; all.TryGetValue(id, out item); return item; }
 }
 
 public partial class MineCfg
@@ -189,11 +193,13 @@ public partial class MineralMapCfg
 public partial class MonarchActivitySkillNotFightCfg
 {
     static Dictionary<int, MonarchActivitySkillNotFightCfg> GetDict() { return CfgDict.Build(allList, r => r.id, Path); }
+    public static MonarchActivitySkillNotFightCfg Get(int id) { MonarchActivitySkillNotFightCfg item; all.TryGetValue(id, out item); return item; }
 }
 
 public partial class MonarchPassivitySkillNotFightCfg
 {
     static Dictionary<int, MonarchPassivitySkillNotFightCfg> GetDict() { return CfgDict.Build(allList, r => r.id, Path); }
+    public static MonarchPassivitySkillNotFightCfg Get(int id) { MonarchPassivitySkillNotFightCfg item; all.TryGetValue(id, out item); return item; }
 }
 
 public partial class MonarchSkillResetCfg
