@@ -58,7 +58,7 @@ public class FormationTests
         Assert.Equal("Main", Card(1, "m_Main"));
         Assert.Equal("Guan Yu", Card(2, "txt_name"));
         h.Click("FormationPanel/grp_wujiangwei_3");
-        h.Click("HeroSelectPanel/m_cell/m_head3");
+        h.Click("HeroSelectPanel/m_headlist/m_cell/m_head3");
         h.Click("HeroSelectPanel/btn_ok");
         var c = h.Received<CSetHero>();
         Assert.Equal((3, 13L), (c.position, c.heroId));
@@ -149,7 +149,7 @@ public class FormationTests
         };
         h.Send(new SJtzStartSetFormation { fenzuId = 4, deadHeros = new HashSet<long> { 11 }, formation = war }, () => Card(1, "txt_name") == "Guan Yu");
         h.Click("FormationPanel/grp_wujiangwei_2");
-        h.Click("HeroSelectPanel/m_cell/m_head2");
+        h.Click("HeroSelectPanel/m_headlist/m_cell/m_head2");
         h.Click("HeroSelectPanel/btn_ok");
         h.Until(() => Card(2, "txt_name") == "Zhang Fei");
         Drop("FormationPanel/grp_wujiangwei_1", "FormationPanel/grp_wujiangwei_2");

@@ -323,7 +323,7 @@ public class LoginTests
         h.Enter();
         h.Send(new hero.msg.SAddHero { hero = new hero.msg.Hero { heroId = 41, level = 3 } }, () => HeroMgr.Instance.GetHero(41) != null);
         h.Click("UIMainMenu/btn_practice");
-        h.Click("HeroSelectPanel/m_cell/m_head1");
+        h.Click("HeroSelectPanel/m_headlist/m_cell/m_head1");
         h.Click("HeroSelectPanel/btn_ok");
         h.Until(() => Showing<HeroPracticePanel>());
     }
