@@ -68,8 +68,11 @@ public class ChatPanel : View
 
 	private GameObject btn_chat_switch;
 
+	private GameObject btn_close;
+
 	protected override void onInit()
 	{
+		Bind(btn_close, delegate (GameObject go) { Hide(); });
 		_uiScrollPanel = scp_chat_messages.GetComponent<UIScrollPanel2>();
 		_uiScrollPanel.OnFillItem = FillCell;
 		m_cell.gameObject.SetActive(false);

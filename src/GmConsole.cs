@@ -15,11 +15,13 @@ public class GmConsole : View
 
     private GameObject inp_cmd;
     private GameObject txt_content;
+    private GameObject btn_close;
 
     protected override void onInit()
     {
         history = new List<string>();
         UIEventListener.Get(inp_cmd).onSubmit = OnSubmit;
+        Bind(btn_close, delegate (GameObject go) { Hide(); });
         SUserIsGm.handler = OnSUserIsGm;
     }
 

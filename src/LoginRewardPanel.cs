@@ -9,6 +9,7 @@ public class LoginRewardPanel:View
 	/// </summary>
 	public static int DAY_OF_SECOND = 0;
 	private GameObject btn_receive;
+	private GameObject btn_close;
 	private GameObject txt_days;
 
 	// 骑士大图
@@ -41,6 +42,7 @@ public class LoginRewardPanel:View
 	protected override void onInit()
 	{
 		Bind(btn_receive, onReceiveClick);
+		Bind(btn_close, delegate (GameObject go) { Hide(); });
 	}
 	protected override void onShow(object param = null, Type childView = null)
 	{

@@ -6,9 +6,11 @@ using UnityEngine;
 public class WelfareView : View
 {
 	public GameObject m_curBtn;
+	GameObject btn_close;
 
 	protected override void onInit()
 	{
+		Bind(btn_close, delegate (GameObject go) { Hide(); });
 	}
 
 	protected override void onDestroy()

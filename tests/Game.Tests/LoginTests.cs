@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.IO.Compression;
 using System.Net;
 using System.Net.Sockets;
@@ -300,20 +301,35 @@ public class LoginTests
         h.Until(() => !Showing<LoadingPanel>() && Showing<UIMainMenu>());
     }
 
+    static readonly (string button, Type view, string close)[] MenuPanels =
+    {
+        ("btn_zhanyi", typeof(ZhanyiPanel), "btn_back"), ("btn_trial", typeof(TrialPanel), "btn_back"),
+        ("btn_hero_search", typeof(HeroSearchPanel), "btn_back"), ("btn_sell_hero", typeof(SellHeroPanel), "btn_back"),
+        ("btn_package", typeof(PackagePanel), "btn_back"), ("btn_equip", typeof(EquipMainPanel), "btn_back"),
+        ("btn_formation", typeof(FormationPanel), "btn_back"), ("btn_practice", typeof(HeroSelectPanel), "btn_back"),
+        ("btn_juntuan", typeof(JunTuanMainPanel), "btn_back"), ("btn_juntuanzhan", typeof(JuntuanzhanMainPanel), "btn_close"),
+        ("btn_chat", typeof(ChatPanel), "btn_close"), ("btn_rank", typeof(RankPanel), "btn_close"),
+        ("btn_role", typeof(RoleInfoPanel2), "btn_back"), ("btn_exchange", typeof(ExchangePanel), "btn_back"),
+        ("btn_vip", typeof(VipRightPanel), "btn_close"), ("btn_vip_libao", typeof(VipLibaoPanel), "btn_close"),
+        ("btn_login_reward", typeof(LoginRewardPanel), "btn_close"), ("btn_online_reward", typeof(OnlineRewardPanel), "m_Sprite"),
+        ("btn_welfare", typeof(WelfareView), "btn_close"), ("btn_shop", typeof(ShopPanel), "btn_close"),
+        ("btn_gm", typeof(GmConsole), "btn_close"),
+    };
+
     [Fact]
-    public void MainMenuOpensPanelsWhoseBackLeadsToTheMenuNotToTheLogin()
+    public void EveryPanelOfTheMenuOpensAndItsCloseLeadsBackToTheMenuNotToTheLogin()
     {
         using var h = new GameHarness();
         h.Enter();
-        h.Click("UIMainMenu/btn_role");
-        h.Until(() => Showing<RoleInfoPanel2>());
-        h.Click("RoleInfoPanel2/btn_back");
-        h.Click("UIMainMenu/btn_exchange");
-        h.Until(() => Showing<ExchangePanel>());
-        h.Click("ExchangePanel/btn_back");
-        h.Until(() => !Showing<ExchangePanel>());
-        Assert.False(Showing<RoleInfoPanel2>() || Showing<LoginPanel>() || Showing<SplashPanel>());
-        Assert.True(Showing<UIMainMenu>());
+        foreach (var (button, view, close) in MenuPanels)
+        {
+            Func<bool> shown = () => UnityEngine.Object.FindObjectsOfType<View>().Any(v => v.GetType() == view && v.gameObject.activeInHierarchy);
+            h.Click("UIMainMenu/" + button);
+            h.Until(shown);
+            h.Click(view.Name + "/" + close);
+            h.Until(() => !shown());
+            Assert.True(Showing<UIMainMenu>() && !Showing<LoginPanel>() && !Showing<SplashPanel>(), button);
+        }
     }
 
     [Fact]
