@@ -16,6 +16,8 @@ public partial class FormationPanel : View
     private const int AT_LEAST_ONE_HERO = 307;
     private const int TXT_NO_JIBAN_ACTIVATED = 101;
     private const int TXT_NO_MAJOR_SKILL = 136;
+    // 卡上的装备槽 m_equip_N, N 为装备类型 (EquipmentType)
+    private const int EQUIP_SLOT_NUM = 4;
     private const int TXT_ALREADY_MAX_ZHANLI = 818;
     private const int TXT_MAIN = 304;
     //点击界面后上阵的战将
@@ -46,6 +48,8 @@ public partial class FormationPanel : View
     private SJtzStartSetFormation mJtz;
     // 卡牌按战位排列：grp_wujiangwei_N 为第 N 位
     private GFormationCard[] mCards;
+    // 各卡的装备槽，按装备类型
+    private GameObject[][] mEquipSlots;
     // 拖动前卡牌的位置
     private Vector3 mPressPos;
 
@@ -130,6 +134,7 @@ public partial class FormationPanel : View
         Bind(btn_formation, OnClickFormation);
         Bind(btn_relationship, OnClickJiban);
         Bind(btn_close_jiban, OnClickCloseJiban);
+        mEquipSlots = System.Array.ConvertAll(mCards, card => new GameObject[EQUIP_SLOT_NUM]);
         foreach (GFormationCard card in mCards)
         {
             Bind(card.gameObject, OnClickCard);
@@ -138,6 +143,12 @@ public partial class FormationPanel : View
             listener.onDrag = OnDragCard;
             listener.onDrop = OnDropCard;
             SetLabelText(card.m_Main, Strings.Get(TXT_MAIN).content);
+            GameObject[] slots = mEquipSlots[System.Array.IndexOf(mCards, card)];
+            for (int type = 0; type < EQUIP_SLOT_NUM; type++)
+            {
+                slots[type] = card.transform.Find("m_equip_" + type).gameObject;
+                Bind(slots[type], OnClickEquipSlot);
+            }
         }
         m_relationship.SetActive(false);
         m_cell.gameObject.SetActive(false);
@@ -159,6 +170,7 @@ public partial class FormationPanel : View
         FormationEvent.OnFormationChanged += OnSelectedHeroFinished;
         FormationEvent.OnMainHeroChanged += OnMainHeroChanged;
         FormationEvent.OnSetForm += OnSetForm;
+        EquipmentEvent.OnHeroEquipChanged += OnHeroEquipChanged;
         OnSelectedHeroFinished();
         base.onShow(param, childView);
     }
@@ -169,6 +181,7 @@ public partial class FormationPanel : View
         FormationEvent.OnFormationChanged -= OnSelectedHeroFinished;
         FormationEvent.OnMainHeroChanged -= OnMainHeroChanged;
         FormationEvent.OnSetForm -= OnSetForm;
+        EquipmentEvent.OnHeroEquipChanged -= OnHeroEquipChanged;
         base.onHide(childView);
     }
 
@@ -298,6 +311,36 @@ public partial class FormationPanel : View
         SetLabelText(card.txt_name, heroCfg == null ? "" : heroCfg.name);
         SetLabelText(card.txt_level, troop == null ? "" : (hero != null ? hero.level : troop.level).ToString());
         card.m_Main.SetActive(troop != null && troop.isMain);
+        for (int type = 0; type < EQUIP_SLOT_NUM; type++)
+        {
+            Equip equip = troop == null ? null : wornEquip(troop.heroId, type);
+            SetLabelText(mEquipSlots[position - 1][type], equip == null ? "" : EquipmentCfg.Get(equip.typeId).name);
+        }
+    }
+
+    /// <summary>
+    /// 点击卡上的装备槽：选装备穿上或卸下
+    /// </summary>
+    private void OnClickEquipSlot(GameObject go)
+    {
+        Troop troop = CurFormation == null ? null : CurFormation.troops.Find(t => t.position == System.Array.IndexOf(mCards, go.transform.parent.GetComponent<GFormationCard>()) + 1);
+        if (troop == null || troop.heroId == 0)
+            return;
+        int type = int.Parse(go.name.Substring("m_equip_".Length));
+        ViewManager.Ins.ShowView<ChooseEquipPanel>(LAYER_UP_DIALOG, new ChooseEquipPanel.ShowArg { equipType = type, heroId = troop.heroId, equip = wornEquip(troop.heroId, type) });
+    }
+
+    private static Equip wornEquip(long heroId, int type)
+    {
+        foreach (int id in EquipmentMgr.Instance.GetHeroEquips(heroId))
+            if (EquipmentCfg.Get(EquipmentMgr.Instance.GetEquip(id).typeId).type == type)
+                return EquipmentMgr.Instance.GetEquip(id);
+        return null;
+    }
+
+    private void OnHeroEquipChanged(long heroId)
+    {
+        OnSelectedHeroFinished();
     }
     
     /// <summary>

@@ -144,8 +144,12 @@ public class EquipmentTests
     public void PutOnReplacesTheSlotsPieceAndTakeOffSendsTheRest()
     {
         using GameHarness h = Start();
-        // the hero's weapon slot (the formation's hero slot opens it so)
-        ViewManager.Ins.ShowView<ChooseEquipPanel>(View.LAYER_UP_DIALOG, new ChooseEquipPanel.ShowArg { equipType = cfg.EquipmentType.Weapon, heroId = 7 });
+        // the weapon slot of hero 7's card in the formation
+        h.Send(new hero.msg.SAllHeroes { heroes = new List<hero.msg.Hero> { new hero.msg.Hero { heroId = 7, typeId = 101, activeLianXie = new HashSet<int>(), skills = new List<int>() } } }, () => true);
+        h.Send(new formation.msg.SFormation { formation = new formation.msg.Formation { troops = new List<formation.msg.Troop> { new formation.msg.Troop { heroId = 7, position = 1, isMain = true } },
+            heroNum = 1, formId = 1, activeForms = new Dictionary<int, formation.msg.ActiveForm>() } }, () => true);
+        h.Click("UIMainMenu/btn_formation");
+        h.Click("grp_wujiangwei_1/m_equip_0");
         h.Click("2/ckb_select");
         Assert.Equal("Dragon Blade", GameHarness.Text("ChooseEquipPanel/txt_name"));
         h.Click("ChooseEquipPanel/btn_equip");
@@ -162,6 +166,8 @@ public class EquipmentTests
         h.Send(new SPutOnEquipment { heroId = 7, instanceIds = new HashSet<int> { 3 } }, () => GameHarness.Find("2/ckb_select") != null);
         Assert.Equal("Not worn", GameHarness.Text("2/txt_heroName"));
         Assert.Null(GameHarness.Find("ChooseEquipPanel/btn_drop"));
+        Assert.Equal("", GameHarness.Text("grp_wujiangwei_1/m_equip_0"));
+        Assert.Equal("Art of War", GameHarness.Text("grp_wujiangwei_1/m_equip_1"));
     }
 
     [Fact]
