@@ -281,6 +281,7 @@ public class HeroSearchPanel : View
 
 	private void ProcessCannotSearch()
 	{
+		ShowShopPanel();
 		ViewManager.Ins.ShowView<UIMessageBox>(LAYER_ALERT, Strings.Get(TxtNotEnoughRmbContent).content);
 	}
 

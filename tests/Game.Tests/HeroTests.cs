@@ -128,6 +128,7 @@ public class HeroTests
         h.Send(new SEmperorUpdateYuanbao { yuanbao = 20 }, () => HeroSearchMgr.Instance.YuanBao == 20);
         h.Click("m_results/btn_result_again");
         h.Until(() => GameHarness.Text("UIMessageBox/txt_msg") == "Not enough gems for this search");
+        h.Click("ShopPanel/btn_close"); // the shop opened for the gems
         h.Click("m_results/btn_result_ten");
         h.Click("HeroSearchPanel/m_copper");
         h.Click("btn_one_at_a_time");
