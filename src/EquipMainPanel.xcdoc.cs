@@ -344,19 +344,7 @@ public class EquipMainPanel : View
         }
         SetLabelText(txt_equip_name, cfg.name);
         SetLabelText(txt_add_prop_desc, cfg.extraAttributeDesc);
-        int[] labels = { TXT_BINGLI_LABEL, TXT_WULI_LABEL, TXT_ZHILI_LABEL };
-        int[] props = EquipmentMgr.GetProps(cfg, level);
-        int n = 0;
-        for (int i = 0; i < props.Length && n < rows.Length; i++)
-            if (props[i] != 0)
-            {
-                rows[n].gameObject.SetActive(true);
-                SetLabelText(rows[n].txt_label, Strings.Get(labels[i]).content);
-                SetLabelText(rows[n].txt_prop, props[i]);
-                n++;
-            }
-        for (; n < rows.Length; n++)
-            rows[n].gameObject.SetActive(false);
+        EquipmentInfoPanel.fillProps(rows, cfg, level);
     }
 
     private void OnClickEquipGrid(GameObject go)

@@ -75,9 +75,16 @@ public class EquipmentInfoPanel : View
         SetLabelText(txt_equip_name, equipCfg.name);
         SetLabelText(txt_upgrade_max, string.Format(Strings.Get(TXT_EQUIP_UPGRADE_MAX_LEVEL).content, level, equipCfg.maxLevel));
         SetLabelText(txt_add_prop_desc, equipCfg.extraAttributeDesc);
+        fillProps(new GEquipProp[] { grp_attribute_1, grp_attribute_2 }, equipCfg, level);
+    }
+
+    /// <summary>
+    /// 属性行：不为零的属性依次填入，余下的行隐藏
+    /// </summary>
+    public static void fillProps(GEquipProp[] rows, EquipmentCfg equipCfg, int level)
+    {
         int[] labels = { TXT_BINGLI_LABEL, TXT_WULI_LABEL, TXT_ZHILI_LABEL };
         int[] props = EquipmentMgr.GetProps(equipCfg, level);
-        GEquipProp[] rows = { grp_attribute_1, grp_attribute_2 };
         int n = 0;
         for (int i = 0; i < props.Length && n < rows.Length; i++)
             if (props[i] != 0)
