@@ -190,7 +190,9 @@ public class HeroTests
         Assert.Equal("Ma Chao Fragment", GameHarness.Text("PackagePanel/txt_item_name"));
         h.Click("PackagePanel/btn_use");
         Assert.Equal(104, h.Received<CSynthesisHero>().heroTypeId);
-        h.Send(new SSynthesisHero { heroTypeId = 104 }, () => GameHarness.Find("ComposeResultPanel/btn_ok") != null);
+        h.Send(new SSynthesisHero { heroTypeId = 104 }, () => GameHarness.Text("ComposeResultPanel/txt_name") == "Ma Chao");
+        h.Click("ComposeResultPanel/btn_ok");
+        h.Until(() => GameHarness.Find("ComposeResultPanel/btn_ok") == null);
         h.Click("PackagePanel/btn_back");
     }
 
