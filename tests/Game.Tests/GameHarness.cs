@@ -34,8 +34,12 @@ public sealed class GameHarness : Manager, IDisposable
         Until(() => session != null);
     }
 
+    /// <summary>Closes the panels left open, so their handlers on the game's static events go with them.</summary>
     public void Dispose()
     {
+        foreach (View view in UnityEngine.Object.FindObjectsOfType<View>())
+            if (view.gameObject.activeSelf)
+                view.Hide();
         OnlineMgr.Ins.Close();
         listener.Stop();
     }
