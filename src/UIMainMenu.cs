@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>
@@ -41,8 +42,8 @@ public class UIMainMenu : View
         Bind(btn_equip, go => Open<EquipMainPanel>());
         Bind(btn_formation, go => Open<FormationPanel>());
         Bind(btn_practice, go => PickHero(hero => Open<HeroPracticePanel>(hero.heroId)));
-        Bind(btn_skill, go => PickHero(hero => Open<UpgradeSkillPanel>(new KeyValuePair<long, int>(hero.heroId, hero.skills[0]))));
-        Bind(btn_lianxie, go => PickHero(hero => Open<HeroLianXiePanel>(new KeyValuePair<long, int>(hero.heroId, cfg.HeroCfg.Get(hero.typeId).lianXieIds[0]))));
+        Bind(btn_skill, go => PickHero(hero => Open<UpgradeSkillPanel>(new KeyValuePair<long, int>(hero.heroId, hero.skills.FirstOrDefault()))));
+        Bind(btn_lianxie, go => PickHero(hero => Open<HeroLianXiePanel>(new KeyValuePair<long, int>(hero.heroId, cfg.HeroCfg.Get(hero.typeId).lianXieIds.FirstOrDefault()))));
         Bind(btn_juntuan, go => Open<JunTuanMainPanel>());
         Bind(btn_juntuanzhan, go => Open<JuntuanzhanMainPanel>());
         Bind(btn_chat, go => Open<ChatPanel>());
