@@ -50,9 +50,29 @@ public class PrefabLoader
     {
         yield return 0;
         GameObject go = Build(File.ReadAllLines(ResMgr.Instance.GetPath("res/" + ViewManager.VIEW_PREFAB_PATH + "/" + name + ".txt", LoadTask.LoadFrom.Inside)));
+        ((View)go.GetComponentInChildren(type)).ab = Atlases(go);
         Cache.put(name, go);
         ExportedObject = go;
         onLoaded(this, context);
+    }
+
+    /// <summary>
+    /// The bundle the view's sprites load their atlases from: each res/atlas/&lt;name&gt;.txt built as
+    /// a prefab is (a blank UIAtlas in place of the art), kept inactive under the view.
+    /// </summary>
+    private static AssetBundle Atlases(GameObject view)
+    {
+        AssetBundle ab = new AssetBundle();
+        string dir = ResMgr.Instance.GetPath("res/" + ViewManager.ATLAS_PREFAB_PATH, LoadTask.LoadFrom.Inside);
+        if (Directory.Exists(dir))
+            foreach (string file in Directory.GetFiles(dir, "*.txt"))
+            {
+                GameObject atlas = Build(File.ReadAllLines(file));
+                atlas.SetActive(false);
+                atlas.transform.SetParent(view.transform, false);
+                ab.Add(Path.GetFileNameWithoutExtension(file), atlas);
+            }
+        return ab;
     }
 
     /// <summary>

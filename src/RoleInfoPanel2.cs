@@ -151,6 +151,7 @@ public class RoleInfoPanel2 : View
 		foreach (GMainHeroSkill slot in new[] { grp_skill1, grp_skill2, grp_skill3, grp_skill4, grp_skill5 })
 			Bind(slot.gameObject, SelecteSkill);
 		SConfirmAvatar.handler = OnSConfirmAvatar;
+		SMonarchInfo.handler += OnSMonarchInfo;
 		SGetSalaryMilitary.handler = OnSGetSalaryMilitary;
 		MonarchMgr.Instance.onSkillExpChanged += OnSkillExpChanged;
 		MonarchMgr.Instance.onMilitaryRankChanged += OnMilitaryRankChanged;
@@ -161,6 +162,7 @@ public class RoleInfoPanel2 : View
 
 	protected override void onDestroy()
 	{
+		SMonarchInfo.handler -= OnSMonarchInfo;
 		MonarchMgr.Instance.onSkillExpChanged -= OnSkillExpChanged;
 		MonarchMgr.Instance.onMilitaryRankChanged -= OnMilitaryRankChanged;
 		MonarchMgr.Instance.onSkillUse -= OnSSkillUse;
@@ -204,6 +206,11 @@ public class RoleInfoPanel2 : View
 	private void OnSConfirmAvatar(SConfirmAvatar msg)
 	{
 		MonarchMgr.Instance.Info.avatarId = msg.avatarId;
+		FillRoleHead();
+	}
+
+	private void OnSMonarchInfo(SMonarchInfo msg)
+	{
 		FillRoleHead();
 	}
 
@@ -339,6 +346,12 @@ public class RoleInfoPanel2 : View
 	private void FillRoleHead()
 	{
 		SetLabelText(txt_name, MonarchMgr.Instance.RoleName);
+		// The head is the head sprite of the avatar's hero model.
+		AvatarCfg avatar = AvatarCfg.Get(MonarchMgr.Instance.Info.avatarId);
+		HeroCfg hero = avatar == null ? null : HeroCfg.Get(avatar.heroTypeId);
+		HeroModelCfg model = hero == null ? null : HeroModelCfg.Get(hero.modelId);
+		if (model != null)
+			SetUISpriteName(m_head, model.headAtlas, model.headSprite);
 	}
 
 	protected override void Awake()

@@ -557,6 +557,15 @@ namespace cfg {
         allList.Add(item);
       }
     }
+
+    /// <summary>
+    /// null for an id that is not in the table.
+    /// </summary>
+    public static AvatarCfg Get(int id){
+      AvatarCfg item;
+      all.TryGetValue(id, out item);
+      return item;
+    }
   }
   /// <summary>
   /// Int codes for how an avatar unlocks. They are stored raw in AvatarCfg.unlockType.

@@ -121,6 +121,19 @@ public class MessageAreaTests
     }
 
     [Fact]
+    public void RoleInfoShowsTheHeadOfTheAvatarAndItsChange()
+    {
+        using var h = new GameHarness();
+        h.Enter();
+        h.Send(new SMonarchInfo { avatarId = 1, skills = new List<MonarchSkill>() }, () => MonarchMgr.Instance.Info.avatarId == 1);
+        h.Click("btn_role");
+        Func<string> head = () => GameHarness.Find("RoleInfoPanel2/m_head")?.GetComponent<UISprite>().spriteName;
+        h.Until(() => head() == "head_zhaoyun");
+        h.Send(new SConfirmAvatar { avatarId = 2 }, () => head() == "head_guanyu");
+        h.Send(new SMonarchInfo { avatarId = 1, skills = new List<MonarchSkill>() }, () => head() == "head_zhaoyun");
+    }
+
+    [Fact]
     public void GmConsoleOpensForAGmAndSendsTheCommand()
     {
         using var h = new GameHarness();
