@@ -4,6 +4,7 @@
 // frame draws to EngineLoop.display, as text, what came into sight since the last frame: each
 // visible label's and input's text ("Panel/path: text"), each visible clickable object
 // ("[Panel/path]") and each other visible sprite that has a sprite name ("Panel/path: <sprite name>").
+// As in Unity, an exception thrown by a message method or a coroutine is logged and the frame goes on.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -143,7 +144,8 @@ namespace UnityEngine
                 MethodInfo m = t.GetMethod(method, Any | BindingFlags.DeclaredOnly);
                 if (m == null) continue;
                 ParameterInfo[] ps = m.GetParameters();
-                return m.Invoke(c, ps.Length == 0 ? null : new[] { arg });
+                try { return m.Invoke(c, ps.Length == 0 ? null : new[] { arg }); }
+                catch (TargetInvocationException e) { Debug.LogError(e.InnerException); return null; }
             }
             return null;
         }
@@ -177,7 +179,8 @@ namespace UnityEngine
         private static void Step(Coroutine co)
         {
             if (co.done) return;
-            if (!co.routine.MoveNext()) { co.done = true; return; }
+            try { if (!co.routine.MoveNext()) { co.done = true; return; } }
+            catch (Exception e) { Debug.LogError(e); co.done = true; return; }
             object y = co.routine.Current;
             if (y is WaitForSeconds w) w.until = Time.time + w.seconds;
             else if (y is IEnumerator e) y = StartCoroutine(co.owner, e);
