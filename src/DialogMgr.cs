@@ -64,9 +64,8 @@ public partial class LoadingPanel : View
 
 
 
-        // With no main role yet, such as on first entry, treat the level as 1 (the project keeps no
-        // main role yet).
-        _roleLevel = 1;
+        // With no main role yet, such as on first entry, treat the level as 1.
+        _roleLevel = MonarchMgr.Instance.Level == 0 ? 1 : MonarchMgr.Instance.Level;
         _roleLevel = Mathf.Clamp(_roleLevel, 1, 150);
         // Picks a background tier: 1-60 gives 0, 61-100 gives 1, 101-120 gives 2, 121-150 gives 3.
         // For example, level 75 gives 1.

@@ -100,7 +100,7 @@ public class HeroSearchMgr : Singleton<HeroSearchMgr>
 		SFreeSearchTimesChanged.handler = OnSFreeSearchTimesChanged;
 		SSearchHero.handler = OnSSearchHero;
 		SSearchTimeChanged.handler = OnYBSearchTimeChanged;
-		SEmperorInfo.handler = msg => _yuanBao = msg.info.yuanbao;
+		SEmperorInfo.handler += msg => _yuanBao = msg.info.yuanbao;
 		SEmperorUpdateYuanbao.handler = msg => _yuanBao = msg.yuanbao;
 		OnlineEvent.OnCloseSession += OnCloseSession;
 	}

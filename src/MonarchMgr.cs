@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using emperor.msg;
 using monarch.msg;
 
 /// <summary>
@@ -18,6 +19,11 @@ public class MonarchMgr : Singleton<MonarchMgr>
 	/// The avatars the ruler may take (SChangeAvatar, SUnlockHeroAvatar).
 	/// </summary>
 	public List<int> UnlockedAvatars = new List<int>();
+
+	/// <summary>
+	/// The role's level (SEmperorInfo, SEmperorUpdateExp); 0 before the first.
+	/// </summary>
+	public int Level;
 
 	public Utils.VoidDelegate onSkillExpChanged, onMilitaryRankChanged;
 
@@ -39,6 +45,8 @@ public class MonarchMgr : Singleton<MonarchMgr>
 		SSkillUse.handler = OnSSkillUse;
 		SSkillUpgrade.handler = OnSSkillUpgrade;
 		SSkillChoose.handler = OnSSkillChoose;
+		SEmperorInfo.handler += msg => Level = msg.info.level;
+		SEmperorUpdateExp.handler = msg => Level = msg.level;
 	}
 
 	public MonarchSkill GetSkill(int skillId)

@@ -96,6 +96,7 @@ public partial class ShopMgr : Singleton<ShopMgr>
 		SSetChargeEnable.handler = OnSSetChargeEnable;
 		SYuekaDayLeftChanged.handler = OnSYuekaDayLeftChanged;
 		SCharge.handler = OnSCharge;
+		SEmperorInfo.handler += msg => { VipLevel = msg.info.vipLevel; TotalPay = msg.info.totalPay; };
 		SEmperorUpdateVipLevel.handler = msg => VipLevel = msg.vipLevel;
 		SEmperorUpdateTotalPay.handler = msg => TotalPay = msg.totalPay;
 		OnlineEvent.OnCloseSession -= OnCloseSession;

@@ -297,7 +297,9 @@ public class LoginTests
     {
         using var h = new GameHarness();
         h.Enter();
+        h.Send(new emperor.msg.SEmperorInfo { info = new emperor.msg.EmperorInfo { level = 75 } }, () => true);
         h.Send(new SLoginFinished(), () => Showing<LoadingPanel>());
+        Assert.True(Child<LoadingPanel>("m_bgsObj/m_bgs_1").activeSelf); // the background of levels 61-100
         h.Until(() => !Showing<LoadingPanel>() && Showing<UIMainMenu>());
     }
 

@@ -139,7 +139,7 @@ public class ShopTests
     {
         using var h = new GameHarness();
         h.Enter();
-        h.Send(new SEmperorUpdateVipLevel { vipLevel = 2 }, () => true);
+        h.Send(new SEmperorInfo { info = new EmperorInfo { vipLevel = 2, totalPay = 50 } }, () => true);
         h.Send(new SEmperorUpdateTotalPay { totalPay = 100 }, () => true);
         h.Click("btn_vip");
         h.Until(() => GameHarness.Text("VipRightPanel/txt_money") == "100");
