@@ -75,6 +75,11 @@ public partial class ShopMgr : Singleton<ShopMgr>
 
 	public int TotalPay { get; private set; }
 
+	/// <summary>
+	/// The VIP levels whose gift is already taken.
+	/// </summary>
+	public HashSet<int> ObtainedVipRewards { get; private set; }
+
 	public bool CanCharge
 	{
 		get
@@ -96,7 +101,8 @@ public partial class ShopMgr : Singleton<ShopMgr>
 		SSetChargeEnable.handler = OnSSetChargeEnable;
 		SYuekaDayLeftChanged.handler = OnSYuekaDayLeftChanged;
 		SCharge.handler = OnSCharge;
-		SEmperorInfo.handler += msg => { VipLevel = msg.info.vipLevel; TotalPay = msg.info.totalPay; };
+		SEmperorInfo.handler += msg => { VipLevel = msg.info.vipLevel; TotalPay = msg.info.totalPay; ObtainedVipRewards = new HashSet<int>(msg.info.obtainRewardVipLevels); };
+		SVipReward.handler += msg => ObtainedVipRewards.Add(msg.vipLevel);
 		SEmperorUpdateVipLevel.handler = msg => VipLevel = msg.vipLevel;
 		SEmperorUpdateTotalPay.handler = msg => TotalPay = msg.totalPay;
 		OnlineEvent.OnCloseSession -= OnCloseSession;
@@ -162,6 +168,7 @@ public partial class ShopMgr : Singleton<ShopMgr>
 		yuekaIdSet = new HashSet<int>();
 		_canCharge = false;
 		VipLevel = TotalPay = 0;
+		ObtainedVipRewards = new HashSet<int>();
 	}
 
 	// 充值类商品带订单号, 去平台支付; 其余已买到

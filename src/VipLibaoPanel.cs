@@ -193,8 +193,8 @@ public class VipLibaoPanel : View
 	private void ShowLibaoReward(int level)
 	{
 		_selectedLevelLibao = level;
-		m_obtained.SetActive(false);
-		btn_obtain_reward.SetActive(true);
+		m_obtained.SetActive(ShopMgr.Instance.ObtainedVipRewards.Contains(level));
+		btn_obtain_reward.SetActive(!m_obtained.activeSelf);
 		foreach (Transform child in scp_ViplibaoReward.transform)
 			Destroy(child.gameObject);
 		VipCfg vip = DataCache.getArrayByCls<VipCfg>()?.Find(v => v.id == level);

@@ -140,8 +140,8 @@ public class VipRightPanel : View
 	private void OnDataChange()
 	{
 		btn_left.SetActive(_curShowVipLevel > 0);
-		m_obtained.SetActive(false);
-		btn_obtain_reward.SetActive(true);
+		m_obtained.SetActive(ShopMgr.Instance.ObtainedVipRewards.Contains(_curShowVipLevel));
+		btn_obtain_reward.SetActive(!m_obtained.activeSelf);
 	}
 
 	private void SetBasicInfo()

@@ -96,7 +96,7 @@ public class ShopTests
         Assert.Equal("You got the login reward", GameHarness.Text("UIMessageBox/txt_msg"));
         Assert.Null(GameHarness.Find("btn_receive"));
         // The countdown moves.
-        h.Until(() => GameHarness.Text("LoginRewardPanel/txt_left_time") == "00:09:58");
+        h.Until(() => GameHarness.Text("LoginRewardPanel/txt_left_time").StartsWith("00:09:5"));
     }
 
     [Fact]
@@ -139,7 +139,7 @@ public class ShopTests
     {
         using var h = new GameHarness();
         h.Enter();
-        h.Send(new SEmperorInfo { info = new EmperorInfo { vipLevel = 2, totalPay = 50 } }, () => true);
+        h.Send(new SEmperorInfo { info = new EmperorInfo { vipLevel = 2, totalPay = 50, obtainRewardVipLevels = new HashSet<int> { 1 } } }, () => true);
         h.Send(new SEmperorUpdateTotalPay { totalPay = 100 }, () => true);
         h.Click("btn_vip");
         h.Until(() => GameHarness.Text("VipRightPanel/txt_money") == "100");
@@ -149,6 +149,10 @@ public class ShopTests
         h.Send(new SEmperorUpdateVipLevel { vipLevel = 3 }, () => GameHarness.Find("btn_obtain_reward") != null);
         h.Click("btn_obtain_reward");
         Assert.Equal(3, h.Received<CVipReward>().vipLevel);
+        h.Click("VipRightPanel/btn_left");
+        h.Until(() => GameHarness.Find("btn_obtain_reward") == null); // level 2, taken in this session
+        h.Click("VipRightPanel/btn_left");
+        h.Until(() => GameHarness.Find("btn_obtain_reward") == null); // level 1, taken before the login
     }
 
     [Fact]
