@@ -346,7 +346,7 @@ public sealed class OnlineMgr : Manager
         if (msg.code != 0)
         {
             DoLogout();
-            ViewManager.Ins.ShowModalView<UIMessageBox>(View.LAYER_ALERT, "login failed: " + msg.code);
+            ViewManager.Ins.ShowModalView<UIMessageBox>(View.LAYER_ALERT, string.Format(cfg.Strings.Get(TextIdTable.LoginRefused).content, msg.code));
             return;
         }
         UserId = msg.userId;

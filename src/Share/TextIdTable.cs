@@ -9,5 +9,6 @@ namespace Share
         public const int RoleNameExceed = 4;
         public const int RoleNameContainsSensitiveWord = 5;
         public const int RoleNameDuplicate = 6;
+        public const int LoginRefused = 7;
     }
 }

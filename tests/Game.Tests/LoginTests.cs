@@ -247,6 +247,7 @@ public class LoginTests
         OnlineEvent.OnCloseSession -= close;
         Assert.True(Showing<LoginPanel>());
         Assert.False(Child<LoginPanel>("m_waiting").activeSelf);
+        Assert.Equal("The login was refused (1)", Child<UIMessageBox>("txt_msg").GetComponent<UILabel>().text);
     }
 
     [Fact]

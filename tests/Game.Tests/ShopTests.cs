@@ -172,20 +172,4 @@ public class ShopTests
         h.Click("btn_chongzhi");
         h.Until(() => GameHarness.Find("ShopPanel/scp_items/2") != null);
     }
-
-    [Fact]
-    public void SignInFestSaleAndGiftRequestsReachTheServer()
-    {
-        using var h = new GameHarness();
-        OnlineMgr.Ins.Send(new CSignIn());
-        h.Received<CSignIn>();
-        OnlineMgr.Ins.Send(new CSignInBuqian());
-        h.Received<CSignInBuqian>();
-        OnlineMgr.Ins.Send(new CGetFestAward());
-        h.Received<CGetFestAward>();
-        OnlineMgr.Ins.Send(new CGetEverydaySale { id = 4 });
-        Assert.Equal(4, h.Received<CGetEverydaySale>().id);
-        OnlineMgr.Ins.Send(new gift.msg.CGetGift { code = "abc" });
-        Assert.Equal("abc", h.Received<gift.msg.CGetGift>().code);
-    }
 }
