@@ -31,7 +31,6 @@ public class MainPanelRedirectMgr : Singleton<MainPanelRedirectMgr>
 
     public void InitEvent() {
         ViewManager.Ins.AddOnShowEvent<UIMainMenu>(OnShowMainPanel);
-        ViewManager.Ins.AddOnShowEvent<ZhanyiPanel>(OnShowZhanyiPanel);
         ViewManager.Ins.AddOnShowEvent<BattlePanel>(OnShowBattlePanel);
         ViewManager.Ins.AddOnHideEvent<BattlePanel>(AfterBattleScenario);
     }
@@ -82,11 +81,11 @@ public class MainPanelRedirectMgr : Singleton<MainPanelRedirectMgr>
     }
 
     /// <summary>
-    /// The first time in the chapter that the map opens on.
+    /// The first time in the chapter that the map shows, when it opens and when it switches.
     /// </summary>
-    private void OnShowZhanyiPanel(Type type)
+    public void OnShowZhanyiPanel(int chapterId)
     {
-        ScenarioMgr.Instance.PlayScenario(ScenarioCondition.firstInChapter, ChapterMgr.Instance.CurrentChapterId, null);
+        ScenarioMgr.Instance.PlayScenario(ScenarioCondition.firstInChapter, chapterId, null);
     }
 
     /// <summary>

@@ -235,6 +235,7 @@ public class ZhanyiPanel : View
 		mCurStageId = mOpenStageContext.stageId;
 		ChapterEvent.onEvent += OnChapterEvent;
 		fillChapter(mChapterId);
+		MainPanelRedirectMgr.Instance.OnShowZhanyiPanel(mChapterId);
 		base.onShow(param, childView);
 	}
 
@@ -366,10 +367,8 @@ public class ZhanyiPanel : View
 
 	private void OnClickChapter(GameObject go)
 	{
-		mChapterId = (int)go.GetComponent<AttachHandler>().attachObj;
-		mCurStageId = ChapterCfg.Get(mChapterId).stageIds[0];
 		m_select_chapter.SetActive(false);
-		fillChapter(mChapterId);
+		switchChapter((int)go.GetComponent<AttachHandler>().attachObj);
 	}
 
 	private static int stars(int chapterId)
@@ -445,6 +444,7 @@ public class ZhanyiPanel : View
 		mChapterId = chapterId;
 		mCurStageId = ChapterCfg.Get(mChapterId).stageIds[0];
 		fillChapter(mChapterId);
+		MainPanelRedirectMgr.Instance.OnShowZhanyiPanel(mChapterId);
 	}
 
 	private void setChapterTypeButtons(int type)

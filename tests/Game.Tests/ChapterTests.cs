@@ -218,6 +218,26 @@ public class ChapterTests
     }
 
     [Fact]
+    public void EachChapterTheMapShowsPlaysItsOwnFirstTimeScenario()
+    {
+        using var h = new GameHarness();
+        h.Enter();
+        Fill(h);
+        h.Click("btn_trial");
+        h.Click("m_trial/btn_trial");
+        h.Until(() => GameHarness.Text("DialogPanel/txt_dialog") == "Legend of Shu: three brothers swear an oath.");
+        h.Click("DialogPanel");
+        Assert.Equal(5, h.Received<scenario.msg.CFinishScenario>().scenarioId);
+        h.Click("ZhanyiPanel/btn_back");
+        h.Click("TrialPanel/btn_back");
+        h.Click("btn_zhanyi");
+        h.Until(() => GameHarness.Text("DialogPanel/txt_dialog") == "Chapter 1: the rebellion begins.");
+        h.Click("DialogPanel");
+        h.Click("btn_right");
+        h.Until(() => GameHarness.Text("DialogPanel/txt_dialog") == "Chapter 2: the march on Luoyang.");
+    }
+
+    [Fact]
     public void ChapterListArrowsAndTypesSwitchTheChapter()
     {
         using var h = Map(rate: 1);
