@@ -445,6 +445,23 @@ public class ChapterMgr : Singleton<ChapterMgr>
         return chapterId == 3 ? mChapterFightChanceBoughtNumJingYan : chapterId == 2 ? mChapterFightChanceBoughtNumJinQian : 0;
     }
 
+    /// <summary>
+    /// The fights a stage of a fight count has left, as its map shows them.
+    /// </summary>
+    public int GetStageFightCountLeft(int stageId)
+    {
+        StageCfg stageCfg = StageCfg.Get(stageId);
+        return Mathf.Max(0, stageCfg.fightCount - mDicChapter[stageCfg.chapterId].stages[stageId].kill);
+    }
+
+    /// <summary>
+    /// The fights a chapter of a fight count has left, those bought with them, as its map shows them.
+    /// </summary>
+    public int GetChapterFightCountLeft(int chapterId)
+    {
+        return Mathf.Max(0, ChapterCfg.Get(chapterId).fightCount + GetChapterFightChanceBoughtNum(chapterId) - mDicChapter[chapterId].kill);
+    }
+
     private void OnSBuyChapterFightChance(SBuyChapterFightChance msg)
     {
         // Only chapter ids 3 and 2 track purchase counts; buys for other chapters are not counted

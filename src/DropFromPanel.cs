@@ -56,6 +56,8 @@ public class DropFromPanel : View
     protected override void onInit()
 	{
 		Bind(m_main, OnClickClose);
+		foreach (GDropFromInfo info in new GDropFromInfo[] { grp_drop_from_1, grp_drop_from_2, grp_drop_from_3 })
+			Bind(info.btn_link, OnClickDropFromLink);
 	}
 
 	protected override void onDestroy()
@@ -115,15 +117,60 @@ public class DropFromPanel : View
 		fillDropFromInfo(equipCfg.dropFrom);
 	}
 
+	/// <summary>
+	/// One row a stage of the drop source: its kind, its name and, where it has a fight count, the fights left.
+	/// </summary>
 	void fillDropFromInfo(int dropFromId)
 	{
-		// 来源表（DropFromCfg）不在 res 中：不列来源
-		foreach (GDropFromInfo info in new GDropFromInfo[] { grp_drop_from_1, grp_drop_from_2, grp_drop_from_3 })
-			info.gameObject.SetActive(false);
+		cfg.DropFromCfg dropFrom = cfg.DropFromCfg.Get(dropFromId);
+		GDropFromInfo[] infos = { grp_drop_from_1, grp_drop_from_2, grp_drop_from_3 };
+		for (int i = 0; i < infos.Length; i++)
+		{
+			bool shown = dropFrom != null && i < dropFrom.stages.Count;
+			infos[i].gameObject.SetActive(shown);
+			if (shown)
+				fillDropFromStage(infos[i], dropFrom.stages[i]);
+		}
 	}
 
+	void fillDropFromStage(GDropFromInfo info, int stageId)
+	{
+		cfg.StageCfg stageCfg = cfg.StageCfg.Get(stageId);
+		cfg.ChapterCfg chapterCfg = cfg.ChapterCfg.Get(stageCfg.chapterId);
+		string desc = cfg.Strings.Get(stageKindText(chapterCfg.type)).content + ": " + stageCfg.name;
+		int left = stageCfg.fightCount > 0 ? ChapterMgr.Instance.GetStageFightCountLeft(stageId)
+			: chapterCfg.fightCount > 0 ? ChapterMgr.Instance.GetChapterFightCountLeft(chapterCfg.id) : -1;
+		if (left >= 0)
+			desc += ", " + string.Format(cfg.Strings.Get(TXT_LEFT_TIMES).content, left);
+		SetLabelText(info.txt_drop_desc, desc);
+		(info.btn_link.GetComponent<AttachHandler>() ?? info.btn_link.AddComponent<AttachHandler>()).attachObj = stageId;
+	}
+
+	static int stageKindText(int chapterType)
+	{
+		switch (chapterType)
+		{
+			case cfg.ChapterType.PuTong:
+				return TXT_PUTONG;
+			case cfg.ChapterType.YingXiong:
+				return TXT_JINGYING;
+			case cfg.ChapterType.JinQian:
+				return TXT_JINQIAN;
+			case cfg.ChapterType.JingYan:
+				return TXT_JINGYAN;
+			default:
+				return TXT_ZHUANJI;
+		}
+	}
+
+	/// <summary>
+	/// The map of the row's stage, on that stage.
+	/// </summary>
 	void OnClickDropFromLink(GameObject go)
 	{
+		int stageId = (int)go.GetComponent<AttachHandler>().attachObj;
+		Hide();
+		ViewManager.Ins.ShowView<ZhanyiPanel>(LAYER_DIALOG, new OpenStageContext { openFrom = OpenStageContext.OpenFrom.DropFrom, chapterId = cfg.StageCfg.Get(stageId).chapterId, stageId = stageId });
 	}
 
 	protected override void Awake()

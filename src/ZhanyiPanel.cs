@@ -235,6 +235,11 @@ public class ZhanyiPanel : View
 		mCurStageId = mOpenStageContext.stageId;
 		ChapterEvent.onEvent += OnChapterEvent;
 		fillChapter(mChapterId);
+		// From a drop source, on its stage.
+		if (mOpenStageContext.openFrom == OpenStageContext.OpenFrom.DropFrom)
+		{
+			fillStageInfo(mCurStageId);
+		}
 		base.onShow(param, childView);
 	}
 
@@ -498,8 +503,7 @@ public class ZhanyiPanel : View
 	{
 		StageCfg stageCfg = StageCfg.Get(stageId);
 		gStageIcon.m_left_fight_count.SetActive(stageCfg.fightCount > 0);
-		int left = stageCfg.fightCount - ChapterMgr.Instance.GetChapter(stageCfg.chapterId).stages[stageId].kill;
-		SetLabelText(gStageIcon.txt_left_fight_count, string.Format(Strings.Get(TXT_FIGHT_COUNT_LEFT).content, Mathf.Max(0, left)));
+		SetLabelText(gStageIcon.txt_left_fight_count, string.Format(Strings.Get(TXT_FIGHT_COUNT_LEFT).content, ChapterMgr.Instance.GetStageFightCountLeft(stageId)));
 	}
 
 	private void updateFightEffectStatus(int chapterId)
@@ -635,8 +639,7 @@ public class ZhanyiPanel : View
 	{
 		ChapterCfg chapterCfg = ChapterCfg.Get(mChapterId);
 		m_chapter_left_fight_count.SetActive(chapterCfg.fightCount > 0);
-		int left = chapterCfg.fightCount + ChapterMgr.Instance.GetChapterFightChanceBoughtNum(mChapterId) - ChapterMgr.Instance.GetChapter(mChapterId).kill;
-		SetLabelText(txt_chapter_left_fight_count, string.Format(Strings.Get(TXT_CHAPTER_FIGHT_COUNT_LEFT).content, Mathf.Max(0, left)));
+		SetLabelText(txt_chapter_left_fight_count, string.Format(Strings.Get(TXT_CHAPTER_FIGHT_COUNT_LEFT).content, ChapterMgr.Instance.GetChapterFightCountLeft(mChapterId)));
 	}
 
 	private void OnFoodChanged(int food)

@@ -2163,6 +2163,15 @@ namespace cfg {
         allList.Add(item);
       }
     }
+
+    /// <summary>
+    /// null for an id that is not in the table.
+    /// </summary>
+    public static DropFromCfg Get(int id){
+      DropFromCfg item;
+      all.TryGetValue(id, out item);
+      return item;
+    }
   }
   /// <summary>
   /// Drop-source codes. 0 is Fuben.

@@ -141,6 +141,41 @@ public class EquipmentTests
     }
 
     [Fact]
+    public void ThePackagesFragmentTabShowsTheEquipmentFragments()
+    {
+        using GameHarness h = Start();
+        h.Click("UIMainMenu/btn_package");
+        h.Click("PackagePanel/btn_frag");
+        h.Until(() => GameHarness.Find("scp_items/m_cell/3001") == null);
+        Assert.Equal("Bronze Sword Fragment", GameHarness.Text("PackagePanel/txt_item_name"));
+        Assert.NotNull(GameHarness.Find("scp_items/m_cell/3102"));
+        h.Click("PackagePanel/btn_back");
+    }
+
+    [Fact]
+    public void AFragmentsDropSourceListsItsStagesAndGoesToTheStagesMap()
+    {
+        using GameHarness h = Start();
+        h.Click("btn_equip");
+        h.Click("btn_frag_off");
+        h.Click("m_cell/3102");
+        h.Click("btn_drop_from");
+        h.Until(() => GameHarness.Text("grp_drop_from_1/txt_drop_desc") == "Normal stage: Stage 1-2");
+        Assert.StartsWith("Exp stage: Exp Trial 1, Fights left: ", GameHarness.Text("grp_drop_from_2/txt_drop_desc"));
+        Assert.Null(GameHarness.Find("grp_drop_from_3/btn_link"));
+        h.Click("DropFromPanel/m_main");
+        h.Click("m_cell/3101");
+        h.Click("btn_drop_from");
+        h.Until(() => GameHarness.Text("grp_drop_from_3/txt_drop_desc") == "Legend stage: Peach Garden");
+        Assert.Equal("Elite stage: Elite 1-1, Fights left: 3", GameHarness.Text("grp_drop_from_2/txt_drop_desc"));
+        h.Click("grp_drop_from_2/btn_link");
+        h.Until(() => GameHarness.Text("ZhanyiPanel/txt_chapter_name") == "Elite Chapter 1");
+        Assert.Null(GameHarness.Find("DropFromPanel/m_main"));
+        Assert.NotNull(GameHarness.Find("ZhanyiPanel/m_stage_info/txt_cost"));
+        h.Click("ZhanyiPanel/btn_back");
+    }
+
+    [Fact]
     public void PutOnReplacesTheSlotsPieceAndTakeOffSendsTheRest()
     {
         using GameHarness h = Start();
