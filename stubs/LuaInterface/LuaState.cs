@@ -58,9 +58,17 @@ namespace LuaInterface
             return r != null && r.Length > 0 ? r[0] : null;
         }
 
+        /// <summary>The value at a dotted path, null when any part of the path is nil or no table.</summary>
         public object this[string path]
         {
-            get { return Wrap(lua[path]); }
+            get
+            {
+                string[] parts = path.Split('.');
+                object o = lua[parts[0]];
+                for (int i = 1; i < parts.Length; i++)
+                    o = o is NLua.LuaTable t ? t[parts[i]] : null;
+                return Wrap(o);
+            }
             set { lua[path] = Unwrap(value); }
         }
 

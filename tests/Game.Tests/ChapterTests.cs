@@ -92,6 +92,12 @@ public class ChapterTests
         CStartStageBattle start = h.Received<CStartStageBattle>();
         Assert.Equal(102, start.stageId);
         Assert.Equal(7, start.friendRoleId);
+        // Back and again: the friend picked before comes back marked.
+        h.Click("SelectFriendAmryPanel/btn_back");
+        h.Click("m_condition3/btn_fight_not_first_time");
+        h.Received<CGetFriendArmy>();
+        h.Send(new SGetFriendArmy { friendArmies = new List<FriendArmy> { new FriendArmy { roleId = 7, name = "a" } } },
+            () => Shown("cell_army/m_selected_mark"));
         h.Send(new SGetFriendArmy { friendArmies = new List<FriendArmy> { new FriendArmy { roleId = 9, bXiuLianTime = true } } },
             () => GameHarness.Text("UIMessageBox/txt_msg") == "An army is in practice and can't be borrowed now");
     }
