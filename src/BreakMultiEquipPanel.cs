@@ -107,14 +107,7 @@ public class BreakMultiEquipPanel : View
 		// 背包里（未穿戴）的装备
 		mEquips = EquipmentMgr.Instance.GetEquips().FindAll(equip => equip.heroId == 0);
 		mEquips.Sort(new EquipCompare(EquipCompare.SortMethod.OnlyEquip));
-		foreach (Transform child in m_scroll.transform)
-			Destroy(child.gameObject);
-		for (int row = 0; row * CELL_NUM < mEquips.Count; row++)
-		{
-			GameObject cell = NGUITools.AddChild(m_scroll, m_cell.gameObject);
-			cell.SetActive(true);
-			FillCell(cell, row);
-		}
+		FillRows(m_scroll, m_cell.gameObject, mEquips.Count, CELL_NUM, FillCell);
 	}
 
 	private void FillCell(GameObject cell, int row)

@@ -160,14 +160,7 @@ public class ChooseEquipPanel : View
 			equip.heroId != arg.heroId && cfg.EquipmentCfg.Get(equip.typeId).type == arg.equipType);
 		mEquips.Sort(new EquipCompare(EquipCompare.SortMethod.OnlyEquip));
 		mIndex = -1;
-		foreach (Transform child in m_scroll.transform)
-			Destroy(child.gameObject);
-		for (int row = 0; row * CELL_NUM < mEquips.Count; row++)
-		{
-			GameObject cell = NGUITools.AddChild(m_scroll, m_cell.gameObject);
-			cell.SetActive(true);
-			FillCell(cell, row);
-		}
+		FillRows(m_scroll, m_cell.gameObject, mEquips.Count, CELL_NUM, FillCell);
 	}
 
 	private void FillCell(GameObject cell, int row)

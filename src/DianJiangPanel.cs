@@ -9,6 +9,10 @@ using UnityEngine;
 /// </summary>
 public class DianJiangPanel : View
 {
+	/// <summary>
+	/// Heads in a row, m_head1 through m_head5 of m_cell.
+	/// </summary>
+	private const int CELL_NUM = 5;
 	private readonly BetterList<HeroInfo> _mHeros = new BetterList<HeroInfo>();
 	private HeroInfo _mSelected = null;
 
@@ -52,8 +56,7 @@ public class DianJiangPanel : View
 		Bind(btn_ok, OnClickOk);
 		Bind(btn_cancel, HandleButtonClick);
 		Bind(btn_result_yes, OnCloseResult);
-		foreach (GHeroSelectHead head in m_cell.GetComponentsInChildren<GHeroSelectHead>(true))
-			Bind(head.gameObject, OnClickHeroHead);
+		m_cell.gameObject.SetActive(false);
 	}
 
 	protected override void onDestroy()
@@ -83,7 +86,7 @@ public class DianJiangPanel : View
 
 	void FillHeros()
 	{
-		FillCell(m_cell.gameObject, 0);
+		FillRows(m_headlist, m_cell.gameObject, _mHeros.size, CELL_NUM, FillCell);
 	}
 
 	void OnClickOk(GameObject go)
@@ -127,8 +130,9 @@ public class DianJiangPanel : View
 		GHeroSelectHead[] heads = cell.GetComponentsInChildren<GHeroSelectHead>(true);
 		for (int j = 0; j < heads.Length; j++)
 		{
-			int idx = i * heads.Length + j;
+			int idx = i * CELL_NUM + j;
 			heads[j].gameObject.SetActive(idx < _mHeros.size);
+			Bind(heads[j].gameObject, OnClickHeroHead);
 			if (idx < _mHeros.size)
 			{
 				SetLabelText(heads[j].txt_name, HeroPracticePanel.HeroName(_mHeros[idx].typeId));
@@ -139,7 +143,8 @@ public class DianJiangPanel : View
 
 	void OnClickHeroHead(GameObject go)
 	{
-		_mSelected = _mHeros[System.Array.IndexOf(m_cell.GetComponentsInChildren<GHeroSelectHead>(true), go.GetComponent<GHeroSelectHead>())];
+		Transform row = go.transform.parent;
+		_mSelected = _mHeros[row.GetSiblingIndex() * CELL_NUM + System.Array.IndexOf(row.GetComponentsInChildren<GHeroSelectHead>(true), go.GetComponent<GHeroSelectHead>())];
 		FillHeros();
 	}
 

@@ -85,17 +85,10 @@ public class HeroSelectPanel : View
         mHeros.Clear();
         foreach (HeroInfo hero in mSelectArg.heros)
             mHeros.Add(hero);
-        foreach (Transform child in m_headlist.transform)
-            Destroy(child.gameObject);
         mHeads.Clear();
         // Five heads a row, one row a copy of m_cell, as PackagePanel.fillItems does.
         int perRow = m_cell.GetComponentsInChildren<GHeroSelectHead>(true).Length;
-        for (int i = 0; i * perRow < mHeros.size; i++)
-        {
-            GameObject row = NGUITools.AddChild(m_headlist, m_cell.gameObject);
-            row.SetActive(true);
-            FillCell(row, i);
-        }
+        FillRows(m_headlist, m_cell.gameObject, mHeros.size, perRow, FillCell);
         UpdateSelected();
     }
 

@@ -6,7 +6,7 @@ using UnityEngine;
 public class SellHeroPanel : View
 {
     /// <summary>
-    /// Fixed number of cells the list is built with.
+    /// Cells in a row, grp_cell1 through grp_cell7 of m_cell.
     /// </summary>
     private const int CELL_NUM = 7;
     private const int SELECT_HERO_TIP = 854;
@@ -32,8 +32,7 @@ public class SellHeroPanel : View
     {
         Bind(btn_back, OnClickBack);
         Bind(btn_sell, OnClickSell);
-        foreach (GSellHeroCell cell in m_cell.GetComponentsInChildren<GSellHeroCell>(true))
-            Bind(cell.gameObject, OnClickHeroHead);
+        m_cell.gameObject.SetActive(false);
     }
 
     protected override void onDestroy()
@@ -100,7 +99,7 @@ public class SellHeroPanel : View
     {
         mHeros = HeroMgr.Instance.GetHeros();
         mHeros.RemoveAll(h => h.locked);
-        FillCell(m_cell.gameObject, 0);
+        FillRows(m_scroll, m_cell.gameObject, mHeros.Count, CELL_NUM, FillCell);
     }
 
     private void FillCell(GameObject cell, int i)
@@ -109,6 +108,7 @@ public class SellHeroPanel : View
         for (int j = 0; j < cells.Length; j++)
         {
             cells[j].gameObject.SetActive(i * CELL_NUM + j < mHeros.Count);
+            Bind(cells[j].gameObject, OnClickHeroHead);
             if (i * CELL_NUM + j < mHeros.Count)
                 UpdateCell(cells[j].gameObject, i * CELL_NUM + j);
         }
@@ -125,7 +125,8 @@ public class SellHeroPanel : View
 
     private void OnClickHeroHead(GameObject go)
     {
-        int i = Array.IndexOf(m_cell.GetComponentsInChildren<GSellHeroCell>(true), go.GetComponent<GSellHeroCell>());
+        Transform row = go.transform.parent;
+        int i = row.GetSiblingIndex() * CELL_NUM + Array.IndexOf(row.GetComponentsInChildren<GSellHeroCell>(true), go.GetComponent<GSellHeroCell>());
         if (!heroIds.Remove(mHeros[i].heroId))
             heroIds.Add(mHeros[i].heroId);
         // The price of the picked heroes, till the reply tells what they sold for.

@@ -44,6 +44,22 @@ public abstract partial class View
     {
         func(item);
     }
+
+    /// <summary>
+    /// Empties list, then adds under it a copy of cell for each perRow of count items and fills copy i
+    /// with fill(copy, i).
+    /// </summary>
+    protected static void FillRows(GameObject list, GameObject cell, int count, int perRow, System.Action<GameObject, int> fill)
+    {
+        foreach (Transform child in list.transform)
+            Destroy(child.gameObject);
+        for (int i = 0; i * perRow < count; i++)
+        {
+            GameObject row = NGUITools.AddChild(list, cell);
+            row.SetActive(true);
+            fill(row, i);
+        }
+    }
 }
 
 /// <summary>

@@ -137,9 +137,11 @@ public class HeroTests
     }
 
     [Fact]
-    public void SellTwoHeroes()
+    public void SellThreeHeroes()
     {
         using var h = Entered();
+        h.Send(new SAddHero { hero = H(7, 101) }, () => HeroMgr.Instance.GetHero(7) != null);
+        h.Send(new SAddHero { hero = H(8, 101) }, () => HeroMgr.Instance.GetHero(8) != null);
         h.Click("UIMainMenu/btn_sell_hero");
         h.Click("SellHeroPanel/btn_sell"); // none picked: the tip, nothing sent
         h.Until(() => GameHarness.Text("UIMessageBox/txt_msg") == "Pick the heroes to sell first");
@@ -147,11 +149,12 @@ public class HeroTests
         Assert.Equal("Guan Yu", GameHarness.Text("grp_cell2/txt_name"));
         h.Click("grp_cell2");
         h.Click("grp_cell3");
-        Assert.Equal("1000", GameHarness.Text("SellHeroPanel/txt_money"));
+        h.Click("grp_cell1#2"); // the eighth hero, on the second row
+        Assert.Equal("1500", GameHarness.Text("SellHeroPanel/txt_money"));
         h.Click("SellHeroPanel/btn_sell");
-        Assert.Equal(new List<long> { 2, 3 }, h.Received<CSellHeroes>().heroIds);
-        h.Send(new SRemoveHero { heroId = 2 }, () => true);
-        h.Send(new SRemoveHero { heroId = 3 }, () => true);
+        Assert.Equal(new List<long> { 2, 3, 8 }, h.Received<CSellHeroes>().heroIds);
+        foreach (long id in new long[] { 2, 3, 8 })
+            h.Send(new SRemoveHero { heroId = id }, () => true);
         h.Send(new SSellHeroes { price = 900 }, () => GameHarness.Text("SellHeroPanel/txt_money") == "900");
         Assert.Equal("Ma Chao", GameHarness.Text("grp_cell2/txt_name"));
     }
@@ -203,11 +206,12 @@ public class HeroTests
         h.Click("scp_items/m_cell/2002");
         h.Click("PackagePanel/btn_use");
         Assert.Equal(2002, h.Received<CUseItem>().itemId);
-        h.Send(new SUseItem { itemId = 2002, dropDetail = new DropDetail { dropHeroes = new Dictionary<int, int> { { 105, 1 }, { 106, 1 } } } },
-            () => GameHarness.Text("DianJiangPanel/m_cell/m_head2/txt_name") == "Zhuge Liang");
+        h.Send(new SUseItem { itemId = 2002, dropDetail = new DropDetail { dropHeroes = new Dictionary<int, int> {
+            { 101, 1 }, { 102, 1 }, { 103, 1 }, { 104, 1 }, { 105, 1 }, { 106, 1 } } } },
+            () => GameHarness.Text("m_headlist/m_cell/m_head1/txt_name#2") == "Zhuge Liang");
         Assert.Null(GameHarness.Find("DianJiangPanel/m_results/btn_result_yes"));
         h.Click("DianJiangPanel/btn_ok"); // no hero picked: nothing sent
-        h.Click("DianJiangPanel/m_cell/m_head2");
+        h.Click("m_headlist/m_cell/m_head1#2"); // the sixth hero, on the second row
         h.Click("DianJiangPanel/btn_ok");
         CPointHero c = h.Received<CPointHero>();
         Assert.Equal((2002, 106), (c.itemId, c.heroTypeId));
