@@ -6,8 +6,8 @@ using UnityEngine;
 
 /// <summary>
 /// Plays the engine's part: the UI root with the start component, a frame loop until stdin ends that
-/// draws to stdout, and the player's input: a typed "click NAME" as a click on the active object of
-/// that name, "type NAME TEXT" as TEXT typed into that input and Enter, "drop NAME ONTO" as a drag of NAME
+/// draws to stdout, and the player's input: a typed "click NAME" as a click on the object drawn clickable
+/// with that name, "type NAME TEXT" as TEXT typed into that input and Enter, "drop NAME ONTO" as a drag of NAME
 /// dropped on ONTO.
 /// </summary>
 static class Program
@@ -42,18 +42,18 @@ static class Program
         }
     }
 
-    /// <summary>The active object drawn as this path, or whose drawn path ends with it.</summary>
+    /// <summary>The object drawn clickable as this path, or whose drawn path ends with it.</summary>
     static GameObject Find(string path)
     {
-        return EngineLoop.Visible().FirstOrDefault(go => EngineLoop.PathOf(go) == path)
-            ?? EngineLoop.Visible().FirstOrDefault(go => EngineLoop.PathOf(go).EndsWith("/" + path));
+        return EngineLoop.Clickable().FirstOrDefault(go => EngineLoop.PathOf(go) == path)
+            ?? EngineLoop.Clickable().FirstOrDefault(go => EngineLoop.PathOf(go).EndsWith("/" + path));
     }
 
     static void Play(string[] words)
     {
         GameObject go = words.Length > 1 ? Find(words[1]) : null;
         if (words.Length > 1 && go == null)
-            Console.WriteLine("no active object " + words[1]);
+            Console.WriteLine("no clickable object " + words[1]);
         else if (words[0] == "click")
             UICamera.Notify(go, "OnClick", null);
         else if (words[0] == "type" && go.GetComponent<UIInput>() != null)

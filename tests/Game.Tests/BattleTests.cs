@@ -79,11 +79,11 @@ public class BattleTests : IDisposable
     public void PauseButtonHoldsTheReportUntilResumed()
     {
         Army army = StartBattle();
-        UICamera.Notify(GameObject.Find("btn_pause"), "OnClick", null);
+        GameHarness.Notify(GameObject.Find("btn_pause"), "OnClick", null);
         Play(new HpChanged { id = 1, hp = -10, realHpChange = -10 });
         Tick(3);
         Assert.Equal(0, army.hp);
-        UICamera.Notify(GameObject.Find("btn_resume"), "OnClick", null);
+        GameHarness.Notify(GameObject.Find("btn_resume"), "OnClick", null);
         Tick(1);
         Assert.Equal(-10, army.hp);
         Assert.Null(ArmyMgr.Instance.GetArmy(1));
@@ -114,7 +114,7 @@ public class BattleTests : IDisposable
         StartBattle(60);
         Play(new HpChanged { id = 1, hp = 0, realHpChange = -5 }, new HpChanged { id = 2, hp = 50, realHpChange = -10 });
         Tick(2);
-        UICamera.Notify(GameObject.Find("btn_exit"), "OnClick", null);
+        GameHarness.Notify(GameObject.Find("btn_exit"), "OnClick", null);
         CExitBattle exit = h.Received<CExitBattle>();
         Assert.False(exit.attackerWin);
         Assert.Equal(1, exit.attackerDie);
@@ -122,7 +122,7 @@ public class BattleTests : IDisposable
         Assert.Equal(50, exit.attackerHpInfo[2]);
         Assert.Null(ArmyMgr.Instance.GetArmy(2));
         StartBattle();
-        UICamera.Notify(GameObject.Find("btn_debug_exit"), "OnClick", null);
+        GameHarness.Notify(GameObject.Find("btn_debug_exit"), "OnClick", null);
         h.Received<CQuitBattle>();
         Assert.Null(ArmyMgr.Instance.GetArmy(1));
     }

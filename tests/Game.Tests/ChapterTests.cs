@@ -85,7 +85,7 @@ public class ChapterTests
         GFriendArmy[] cells = p.GetComponentsInChildren<GFriendArmy>();
         Assert.Equal("b", cells[0].txt_name.GetComponent<UILabel>().text);
         Assert.False(cells[0].m_selected_mark.activeSelf || cells[1].m_selected_mark.activeSelf);
-        UICamera.Notify(cells[1].gameObject, "OnClick", null);
+        GameHarness.Notify(cells[1].gameObject, "OnClick", null);
         Assert.True(cells[1].m_selected_mark.activeSelf);
         Assert.False(cells[0].m_selected_mark.activeSelf);
         h.Click("btn_start");

@@ -27,7 +27,7 @@ public class ChatItemTutorialTests
         return view;
     }
 
-    static void Click(View v, string path) { UICamera.Notify(v.transform.Find(path).gameObject, "OnClick", null); }
+    static void Click(View v, string path) { GameHarness.Notify(v.transform.Find(path).gameObject, "OnClick", null); }
 
     static string Text(Transform t, string path) { return t.Find(path).GetComponent<UILabel>().text; }
 
@@ -104,7 +104,7 @@ public class ChatItemTutorialTests
         Transform scp = p.transform.Find("scp_items");
         Assert.Equal(2, scp.childCount);
         Assert.Equal("item11", Text(p.transform, "txt_item_name"));
-        UICamera.Notify(scp.GetChild(0).GetComponent<GPackageCell>().grp_item_grid_2.gameObject, "OnClick", null);
+        GameHarness.Notify(scp.GetChild(0).GetComponent<GPackageCell>().grp_item_grid_2.gameObject, "OnClick", null);
         Assert.Equal("d12", Text(p.transform, "txt_item_desc"));
         Click(p, "btn_use");
         Assert.Equal(12, h.Received<CUseItem>().itemId);

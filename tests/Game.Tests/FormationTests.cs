@@ -45,10 +45,10 @@ public class FormationTests
     static void Drop(string path, string onto)
     {
         GameObject go = GameHarness.Find(path);
-        UICamera.Notify(go, "OnPress", true);
-        UICamera.Notify(go, "OnDrag", Vector2.zero);
-        UICamera.Notify(GameHarness.Find(onto), "OnDrop", go);
-        UICamera.Notify(go, "OnPress", false);
+        GameHarness.Notify(go, "OnPress", true);
+        GameHarness.Notify(go, "OnDrag", Vector2.zero);
+        GameHarness.Notify(GameHarness.Find(onto), "OnDrop", go);
+        GameHarness.Notify(go, "OnPress", false);
     }
 
     [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Reflection;
@@ -83,25 +84,37 @@ public sealed class GameHarness : Manager, IDisposable
     /// The active object drawn as this path, or whose drawn path ends with it, as the example
     /// finds what a player names; null if none.
     /// </summary>
-    public static GameObject Find(string path)
+    public static GameObject Find(string path) { return Find(path, EngineLoop.Visible()); }
+
+    static GameObject Find(string path, IEnumerable<GameObject> among)
     {
-        return EngineLoop.Visible().FirstOrDefault(go => EngineLoop.PathOf(go) == path)
-            ?? EngineLoop.Visible().FirstOrDefault(go => EngineLoop.PathOf(go).EndsWith("/" + path));
+        return among.FirstOrDefault(go => EngineLoop.PathOf(go) == path)
+            ?? among.FirstOrDefault(go => EngineLoop.PathOf(go).EndsWith("/" + path));
     }
 
-    /// <summary>Clicks the object of that path, after frames until it is in sight.</summary>
-    public void Click(string path)
-    {
-        Until(() => Find(path) != null);
-        UICamera.Notify(Find(path), "OnClick", null);
-    }
+    /// <summary>Clicks the object drawn clickable as that path, after frames until it is in sight.</summary>
+    public void Click(string path) { Notify(InSight(path), "OnClick"); }
 
     /// <summary>Types the text into the input of that path and presses Enter, as the example does.</summary>
     public void Type(string path, string text)
     {
+        GameObject go = InSight(path);
+        go.GetComponent<UIInput>().value = text;
+        Notify(go, "OnSubmit");
+    }
+
+    /// <summary>The object a player reaches by that path (among those drawn clickable), after frames until it is in sight.</summary>
+    GameObject InSight(string path)
+    {
         Until(() => Find(path) != null);
-        Find(path).GetComponent<UIInput>().value = text;
-        UICamera.Notify(Find(path), "OnSubmit", null);
+        return Find(path, EngineLoop.Clickable()) ?? Find(path);
+    }
+
+    /// <summary>Sends a player's input (a click, a press, a drop...) to the object, which must be drawn clickable.</summary>
+    public static void Notify(GameObject go, string message, object arg = null)
+    {
+        Assert.True(EngineLoop.Clickable().Contains(go), EngineLoop.PathOf(go) + " is not drawn clickable");
+        UICamera.Notify(go, message, arg);
     }
 
     /// <summary>The text of the label of that path, "" when it is not in sight.</summary>

@@ -34,7 +34,7 @@ public class GuildTests : IDisposable
         return Array.FindAll(v.GetComponentsInChildren<Transform>(true), t => t.name == name && t.gameObject.activeInHierarchy).Select(t => t.gameObject).ToArray();
     }
 
-    static void Click(Component v, string name, int index = 0) { UICamera.Notify(All(v, name)[index], "OnClick", null); }
+    static void Click(Component v, string name, int index = 0) { GameHarness.Notify(All(v, name)[index], "OnClick", null); }
 
     [Fact]
     public void GuildRequestsReachTheServerWithTheirFields()
@@ -301,6 +301,32 @@ public class GuildTests : IDisposable
         Assert.Equal(JunTuanMember.TUANYUAN, Mgr.Job);
         h.Click("btn_xinxi_off");
         h.Until(() => GameHarness.Text("txt_tuanzhang_name") == "r2");
+    }
+
+    static void CloseByMask(GameHarness h, string panel)
+    {
+        h.Click(panel + "/m_mask");
+        h.Until(() => GameHarness.Find(panel + "/m_mask") == null);
+    }
+
+    [Fact]
+    public void EachManagementPanelClosesOnItsMask()
+    {
+        using var h = new GameHarness();
+        h.Enter();
+        h.Click("btn_juntuan");
+        h.Click("JunTuanMainPanel/btn_create");
+        CloseByMask(h, "JunTuanCreatePanel");
+        h.Send(Info(), () => GameHarness.Text("JunTuanPanel/m_xinxi/txt_tuanzhang_name") == "boss");
+        h.Click("btn_chengyuan_off");
+        h.Click("btn_manager");
+        CloseByMask(h, "JunTuanManagementPanel");
+        foreach (var (button, panel) in new[] { ("btn_kick", "JunTuanKickMemberPanel"), ("btn_change", "JunTuanChangeJobPanel"), ("btn_shift", "JunTuanShiftTuanZhangPanel") })
+        {
+            h.Click("btn_manager");
+            h.Click("JunTuanManagementPanel/" + button);
+            CloseByMask(h, panel);
+        }
     }
 
     [Fact]

@@ -58,7 +58,7 @@ public class LoginTests
 
     static GameObject Child<T>(string path) where T : View { return Panel<T>().transform.Find(path).gameObject; }
 
-    static void Click(GameObject go) { UICamera.Notify(go, "OnClick", null); }
+    static void Click(GameObject go) { GameHarness.Notify(go, "OnClick", null); }
 
     [Fact]
     public void LoginPanelListsTheServersOfRes()

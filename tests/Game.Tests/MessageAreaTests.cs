@@ -28,7 +28,7 @@ public class MessageAreaTests
     }
 
     static GameObject Find(View v, string path) { return v.transform.Find(path).gameObject; }
-    static void Click(View v, string path) { UICamera.Notify(Find(v, path), "OnClick", null); }
+    static void Click(View v, string path) { GameHarness.Notify(Find(v, path), "OnClick", null); }
     static string Text(View v, string path) { return Find(v, path).GetComponent<UILabel>().text; }
 
     [Fact]
@@ -143,7 +143,7 @@ public class MessageAreaTests
         Assert.False(input.activeSelf);
         h.Send(new SUserIsGm(), () => input.activeSelf);
         input.GetComponent<UIInput>().value = "additem 1 10";
-        UICamera.Notify(input, "OnSubmit", null);
+        GameHarness.Notify(input, "OnSubmit", null);
         Assert.Equal("additem 1 10", h.Received<CGMCommand>().cmd);
         Assert.Equal("additem 1 10", Text(p, "txt_content"));
         Assert.Equal("", input.GetComponent<UIInput>().value);

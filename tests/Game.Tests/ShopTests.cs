@@ -20,7 +20,7 @@ public class ShopTests
         return Object.FindObjectOfType<T>();
     }
 
-    static void Click(View v, string path) { UICamera.Notify(v.transform.Find(path).gameObject, "OnClick", null); }
+    static void Click(View v, string path) { GameHarness.Notify(v.transform.Find(path).gameObject, "OnClick", null); }
 
     [Fact]
     public void ShopBuysAnItemAndAChargeComesBackUnpaid()

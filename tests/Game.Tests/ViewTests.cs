@@ -111,7 +111,7 @@ public class ViewTests : IDisposable
         Tick();
         UIMessageBox box = Get<UIMessageBox>();
         Assert.Equal("hello", box.transform.Find("txt_msg").GetComponent<UILabel>().text);
-        UICamera.Notify(box.transform.Find("btn_ok").gameObject, "OnClick", null);
+        GameHarness.Notify(box.transform.Find("btn_ok").gameObject, "OnClick", null);
         Assert.False(box.gameObject.activeSelf);
     }
 

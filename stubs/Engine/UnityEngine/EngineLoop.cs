@@ -54,7 +54,7 @@ namespace UnityEngine
             foreach (GameObject go in Visible())
             {
                 string text = go.GetComponent<UILabel>()?.text ?? go.GetComponent<UIInput>()?.value, sprite = go.GetComponent<UISprite>()?.spriteName, path = PathOf(go);
-                string s = !string.IsNullOrEmpty(text) ? path + ": " + text : go.GetComponent<Collider>() != null || go.GetComponent<UIInput>() != null ? "[" + path + "]" : !string.IsNullOrEmpty(sprite) ? path + ": <sprite " + sprite + ">" : null;
+                string s = !string.IsNullOrEmpty(text) ? path + ": " + text : Clickable(go) ? "[" + path + "]" : !string.IsNullOrEmpty(sprite) ? path + ": <sprite " + sprite + ">" : null;
                 if (s != null && now.Add(s) && !inSight.Contains(s)) display.WriteLine(s);
             }
             inSight = now;
@@ -62,6 +62,11 @@ namespace UnityEngine
 
         /// <summary>The active objects in their order, as drawn.</summary>
         public static IEnumerable<GameObject> Visible() { return objects.Where(g => g.activeInHierarchy).ToArray(); }
+
+        /// <summary>The visible objects a click reaches, as drawn ("[Panel/path]"): those with an enabled collider or an input.</summary>
+        public static IEnumerable<GameObject> Clickable() { return Visible().Where(Clickable).ToArray(); }
+
+        private static bool Clickable(GameObject go) { return go.GetComponent<Collider>()?.enabled == true || go.GetComponent<UIInput>() != null; }
 
         /// <summary>The names from under the UI root down to the object, "Panel/child/name"; the n-th
         /// active object of a path that others have too gets "#n" (from 2).</summary>
