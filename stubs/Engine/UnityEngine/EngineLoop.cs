@@ -2,8 +2,8 @@
 // test) calls EngineLoop.Tick once a frame; it calls Start once, then Update and LateUpdate of
 // every active and enabled MonoBehaviour, and steps the coroutines. In place of the renderer, a
 // frame draws to EngineLoop.display, as text, what came into sight since the last frame: each
-// visible label's and input's text ("Panel/path: text"), each visible clickable object
-// ("[Panel/path]") and each other visible sprite that has a sprite name ("Panel/path: <sprite name>").
+// visible label's and input's text ("Panel/path: text", "[Panel/path]: text" when clickable), each other
+// visible clickable object ("[Panel/path]") and each other visible sprite that has a sprite name ("Panel/path: <sprite name>").
 // As in Unity, an exception thrown by a message method or a coroutine is logged and the frame goes on.
 using System;
 using System.Collections;
@@ -54,7 +54,8 @@ namespace UnityEngine
             foreach (GameObject go in Visible())
             {
                 string text = go.GetComponent<UILabel>()?.text ?? go.GetComponent<UIInput>()?.value, sprite = go.GetComponent<UISprite>()?.spriteName, path = PathOf(go);
-                string s = !string.IsNullOrEmpty(text) ? path + ": " + text : Clickable(go) ? "[" + path + "]" : !string.IsNullOrEmpty(sprite) ? path + ": <sprite " + sprite + ">" : null;
+                if (Clickable(go)) path = "[" + path + "]";
+                string s = !string.IsNullOrEmpty(text) ? path + ": " + text : Clickable(go) ? path : !string.IsNullOrEmpty(sprite) ? path + ": <sprite " + sprite + ">" : null;
                 if (s != null && now.Add(s) && !inSight.Contains(s)) display.WriteLine(s);
             }
             inSight = now;
