@@ -24,6 +24,8 @@ public class WelfareMgr : Singleton<WelfareMgr>
     public bool rewardEnd { get; private set; }
     public int nextRewardId { get; private set; }
     public float canGetTime { get; private set; }
+    // 福利13的活动行
+    public readonly List<Welfare_1_x> activityRows = new List<Welfare_1_x>();
 
     public void Init()
     {
@@ -109,9 +111,9 @@ public class WelfareMgr : Singleton<WelfareMgr>
         }
         else if (EmModule.WelfareType13 == (EmModule)msg.welfaretype)
         {
-            // For each type-13 row, every Welfare_1_x row with para1 equal to its sumPara updates
-            // the Activity_List on WelfareView's current button, in table order. This assumes
-            // WelfareView is available and m_curBtn holds that component.
+            // For each type-13 row, every Welfare_1_x row with para1 equal to its sumPara is kept,
+            // in table order, for WelfareView's current button to show whenever the panel shows.
+            activityRows.Clear();
             foreach (Welfare_x item in DataCache.getArrayByCls<Welfare_x>())
             {
                 if (item.type == (uint)EmModule.WelfareType13)
@@ -119,11 +121,7 @@ public class WelfareMgr : Singleton<WelfareMgr>
                     foreach (Welfare_1_x item1 in DataCache.getArrayByCls<Welfare_1_x>())
                     {
                         if (item.sumPara == item1.para1)
-                        {
-                            WelfareView reV = ViewManager.Ins.GetView<WelfareView>();
-                            Activity_List curActive = reV.m_curBtn.GetComponent<Activity_List>();
-                            curActive.UpdateUi(item1);
-                        }
+                            activityRows.Add(item1);
                     }
                 }
             }

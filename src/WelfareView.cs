@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 
 /// <summary>
@@ -11,6 +12,24 @@ public class WelfareView : View
 	protected override void onInit()
 	{
 		Bind(btn_close, delegate (GameObject go) { Hide(); });
+	}
+
+	protected override void onShow(object param = null, Type childView = null)
+	{
+		WelfareEvent.OnRefreshLogin += FillRows;
+		FillRows();
+	}
+
+	protected override void onHide(Type childView = null)
+	{
+		WelfareEvent.OnRefreshLogin -= FillRows;
+	}
+
+	// 当前按钮显示管理器保存的活动行
+	void FillRows()
+	{
+		foreach (cfg.Welfare_1_x row in WelfareMgr.Instance.activityRows)
+			m_curBtn.GetComponent<Activity_List>().UpdateUi(row);
 	}
 
 	protected override void onDestroy()

@@ -108,12 +108,12 @@ public class ShopTests
         WelfareEvent.OnRefreshLogin = () => fired++;
         h.Send(new SWelfare { nextAwardId = 6, welfaretype = 2 }, () => WelfareMgr.Instance.nextRewardId == 6);
         Assert.Equal(0, fired);
-        // Type 13 puts on the welfare panel's current button the rows that type-13 rows sum.
-        h.Click("btn_welfare");
-        h.Until(() => Object.FindObjectOfType<WelfareView>() != null);
+        // Type 13 comes before the welfare panel ever opened; opened later, the panel shows on its
+        // current button the rows that type-13 rows sum.
         h.Send(new SWelfare { nextAwardId = 0, welfaretype = 13 }, () => fired == 1);
         Assert.True(WelfareMgr.Instance.rewardEnd);
-        Assert.Equal("Pay 60 Yuanbao in total: 100 Food", GameHarness.Text("WelfareView/m_curBtn/txt_desc"));
+        h.Click("btn_welfare");
+        h.Until(() => GameHarness.Text("WelfareView/m_curBtn/txt_desc") == "Pay 60 Yuanbao in total: 100 Food");
         WelfareEvent.OnRefreshLogin = null;
     }
 
