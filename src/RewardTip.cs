@@ -45,9 +45,10 @@ public class RewardTip : View
             {
                 if (n == tips.Length)
                     break;
-                ItemsCfg item = kind == drop.dropItems ? ItemsCfg.Get(pair.Key) : null;
+                // A prop's key is its drop type (money, food, gems...); the other kinds key their ids.
+                int type = kind == drop.dropItems ? DropType.Item : kind == drop.dropEquips ? DropType.Equip : kind == drop.dropHeroes ? DropType.Hero : pair.Key;
                 tips[n].gameObject.SetActive(true);
-                SetLabelText(tips[n++].txt_tip, (item != null ? item.name : pair.Key.ToString()) + " x" + pair.Value);
+                SetLabelText(tips[n++].txt_tip, WelfareMgr.GetDropName(type, pair.Key) + " x" + pair.Value);
             }
         }
         UnityUtils.DelayCall(Hide, SHOW_DURATION + MOVE_DURATION);

@@ -137,12 +137,18 @@ public class WelfareMgr : Singleton<WelfareMgr>
         if (drop == null)
             return list;
         foreach (FixDrop fix in drop.fixDrops)
-        {
-            int txt;
-            string name = fix.dropType == DropType.Item ? ItemsCfg.Get(fix.id).name : DROP_NAME_TXT.TryGetValue(fix.dropType, out txt) ? Strings.Get(txt).content : "";
-            list.Add(new ItemMgr.ItemDescInfo { id = fix.id, type = fix.dropType, name = name, num = fix.value });
-        }
+            list.Add(new ItemMgr.ItemDescInfo { id = fix.id, type = fix.dropType, name = GetDropName(fix.dropType, fix.id), num = fix.value });
         return list;
+    }
+
+    // 奖励的名字: 道具, 装备, 英雄从其表, 银两, 粮食, 元宝从文字
+    public static string GetDropName(int dropType, int id)
+    {
+        int txt;
+        if (dropType == DropType.Item) return ItemsCfg.Get(id).name;
+        if (dropType == DropType.Equip) return EquipmentCfg.Get(id).name;
+        if (dropType == DropType.Hero) return HeroCfg.Get(id).name;
+        return DROP_NAME_TXT.TryGetValue(dropType, out txt) ? Strings.Get(txt).content : "";
     }
 
     // Send

@@ -176,8 +176,14 @@ public class HeroTests
         h.Click("PackagePanel/btn_use");
         Assert.Equal(2001, h.Received<CUseItem>().itemId);
         h.Send(new SItemChanged { itemId = 2001, num = 0 }, () => GameHarness.Find("scp_items/m_cell/2001") == null);
-        h.Send(new SUseItem { itemId = 2001, dropDetail = new DropDetail { dropItems = new Dictionary<int, int> { { 2003, 5 } } } },
+        // The gift box's money, equipment and hero show by name.
+        DropDetail drop = new DropDetail { dropItems = new Dictionary<int, int> { { 2003, 5 } }, dropProps = new Dictionary<int, int> { { cfg.DropType.Money, 100 } },
+            dropEquips = new Dictionary<int, int> { { 101, 1 } }, dropHeroes = new Dictionary<int, int> { { 102, 1 } } };
+        h.Send(new SUseItem { itemId = 2001, dropDetail = drop },
             () => GameHarness.Text("RewardTip/grp_reward_tip_1/txt_tip") == "Ma Chao Fragment x5");
+        Assert.Equal("Silver x100", GameHarness.Text("RewardTip/grp_reward_tip_2/txt_tip"));
+        Assert.Equal("Bronze Sword x1", GameHarness.Text("RewardTip/grp_reward_tip_3/txt_tip"));
+        Assert.Equal("Guan Yu x1", GameHarness.Text("RewardTip/grp_reward_tip_4/txt_tip"));
         h.Click("PackagePanel/btn_back");
     }
 

@@ -87,7 +87,7 @@ public class MessageAreaTests
         h.Send(new SUnlockHeroAvatar { avatarId = 3 }, () => MonarchMgr.Instance.UnlockedAvatars.Contains(3));
         h.Click("RoleInfoPanel2/txt_zhiwei");
         h.Received<CGetSalaryMilitary>();
-        h.Send(new SGetSalaryMilitary { militaryId = 1 }, () => GameHarness.Text("RewardTip/grp_reward_tip_1/txt_tip") == "0 x500");
+        h.Send(new SGetSalaryMilitary { militaryId = 1 }, () => GameHarness.Text("RewardTip/grp_reward_tip_1/txt_tip") == "Silver x500");
         h.Click("RoleInfoPanel2/grp_skill2");
         Assert.Equal("Fortune", GameHarness.Text("RoleInfoPanel2/txt_skillName"));
         h.Click("RoleInfoPanel2/btn_use_skill");
