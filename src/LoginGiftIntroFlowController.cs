@@ -65,8 +65,12 @@ public class LoginGiftIntroFlowController : IntroFlowController
         OnClickGetLoginGift();
     }
 
+    /// <summary>
+    /// Getting the login reward ends the step: no general reward view follows it here.
+    /// </summary>
     private void OnGetLoginGift()
     {
-        HideHole();
+        ReceiveEventDispatcher.removeEventListener(ReceiveEventDispatcher.ReceiveEventType.HIDE_LOGIN_REWARD_VIEW, OnHideLoginRewardPanel);
+        OnClickGetLoginGift();
     }
 }

@@ -56,6 +56,8 @@ public class WelfareMgr : Singleton<WelfareMgr>
     {
         SetNextReward(msg.nextAwardId, msg.remainTime);
         FireRefresh();
+        if (IntroductionEvent.onGetLoginGift != null)
+            IntroductionEvent.onGetLoginGift();
         ViewManager.Ins.ShowModalView<UIMessageBox>(View.LAYER_ALERT, cfg.Strings.Get(2017).content);
     }
 

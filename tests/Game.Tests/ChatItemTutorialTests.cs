@@ -154,19 +154,38 @@ public class ChatItemTutorialTests
         Assert.Null(GameHarness.Find("IntroductionPanel"));
     }
 
-    [Fact]
-    public void NewRoleSeesTheFirstTutorialStepAndFinishesIt()
+    /// <summary>Signs in a role whose one open tutorial step is the given one, until the step shows.</summary>
+    static GameHarness AtTutorialStep(int id, int type)
     {
-        using var h = new GameHarness();
+        GameHarness h = new GameHarness();
         h.Received<online.msg.CLogin>();
         h.Send(new online.msg.SLogin { userId = "u1", roleId = 7 }, () => true);
         h.Received<online.msg.CLoginRole>();
         h.Send(new online.msg.SLoginRole { roleId = 7, roleName = "Hero" }, () => true);
-        h.Send(new SIntroductionProgress { progress = new Dictionary<int, int> { { 1, 0 } } }, () => IntroductionMgr.Instance.GetProgress(IntroductionType.Award) == 0);
+        h.Send(new SIntroductionProgress { progress = new Dictionary<int, int> { { id, 0 } } }, () => IntroductionMgr.Instance.GetProgress(type) == 0);
         h.Send(new online.msg.SLoginFinished(), () => GameHarness.Find("IntroductionPanel") != null);
+        return h;
+    }
+
+    [Fact]
+    public void NewRoleSeesTheFirstTutorialStepAndFinishesIt()
+    {
+        using var h = AtTutorialStep(1, IntroductionType.Award);
         h.Click("IntroductionPanel");
         Assert.Equal(1, h.Received<CFinishIntroduction>().introductionId);
         Assert.Null(GameHarness.Find("IntroductionPanel"));
         h.Send(new SFinishIntroduction { introductionId = 1 }, () => IntroductionMgr.Instance.GetProgress(IntroductionType.Award) == -2);
+    }
+
+    [Fact]
+    public void LoginGiftStepEndsWhenTheLoginRewardIsGot()
+    {
+        using var h = AtTutorialStep(2, IntroductionType.LoginGift);
+        h.Send(new welfare.msg.SWelfare { nextAwardId = 1, welfaretype = 1 }, () => WelfareMgr.Instance.nextRewardId == 1);
+        h.Click("UIMainMenu/btn_login_reward");
+        h.Click("LoginRewardPanel/btn_receive");
+        h.Received<welfare.msg.CLoginGetAward>();
+        h.Send(new welfare.msg.SLoginGetAward { isAward = true, rewardId = 1, nextAwardId = 2, remainTime = 600 }, () => GameHarness.Find("IntroductionPanel") == null);
+        Assert.Equal(2, h.Received<CFinishIntroduction>().introductionId);
     }
 }
