@@ -24,6 +24,8 @@ public class WelfareMgr : Singleton<WelfareMgr>
     public bool rewardEnd { get; private set; }
     public int nextRewardId { get; private set; }
     public float canGetTime { get; private set; }
+    // 福利13的活动行
+    public readonly List<Welfare_1_x> activityRows = new List<Welfare_1_x>();
 
     public void Init()
     {
@@ -54,6 +56,8 @@ public class WelfareMgr : Singleton<WelfareMgr>
     {
         SetNextReward(msg.nextAwardId, msg.remainTime);
         FireRefresh();
+        if (IntroductionEvent.onGetLoginGift != null)
+            IntroductionEvent.onGetLoginGift();
         ViewManager.Ins.ShowModalView<UIMessageBox>(View.LAYER_ALERT, cfg.Strings.Get(2017).content);
     }
 
@@ -109,9 +113,9 @@ public class WelfareMgr : Singleton<WelfareMgr>
         }
         else if (EmModule.WelfareType13 == (EmModule)msg.welfaretype)
         {
-            // For each type-13 row, every Welfare_1_x row with para1 equal to its sumPara updates
-            // the Activity_List on WelfareView's current button, in table order. This assumes
-            // WelfareView is available and m_curBtn holds that component.
+            // For each type-13 row, every Welfare_1_x row with para1 equal to its sumPara is kept,
+            // in table order, for WelfareView's current button to show whenever the panel shows.
+            activityRows.Clear();
             foreach (Welfare_x item in DataCache.getArrayByCls<Welfare_x>())
             {
                 if (item.type == (uint)EmModule.WelfareType13)
@@ -119,11 +123,7 @@ public class WelfareMgr : Singleton<WelfareMgr>
                     foreach (Welfare_1_x item1 in DataCache.getArrayByCls<Welfare_1_x>())
                     {
                         if (item.sumPara == item1.para1)
-                        {
-                            WelfareView reV = ViewManager.Ins.GetView<WelfareView>();
-                            Activity_List curActive = reV.m_curBtn.GetComponent<Activity_List>();
-                            curActive.UpdateUi(item1);
-                        }
+                            activityRows.Add(item1);
                     }
                 }
             }
@@ -139,12 +139,18 @@ public class WelfareMgr : Singleton<WelfareMgr>
         if (drop == null)
             return list;
         foreach (FixDrop fix in drop.fixDrops)
-        {
-            int txt;
-            string name = fix.dropType == DropType.Item ? ItemsCfg.Get(fix.id).name : DROP_NAME_TXT.TryGetValue(fix.dropType, out txt) ? Strings.Get(txt).content : "";
-            list.Add(new ItemMgr.ItemDescInfo { id = fix.id, type = fix.dropType, name = name, num = fix.value });
-        }
+            list.Add(new ItemMgr.ItemDescInfo { id = fix.id, type = fix.dropType, name = GetDropName(fix.dropType, fix.id), num = fix.value });
         return list;
+    }
+
+    // 奖励的名字: 道具, 装备, 英雄从其表, 银两, 粮食, 元宝从文字
+    public static string GetDropName(int dropType, int id)
+    {
+        int txt;
+        if (dropType == DropType.Item) return ItemsCfg.Get(id).name;
+        if (dropType == DropType.Equip) return EquipmentCfg.Get(id).name;
+        if (dropType == DropType.Hero) return HeroCfg.Get(id).name;
+        return DROP_NAME_TXT.TryGetValue(dropType, out txt) ? Strings.Get(txt).content : "";
     }
 
     // Send
