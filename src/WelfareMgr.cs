@@ -24,7 +24,7 @@ public class WelfareMgr : Singleton<WelfareMgr>
     public bool rewardEnd { get; private set; }
     public int nextRewardId { get; private set; }
     public float canGetTime { get; private set; }
-    // 福利13的活动行
+    // The rows of the type-13 welfare, kept for WelfareView.
     public readonly List<Welfare_1_x> activityRows = new List<Welfare_1_x>();
 
     public void Init()
@@ -143,7 +143,7 @@ public class WelfareMgr : Singleton<WelfareMgr>
         return list;
     }
 
-    // 奖励的名字: 道具, 装备, 英雄从其表, 银两, 粮食, 元宝从文字
+    // A reward's name: items, equipment and heroes from their tables, money, food and gems from the texts.
     public static string GetDropName(int dropType, int id)
     {
         int txt;

@@ -25,7 +25,7 @@ public class WelfareView : View
 		WelfareEvent.OnRefreshLogin -= FillRows;
 	}
 
-	// 当前按钮显示管理器保存的活动行
+	// The current button shows the rows the manager keeps.
 	void FillRows()
 	{
 		foreach (cfg.Welfare_1_x row in WelfareMgr.Instance.activityRows)
