@@ -177,8 +177,10 @@ public class FormSetPanel : View
             FormationMgr.Instance.SetFormId(mSelectFormId);
         else
         {
+            int old = mFormation.formId;
             mFormation.formId = mSelectFormId;
-            fillFormGrids();
+            if (FormationEvent.OnSetForm != null)
+                FormationEvent.OnSetForm(old, mSelectFormId);
         }
     }
 

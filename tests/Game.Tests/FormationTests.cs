@@ -145,9 +145,14 @@ public class FormationTests
         var war = new Formation
         {
             troops = new List<Troop> { new Troop { heroId = 12, position = 1, isMain = true } },
-            heroNum = 2, formId = 1, activeForms = new Dictionary<int, ActiveForm>(),
+            heroNum = 2, formId = 1, activeForms = new Dictionary<int, ActiveForm> { { 2, new ActiveForm { heroes = new List<long>() } } },
         };
         h.Send(new SJtzStartSetFormation { fenzuId = 4, deadHeros = new HashSet<long> { 11 }, formation = war }, () => Card(1, "txt_name") == "Guan Yu");
+        h.Click("FormationPanel/btn_formation");
+        h.Click("FormSetPanel/grp_form_2");
+        h.Click("FormSetPanel/btn_set");
+        h.Until(() => GameHarness.Text("FormationPanel/txt_cur_form_name") == "Wedge");
+        h.Click("FormSetPanel/btn_back");
         h.Click("FormationPanel/grp_wujiangwei_2");
         h.Click("HeroSelectPanel/m_headlist/m_cell/m_head2");
         h.Click("HeroSelectPanel/btn_ok");
@@ -156,7 +161,7 @@ public class FormationTests
         h.Until(() => Card(1, "txt_name") == "Zhang Fei");
         h.Click("FormationPanel/btn_back");
         var c = h.Received<CJtzSetFormation>();
-        Assert.Equal(4, c.fenzuId);
+        Assert.Equal((4, 2), (c.fenzuId, c.formation.formId));
         Assert.Equal(13, c.formation.troops.Find(t => t.position == 1).heroId);
         Assert.True(c.formation.troops.Find(t => t.position == 2).isMain);
         Assert.Equal(12, At(2).heroId);
