@@ -66,22 +66,29 @@ public class JunTuanFuliPanel : View {
 	
 	private void OnClickKaiken1 (GameObject go)
 	{
-		JunTuanMgr.Instance.GetFuli(Fuli(cfg.JunTuanFuliType.Farm, 0).id);
+		GetFuli(cfg.JunTuanFuliType.Farm, 0);
 	}
 
 	private void OnClickKaiken2 (GameObject go)
 	{
-		JunTuanMgr.Instance.GetFuli(Fuli(cfg.JunTuanFuliType.Farm, 1).id);
+		GetFuli(cfg.JunTuanFuliType.Farm, 1);
 	}
 
 	private void OnClickDuanzao1 (GameObject go)
 	{
-		JunTuanMgr.Instance.GetFuli(Fuli(cfg.JunTuanFuliType.JingTie, 0).id);
+		GetFuli(cfg.JunTuanFuliType.JingTie, 0);
 	}
 
 	private void OnClickDuanzao2 (GameObject go)
 	{
-		JunTuanMgr.Instance.GetFuli(Fuli(cfg.JunTuanFuliType.JingTie, 1).id);
+		GetFuli(cfg.JunTuanFuliType.JingTie, 1);
+	}
+
+	// 该类福利今天没有次数了：提示，不发送
+	private void GetFuli (int type, int n)
+	{
+		if (JunTuanMgr.Instance.FuliTypeNum(type) <= 0) { JunTuanMgr.ShowTip(TXT_NO_CHANCE_LEFT); return; }
+		JunTuanMgr.Instance.GetFuli(Fuli(type, n).id);
 	}
 	
 	private void fillInfo ()

@@ -270,6 +270,8 @@ public class GuildTests : IDisposable
         h.Send(new SGetFuli { id = 2 }, () => GameHarness.Text("txt_left_times_nongchang") == "0");
         h.Click("JunTuanFarmPanel/btn_close");
         h.Click("m_tiejiangpu");
+        h.Click("m_kaiken/btn_do_1"); // no farm use left: the tip, nothing sent
+        SeeTip(h, 1233);
         Req<CGetFuli>(h, () => h.Click("m_duanzao/btn_do_2"), c => c.id == 4);
         h.Send(new SGetFuli { id = 4 }, () => GameHarness.Text("txt_left_times_tiejiangpu") == "2");
         h.Send(new SClearFuli(), () => GameHarness.Text("txt_left_times_nongchang") == "3" && GameHarness.Text("txt_left_times_tiejiangpu") == "3");
