@@ -29,10 +29,21 @@ public class BreakEquipPanel : View
 
 	private GameObject btn_break_0;
 
+	// 紫色、橙色装备分解前的确认
+	private GameObject m_confirm;
+
+	private GameObject txt_msg;
+
+	private GameObject btn_ok;
+
+	private GameObject btn_cancel;
+
 	protected override void onInit()
 	{
 		Bind(btn_close, OnClickClose);
 		Bind(btn_break, OnClickBreak);
+		Bind(btn_ok, delegate (GameObject go) { m_confirm.SetActive(false); BreakEquip(); });
+		Bind(btn_cancel, delegate (GameObject go) { m_confirm.SetActive(false); });
 	}
 
 	protected override void onDestroy()
@@ -43,6 +54,7 @@ public class BreakEquipPanel : View
 	{
 		mHiding = false;
 		equipId = (int)param;
+		m_confirm.SetActive(false);
 		equipment.msg.SBreakEquipment.handler -= OnSBreakEquipment;
 		equipment.msg.SBreakEquipment.handler += OnSBreakEquipment;
 		// 分解得到的道具及数量
@@ -73,7 +85,14 @@ public class BreakEquipPanel : View
 
 	private void OnClickBreak(GameObject go)
 	{
-		BreakEquip();
+		int quality = cfg.EquipmentCfg.Get(EquipmentMgr.Instance.GetEquip(equipId).typeId).quality;
+		if (quality != cfg.EquipmentQuality.Purple && quality != cfg.EquipmentQuality.Orange)
+		{
+			BreakEquip();
+			return;
+		}
+		SetLabelText(txt_msg, cfg.Strings.Get(quality == cfg.EquipmentQuality.Purple ? BREAK_PURPLE_EQUIP_TIP : BREAK_ORANGE_EQUIP_TIP).content);
+		m_confirm.SetActive(true);
 	}
 
 	private void BreakEquip()

@@ -455,10 +455,11 @@ public class EquipMainPanel : View
 
     private void OnEquipCompose(int equipTypeId)
     {
-        if (!mComposing || equipTypeId != mComposeEquipTypeId)
+        if (!mComposing)
             return;
         mComposing = false;
-        ViewManager.Ins.ShowView<ComposeResultPanel>(LAYER_TOP_DIALOG, new ComposeContext { type = ComposeContext.ComposeType.Equip, id = equipTypeId });
+        if (equipTypeId == mComposeEquipTypeId)
+            ViewManager.Ins.ShowView<ComposeResultPanel>(LAYER_TOP_DIALOG, new ComposeContext { type = ComposeContext.ComposeType.Equip, id = equipTypeId });
     }
 
     private void fillEquipCellComposeAnim(GameObject cell, int index)

@@ -100,6 +100,8 @@ public class EquipUpgradePanel : View
             ViewManager.Ins.ShowView<UIMessageBox>(LAYER_ALERT, cfg.Strings.Get(TXT_REACH_EQUIP_MAX_LEVEL).content);
         else if (mItemNum == 0)
             ViewManager.Ins.ShowView<UIMessageBox>(LAYER_ALERT, cfg.Strings.Get(TXT_NO_UPGRADE_ITEM).content);
+        else if (MonarchMgr.Instance.Money < mNeedMoney)
+            ViewManager.Ins.ShowView<UIMessageBox>(LAYER_ALERT, cfg.Strings.Get(TXT_NO_ENOUGH_MONEY).content);
         else
             EquipmentMgr.Instance.UpgradeEquipment(mEquipId, mItemNum);
     }

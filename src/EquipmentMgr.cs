@@ -197,12 +197,14 @@ public class EquipmentMgr : Singleton<EquipmentMgr>
 			EquipmentEvent.OnHeroEquipPropChanged(equip.heroId);
 	}
 
-	// 新装备随 SAddEquipment 到来；这里只通知合成了哪些类型
+	// 新装备随 SAddEquipment 到来；这里只通知合成了哪些类型，拒绝的合成（空回复）通知 0
 	private void OSSynthesisEquipment(equipment.msg.SSynthesisEquipment msg)
 	{
 		foreach (int typeId in msg.mapEquipmentIds.Keys)
 			if (EquipmentEvent.OnEquipCompose != null)
 				EquipmentEvent.OnEquipCompose(typeId);
+		if (msg.mapEquipmentIds.Count == 0 && EquipmentEvent.OnEquipCompose != null)
+			EquipmentEvent.OnEquipCompose(0);
 	}
 
 	// 分解：移除装备，通知得到的分解道具数量

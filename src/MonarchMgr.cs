@@ -25,6 +25,11 @@ public class MonarchMgr : Singleton<MonarchMgr>
 	/// </summary>
 	public int Level;
 
+	/// <summary>
+	/// The role's money (SEmperorInfo, SEmperorUpdateMoney); 0 before the first.
+	/// </summary>
+	public long Money;
+
 	public Utils.VoidDelegate onSkillExpChanged, onMilitaryRankChanged;
 
 	public SSkillUse.Handler onSkillUse;
@@ -45,8 +50,9 @@ public class MonarchMgr : Singleton<MonarchMgr>
 		SSkillUse.handler = OnSSkillUse;
 		SSkillUpgrade.handler = OnSSkillUpgrade;
 		SSkillChoose.handler = OnSSkillChoose;
-		SEmperorInfo.handler += msg => Level = msg.info.level;
+		SEmperorInfo.handler += msg => { Level = msg.info.level; Money = msg.info.money; };
 		SEmperorUpdateExp.handler = msg => Level = msg.level;
+		SEmperorUpdateMoney.handler = msg => Money = msg.money;
 	}
 
 	public MonarchSkill GetSkill(int skillId)

@@ -63,15 +63,22 @@ public class EquipmentTests
         h.Click("btn_upgrade");
         h.Until(() => GameHarness.Text("EquipUpgradePanel/txt_exp") == "5/30");
         Assert.Equal("3/25", GameHarness.Text("EquipUpgradePanel/txt_item_cost_num"));
+        h.Send(new emperor.msg.SEmperorInfo { info = new emperor.msg.EmperorInfo { money = 299 } }, () => true);
+        h.Click("EquipUpgradePanel/btn_upgrade"); // three stones cost 300: the tip, nothing sent
+        h.Until(() => GameHarness.Text("UIMessageBox/txt_msg") == "Not enough money");
+        h.Send(new SItemChanged { itemId = 3001, num = 2 }, () => GameHarness.Text("EquipUpgradePanel/txt_money_cost") == "200");
         h.Click("EquipUpgradePanel/btn_upgrade");
         CUpgradeEquipment c = h.Received<CUpgradeEquipment>();
         Assert.Equal(4, c.instanceId);
-        Assert.Equal(3, c.itemNum);
+        Assert.Equal(2, c.itemNum);
         h.Send(new SUpgradeEquipment { instanceId = 4, level = 2, exp = 5 }, () => true);
         Assert.Equal("Lv 2/5", GameHarness.Text("EquipUpgradePanel/txt_upgrade_max"));
         Assert.Equal("25", GameHarness.Text("EquipMainPanel/grp_attribute_2/txt_prop"));
         h.Send(new SItemChanged { itemId = 3001, num = 22 }, () => true);
         Assert.Equal("6/22", GameHarness.Text("EquipUpgradePanel/txt_item_cost_num"));
+        h.Send(new emperor.msg.SEmperorUpdateMoney { money = 1200 }, () => true);
+        h.Click("EquipUpgradePanel/btn_upgrade"); // six stones cost 1200
+        Assert.Equal(6, h.Received<CUpgradeEquipment>().itemNum);
     }
 
     [Fact]
@@ -79,6 +86,13 @@ public class EquipmentTests
     {
         using GameHarness h = Start();
         h.Click("btn_equip");
+        // the purple piece asks first; cancel breaks nothing
+        h.Click("m_cell/2");
+        h.Click("btn_decompose_single");
+        h.Click("BreakEquipPanel/btn_break");
+        h.Until(() => GameHarness.Text("m_confirm/txt_msg") == "This piece is purple: break it anyway?");
+        h.Click("m_confirm/btn_cancel");
+        h.Click("BreakEquipPanel/btn_close");
         h.Click("m_cell/4");
         h.Click("btn_decompose_single");
         h.Until(() => GameHarness.Text("BreakEquipPanel/txt_itemNum") == "2");
@@ -87,6 +101,11 @@ public class EquipmentTests
         h.Send(new SBreakEquipment { instanceIds = new HashSet<int> { 4 } }, () => GameHarness.Find("BreakEquipPanel/btn_break") == null);
         Assert.Equal("Broken: 2 Refining Stones gained", GameHarness.Text("UIMessageBox/txt_msg"));
         Assert.Equal(new[] { "2", "1" }, Grid());
+        h.Click("m_cell/2");
+        h.Click("btn_decompose_single");
+        h.Click("BreakEquipPanel/btn_break");
+        h.Click("m_confirm/btn_ok");
+        Assert.Equal(new HashSet<int> { 2 }, h.Received<CBreakEquipment>().instanceIds);
     }
 
     [Fact]
@@ -131,6 +150,10 @@ public class EquipmentTests
         h.Click("btn_compose");
         h.Until(() => GameHarness.Text("UIMessageBox/txt_msg") == "Not enough fragments");
         h.Click("m_cell/3101");
+        h.Click("btn_compose");
+        h.Received<CSynthesisEquipment>();
+        // refused (nothing composed): the next compose is sent
+        h.Send(new SSynthesisEquipment { mapEquipmentIds = new Dictionary<int, int>() }, () => true);
         h.Click("btn_compose");
         Assert.Equal(new Dictionary<int, int> { { 101, 1 } }, h.Received<CSynthesisEquipment>().mapEquipmentIds);
         h.Send(new SSynthesisEquipment { mapEquipmentIds = new Dictionary<int, int> { { 101, 1 } } },
