@@ -54,8 +54,9 @@ namespace UnityEngine
             foreach (GameObject go in Visible())
             {
                 string text = go.GetComponent<UILabel>()?.text ?? go.GetComponent<UIInput>()?.value, sprite = go.GetComponent<UISprite>()?.spriteName, path = PathOf(go);
-                if (Clickable(go)) path = "[" + path + "]";
-                string s = !string.IsNullOrEmpty(text) ? path + ": " + text : Clickable(go) ? path : !string.IsNullOrEmpty(sprite) ? path + ": <sprite " + sprite + ">" : null;
+                bool clickable = Clickable(go);
+                if (clickable) path = "[" + path + "]";
+                string s = !string.IsNullOrEmpty(text) ? path + ": " + text : clickable ? path : !string.IsNullOrEmpty(sprite) ? path + ": <sprite " + sprite + ">" : null;
                 if (s != null && now.Add(s) && !inSight.Contains(s)) display.WriteLine(s);
             }
             inSight = now;
