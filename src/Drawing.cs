@@ -35,7 +35,7 @@ public class Drawing
         {
             lineTex = new Texture2D(1, 1);
         }
-        Graphics.DrawTexture(new Rect(pointA.x, pointA.y, (pointB - pointA).magnitude, 3f), lineTex);
+        DrawLine(pointA, pointB, GUI.contentColor, 1f);
     }
 
     public static void DrawLine(Vector2 pointA, Vector2 pointB, Color color)
@@ -82,7 +82,10 @@ public class Drawing
         // Rotate the container by "angle" degrees.
         GUIUtility.RotateAroundPivot(angle, Vector2.zero);
 
-        // Draw the empty space, which will be our line.
+        // Draw the line texture across the rotated container.
+        GUI.DrawTexture(new Rect(0f, 0f, length, width), lineTex);
+
+        // Fill the rest of the container with empty space.
         GUILayout.FlexibleSpace();
 
         // Close the container.

@@ -9,6 +9,8 @@ namespace UnityEngine
         public static Color color { get; set; } = Color.white;
         public static Color contentColor { get; set; } = Color.white;
         public static Matrix4x4 matrix { get; set; }
+
+        public static void DrawTexture(Rect position, Texture image) { }
     }
 
     public static class GUILayout

@@ -29,7 +29,6 @@ namespace UnityEngine
 
     public static class Graphics
     {
-        public static void DrawTexture(Rect screenRect, Texture texture) { }
         public static void Blit(Texture source, RenderTexture dest, Material mat) { }
     }
 }
