@@ -31,8 +31,8 @@ public class FormationIntroFlowController : IntroFlowController
     }
 
     /// <summary>
-    /// The save listener is registered inside the 0.24 s call. The back hole at 0.26 s then
-    /// replaces the auto-formation hole 0.02 s later.
+    /// The save listener is registered inside the 0.24 s call. The back hole then
+    /// replaces the auto-formation hole once the formation is saved.
     /// </summary>
     private void OnShowFormationPanel(System.Type type)
     {
@@ -43,16 +43,16 @@ public class FormationIntroFlowController : IntroFlowController
             SetHole(AUTO_FORMATION_HOLE_ID);
         }, 0.24f);
 
-        UnityUtils.DelayCall(() =>
-        {
-            SetHole(BACK_HOLE_ID);
-        }, 0.26f);
-        // Set synchronously, before either delayed call has run.
+        // Set synchronously, before the delayed call has run.
         index = FINISH_AUTO_FORMATION;
     }
 
     private void OnChangeFormEnd()
     {
+        UnityUtils.DelayCall(() =>
+        {
+            SetHole(BACK_HOLE_ID);
+        }, 0.02f);
     }
     private void OnClickMainHero()
     {
