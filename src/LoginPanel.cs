@@ -146,7 +146,7 @@ public class LoginPanel : View
     {
         // History cells are built each time the panel shows, so they are unhooked and destroyed on
         // hide.
-        for (int i = 0; i < scp_history_list.transform.childCount;i++)
+        for (int i = scp_history_list.transform.childCount - 1; i >= 0; i--)
         {
             var cell = scp_history_list.transform.GetChild(i).gameObject;
             EventDelegate.Remove(cell.GetComponent<UIEventTrigger>().onClick, OnClickServerCell);
