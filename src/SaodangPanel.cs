@@ -348,8 +348,8 @@ public class SaodangPanel : View
             {
                 listItem.Add(new DropItem(31, 1, 1));
             }
-            // Reads heros[i] for i below dropHeroNum, so dropHeroNum must not exceed heros.Count.
-            for (int i = 0; i < this.dropHeroNum; i++)
+            // Reads heros[i] for i below dropHeroNum, stopping at heros.Count.
+            for (int i = 0; i < this.dropHeroNum && i < heros.Count; i++)
             {
                 listItem.Add(new DropItem(heros[i].id, heros[i].num, 1));
             }
