@@ -129,8 +129,8 @@ public class SelectFriendAmryPanel : View
     {
         this.msg = msg;
         List<FriendArmy> friends = msg.friendArmies;
-        // A null list still sets a 0-row grid so the panel lays out empty.
-        if (friends == null)
+        // A null or empty list still sets a 0-row grid so the panel lays out empty.
+        if (friends == null || friends.Count == 0)
         {
             scrollPanel.SetGridsMatrix(0, 2);
             scrollPanel.PreCalculate();
@@ -148,8 +148,7 @@ public class SelectFriendAmryPanel : View
             }
         }
 
-        // The first cell is created before the loop and reused for index 0, so an empty list still
-        // creates one cell.
+        // The first cell is created before the loop and reused for index 0.
         GFriendArmy gFriendArmy = scrollPanel.createChild<GFriendArmy>("cell_army", OnClickCell);
         for (int i = 0; i < friends.Count; i++)
         {

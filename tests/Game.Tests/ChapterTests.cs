@@ -96,6 +96,9 @@ public class ChapterTests
         h.Click("SelectFriendAmryPanel/btn_back");
         h.Click("m_condition3/btn_fight_not_first_time");
         h.Received<CGetFriendArmy>();
+        // No friend army: no cell to click.
+        h.Send(new SGetFriendArmy { friendArmies = new List<FriendArmy>() }, () => true);
+        Assert.Empty(Object.FindObjectOfType<SelectFriendAmryPanel>().GetComponentsInChildren<GFriendArmy>());
         h.Send(new SGetFriendArmy { friendArmies = new List<FriendArmy> { new FriendArmy { roleId = 7, name = "a" } } },
             () => Shown("cell_army/m_selected_mark"));
         h.Send(new SGetFriendArmy { friendArmies = new List<FriendArmy> { new FriendArmy { roleId = 9, bXiuLianTime = true } } },
