@@ -430,7 +430,6 @@ public abstract partial class View : MonoBehaviour
             if (atlasScpt.SetSpriteName(name))
             {
                 atlasScpt.atlas.MarkSpriteAsDirty(name);
-                grey = false;
             }
             atlasScpt.color = grey ? Color.grey : Color.white;
         }
