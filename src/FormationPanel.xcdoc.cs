@@ -433,9 +433,9 @@ public partial class FormationPanel : View
     /// </summary>
     private void fillJiban()
     {
-        foreach (Transform child in scp_relationship.transform)
-            if (child != m_cell.transform)
-                NGUITools.Destroy(child.gameObject);
+        for (int i = scp_relationship.transform.childCount - 1; i >= 0; i--)
+            if (scp_relationship.transform.GetChild(i) != m_cell.transform)
+                NGUITools.Destroy(scp_relationship.transform.GetChild(i).gameObject);
         foreach (Troop troop in CurFormation.troops)
         {
             HashSet<int> activated;
