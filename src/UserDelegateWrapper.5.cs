@@ -8,14 +8,14 @@ using System;
 
 public partial class UserDelegateWrapper
 {
-	private sealed partial class zp
+	private sealed partial class ArenaSRankChangedCallback
 	{
 		/// <summary>
 		/// This class is partial, so its other members may be declared in other parts of
 		/// UserDelegateWrapper. This method takes the same message type as the rank holder that
 		/// follows.
 		/// </summary>
-		internal void dqw(arena.msg.SRankChanged a1)
+		internal void Call(arena.msg.SRankChanged msg)
 		{
 		}
 	}
