@@ -41,7 +41,7 @@ public class ActionPerformEmperorSkill : ActionSerial
         // The UI's close marks the perform step done; results start once both it and the delay are
         // done.
         actionPerformSkillUI.onFinish = effectFinish;
-        actionPerformSkillUI.Init((int)(mPerformSkill.armyId), mPerformSkill.skillId);
+        actionPerformSkillUI.Init(mPerformSkill.armyId, mPerformSkill.skillId);
         actionParallel.Add(actionPerformSkillUI);
         Add(actionParallel);
 
@@ -162,7 +162,7 @@ public class ActionPerformEmperorSkill : ActionSerial
                     {
                         // Status ids for skills are the skill id plus 1000, keeping them apart
                         // from plain status ids.
-                        StatusEffectMgr.Instance.Add((int)(performResult.id), mPerformSkill.skillId + 1000);
+                        StatusEffectMgr.Instance.Add(performResult.id, mPerformSkill.skillId + 1000);
                     }
                     actionParallel.Add(performSkillEffect);
                 }

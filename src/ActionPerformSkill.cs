@@ -57,7 +57,7 @@ public class ActionPerformSkill : ActionSerial
         // The UI close and the delay must both end before results are built; effectFinish and
         // Update each test the other flag.
         actionPerformSkillUI.onFinish = effectFinish;
-        actionPerformSkillUI.Init((int)(mPerformSkill.id), mPerformSkill.skillId);
+        actionPerformSkillUI.Init(mPerformSkill.id, mPerformSkill.skillId);
         actionParallel.Add(actionPerformSkillUI);
         Add(actionParallel);
 
@@ -194,7 +194,7 @@ public class ActionPerformSkill : ActionSerial
                     {
                         // Status ids for skills are the skill id plus 1000, keeping them apart
                         // from plain status ids.
-                        StatusEffectMgr.Instance.Add((int)(performResult.id), mPerformSkill.skillId + 1000);
+                        StatusEffectMgr.Instance.Add(performResult.id, mPerformSkill.skillId + 1000);
                     }
                     actionParallel.Add(performSkillEffect);
                 }

@@ -78,7 +78,7 @@ public class ActionPerformTowerSkill : ActionSerial
             PerformTowerResult performResult = mPerformSkill.list [i];
             for (int j = 0; j < performResult.armyIds.Count; ++j)
             {
-                int armyId = (int)(performResult.armyIds [j]);
+                int armyId = performResult.armyIds [j];
                 Army army = ArmyMgr.Instance.GetArmy(armyId);
                 if (army != null)
                 {

@@ -24,7 +24,7 @@ public class Chapter
             {
                 return -1;
             }
-            return (int) (cInfoLeft.timeLeft - cInfoRight.timeLeft);
+            return cInfoLeft.timeLeft - cInfoRight.timeLeft;
         }
     }
     public int id;

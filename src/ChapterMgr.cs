@@ -276,12 +276,12 @@ public class ChapterMgr : Singleton<ChapterMgr>
             SweepResult sweepResult = resultList[i];
             // The chapter lookup happens before the null check, so a null entry in resultList
             // throws here rather than being skipped.
-            Chapter chapter = mDicChapter[(int) sweepResult.ChapterID];
+            Chapter chapter = mDicChapter[sweepResult.ChapterID];
             if (sweepResult != null)
             {
                 if (sweepResult.Win != null)
                 {
-                    OnSSweepChapter_stage(chapter, chapter.stages[(int)sweepResult.StageID],
+                    OnSSweepChapter_stage(chapter, chapter.stages[sweepResult.StageID],
                         sweepResult.SweepCount);
                 }
                 ChapterEvent.Trigger(ChapterEvent.SHOW_SWEEP_PAIGE, sweepResult);

@@ -17,11 +17,11 @@ public class CreateRolePanel : View
     /// <summary>
     /// Text ids for each rejection reason of a role name.
     /// </summary>
-    private readonly int ILLEGALITY_NAME_TIP = (int)TextIdTable.RoleNameIllegality;
-    private readonly int EMPTY_NAME_TIP = (int)TextIdTable.RoleNameEmpty;
-    private readonly int EXCEED_MAX_NAME_LENGTH_TIP = (int)TextIdTable.RoleNameExceed;
-    private readonly int CONTAINS_SENSITIVE_WORD_TIP = (int)TextIdTable.RoleNameContainsSensitiveWord;
-    private readonly int DUPLICATE_NAME_TIP = (int)TextIdTable.RoleNameDuplicate;
+    private readonly int ILLEGALITY_NAME_TIP = TextIdTable.RoleNameIllegality;
+    private readonly int EMPTY_NAME_TIP = TextIdTable.RoleNameEmpty;
+    private readonly int EXCEED_MAX_NAME_LENGTH_TIP = TextIdTable.RoleNameExceed;
+    private readonly int CONTAINS_SENSITIVE_WORD_TIP = TextIdTable.RoleNameContainsSensitiveWord;
+    private readonly int DUPLICATE_NAME_TIP = TextIdTable.RoleNameDuplicate;
 
     UIInput mInput;
     GameObject btn_random_name;
