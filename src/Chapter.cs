@@ -101,20 +101,20 @@ public class Chapter
     {
         int totalRate = 0;
         var chapterCfg = ChapterCfg.Get(id);
-        int r1 = chapterCfg.stageIds.Count * 3;
+        int maxRate = chapterCfg.stageIds.Count * 3;
         foreach (var item in stages)
         {
             totalRate += item.Value.rate;
         }
-        if (totalRate >= r1)
+        if (totalRate >= maxRate)
         {
             rate = 3;
         }
-        else if (totalRate > (r1 / 3.0f * 2.0f))
+        else if (totalRate > (maxRate / 3.0f * 2.0f))
         {
             rate = 2;
         }
-        else if (totalRate >= (r1 / 3.0f))
+        else if (totalRate >= (maxRate / 3.0f))
         {
             rate = 1;
         }
