@@ -19,15 +19,15 @@ public sealed class TroopPositionCompare : IComparer<Troop>
     public int Compare(Troop troop_1, Troop troop_2)
     {
         // The battle lays positions out in index order (ArmyMgr), so that index is the display order.
-        int cp2_1 = troop_1.position;
-        int cp2_2 = troop_2.position;
+        int position1 = troop_1.position;
+        int position2 = troop_2.position;
 
-        if (cp2_1 < cp2_2)
+        if (position1 < position2)
         {
             return -1;
         }
 
-        if (cp2_1 > cp2_2)
+        if (position1 > position2)
         {
             return 1;
         }
