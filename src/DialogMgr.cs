@@ -71,10 +71,10 @@ public partial class LoadingPanel : View
         // For example, level 75 gives 1.
         int myLevel = _roleLevel <= 60 ? 0 : _roleLevel <= 100 ? 1 : _roleLevel <= 120 ? 2 : 3;
 
-        BkgChangeAnimator bki = m_bgsObj.GetComponent<BkgChangeAnimator>();
+        BkgChangeAnimator bkgAnimator = m_bgsObj.GetComponent<BkgChangeAnimator>();
 
         // setBKs
-        bki.imgcycler.ShowItem(myLevel);
+        bkgAnimator.imgcycler.ShowItem(myLevel);
 
         setProgress(0, true);
         // 设置提示
@@ -84,7 +84,7 @@ public partial class LoadingPanel : View
         int index = UnityEngine.Random.Range(0, datas.Count);
         string desc = string.Format(Strings.Get(txtId).content, datas[index].content);
         txt_desc.GetComponent<UILabel>().text = desc;
-        bki.descWord.text = desc;
+        bkgAnimator.descWord.text = desc;
 
         // Loading analytics go to the platform's log.
         PlatformMgr.Instance.Log("LOADING_BEGIN 1");
