@@ -423,11 +423,11 @@ public class EquipMainPanel : View
         DoCompose(equipTypeId);
     }
 
-    private void DoCompose(int equipId)
+    private void DoCompose(int equipTypeId)
     {
         mComposing = true;
-        mComposeEquipTypeId = equipId;
-        EquipmentMgr.Instance.ComposeEquipment(new Dictionary<int, int> { { equipId, 1 } });
+        mComposeEquipTypeId = equipTypeId;
+        EquipmentMgr.Instance.ComposeEquipment(new Dictionary<int, int> { { equipTypeId, 1 } });
     }
 
     private void OnClickDecomposeSingle(GameObject go)
