@@ -125,16 +125,16 @@ public class ExchangePanel : View
     /************Event回调************/
 
     //填充grid
-    private void fillExchangeGrid(GExchangeGrid gHeroFragExchangeGrid, int index)
+    private void fillExchangeGrid(GExchangeGrid gExchangeGrid, int index)
     {
         ExchangeInfo info = ExchangeMgr.Instance.ListExchangeInfo[index];
-        SetLabelText(gHeroFragExchangeGrid.txt_item_name, ItemName(info.itemId));
-        SetLabelText(gHeroFragExchangeGrid.txt_item_amount, info.num);
-        SetLabelText(gHeroFragExchangeGrid.txt_price, info.price);
-        gHeroFragExchangeGrid.txt_free.SetActive(info.price == 0);
-        gHeroFragExchangeGrid.m_discount.SetActive(info.discount > 0);
-        gHeroFragExchangeGrid.m_sold_out.SetActive(info.isSold);
-        Bind(gHeroFragExchangeGrid.gameObject, info.isSold ? (UIEventListener.VoidDelegate)OnClickSoldGrid : OnClickGrid);
+        SetLabelText(gExchangeGrid.txt_item_name, ItemName(info.itemId));
+        SetLabelText(gExchangeGrid.txt_item_amount, info.num);
+        SetLabelText(gExchangeGrid.txt_price, info.price);
+        gExchangeGrid.txt_free.SetActive(info.price == 0);
+        gExchangeGrid.m_discount.SetActive(info.discount > 0);
+        gExchangeGrid.m_sold_out.SetActive(info.isSold);
+        Bind(gExchangeGrid.gameObject, info.isSold ? (UIEventListener.VoidDelegate)OnClickSoldGrid : OnClickGrid);
     }
 
 
