@@ -169,7 +169,7 @@ public class ActionPerformEmperorSkill : ActionSerial
 
                 if (performResult.realHpChange != 0)
                 {
-                    // addHp is the applied delta and changeHp the real change; only non-zero
+                    // addHp is the applied delta and realHpChange the real change; only non-zero
                     // changes make an action.
                     int addHp = performResult.hpChange;
                     ActionHpChanged hpChanged = new ActionHpChanged();

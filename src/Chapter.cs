@@ -14,7 +14,7 @@ public class Chapter
         }
 
         /// <summary>
-        /// Any open MingJiang chapter on the left sorts first regardless of the right side.
+        /// Any open YingXiong chapter on the left sorts first regardless of the right side.
         /// Otherwise the order is ascending by timeLeft.
         /// </summary>
         public int Compare(Chapter cInfoLeft, Chapter cInfoRight)

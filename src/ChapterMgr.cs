@@ -197,7 +197,7 @@ public class ChapterMgr : Singleton<ChapterMgr>
 
     /// <summary>
     /// Chapters the server sends that are not in config are ignored. INIT_FINISH fires even when
-    /// msg.infos is empty.
+    /// msg.info is empty.
     /// </summary>
     private void OnSChapterInfo(SChapterInfo msg)
     {
