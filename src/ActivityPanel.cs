@@ -471,7 +471,7 @@ public class ActivityPanel : View
 	GameObject txt_gettime;
 	GameObject txt_remaintime;
 	/// <summary>
-	/// m_weikaiqi and m_kaiqi come in pairs with the same suffix, 17 pairs in all from no suffix up
+	/// m_weikaiqi and m_kaiqi come in pairs with the same suffix, 18 pairs in all from no suffix up
 	/// to _16; each pair is one element of m_hongbao.
 	/// </summary>
 	GameObject[] m_hongbao;

@@ -513,10 +513,6 @@ public class EquipMainPanel : View
     //装备界面分页
     public enum Function
     {
-        /// <summary>
-        /// The numeric values are kept explicit because the page flag is compared and stored as an
-        /// int.
-        /// </summary>
         equip = 0,
         frag = 1,
     }

@@ -17,7 +17,7 @@ public class EquipUpgradePanel : View
     private const int TXT_ZHILI_LABEL = 99;
     public const int TXT_REACH_EQUIP_MAX_LEVEL = 521;
     /// <summary>
-    /// The same key number can mean different text in another panel, as 859 does in the exchange
+    /// The same name can hold a different key in another panel, as it holds 859 in the exchange
     /// panel.
     /// </summary>
     private const int TXT_NO_ENOUGH_MONEY = 36;

@@ -8,7 +8,8 @@ using cfg;
 public sealed partial class FormSetCompare : IComparer<int>
 {
     /// <summary>
-    /// The comparison reads hero placement from this formation; it is fixed at construction.
+    /// The comparison reads the form in use and the activated forms from this formation; it is
+    /// fixed at construction.
     /// </summary>
     private readonly Formation mFormation;
     public FormSetCompare(Formation formation)
