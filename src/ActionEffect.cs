@@ -62,8 +62,7 @@ public class ActionEffect : Action
         // effect.
         mEffect.transform.Recursion(trans =>
         {
-            GameObject go = trans.gameObject;
-            go.layer = parent.layer;
+            trans.gameObject.layer = parent.layer;
         });
         mEffect.transform.localPosition = parent.transform.localPosition;
         // Fixed scale factor applied to every effect regardless of its parent.

@@ -128,8 +128,7 @@ public class ChapterMgr : Singleton<ChapterMgr>
         // Each config chapter is seeded with an empty ChapterInfo and one blank Stage per
         // configured stage id. Later lookups by config id can therefore index the dictionaries
         // directly without TryGetValue.
-        var chapterCfgList = ChapterCfg.GetAll();
-        foreach (var chapterCfg in chapterCfgList)
+        foreach (var chapterCfg in ChapterCfg.GetAll())
         {
             Chapter chapter = new Chapter();
             chapter.Init(chapterCfg.id, new ChapterInfo());
