@@ -14,7 +14,7 @@ public class Chapter
         }
 
         /// <summary>
-        /// Any open MingJiang chapter on the left sorts first regardless of the right side.
+        /// Any open YingXiong chapter on the left sorts first regardless of the right side.
         /// Otherwise the order is ascending by timeLeft.
         /// </summary>
         public int Compare(Chapter cInfoLeft, Chapter cInfoRight)
@@ -24,7 +24,7 @@ public class Chapter
             {
                 return -1;
             }
-            return (int) (cInfoLeft.timeLeft - cInfoRight.timeLeft);
+            return cInfoLeft.timeLeft - cInfoRight.timeLeft;
         }
     }
     public int id;
@@ -101,20 +101,20 @@ public class Chapter
     {
         int totalRate = 0;
         var chapterCfg = ChapterCfg.Get(id);
-        int r1 = chapterCfg.stageIds.Count * 3;
+        int maxRate = chapterCfg.stageIds.Count * 3;
         foreach (var item in stages)
         {
             totalRate += item.Value.rate;
         }
-        if (totalRate >= r1)
+        if (totalRate >= maxRate)
         {
             rate = 3;
         }
-        else if (totalRate > (r1 / 3.0f * 2.0f))
+        else if (totalRate > (maxRate / 3.0f * 2.0f))
         {
             rate = 2;
         }
-        else if (totalRate >= (r1 / 3.0f))
+        else if (totalRate >= (maxRate / 3.0f))
         {
             rate = 1;
         }

@@ -128,8 +128,7 @@ public class ChapterMgr : Singleton<ChapterMgr>
         // Each config chapter is seeded with an empty ChapterInfo and one blank Stage per
         // configured stage id. Later lookups by config id can therefore index the dictionaries
         // directly without TryGetValue.
-        var chapterCfgList = ChapterCfg.GetAll();
-        foreach (var chapterCfg in chapterCfgList)
+        foreach (var chapterCfg in ChapterCfg.GetAll())
         {
             Chapter chapter = new Chapter();
             chapter.Init(chapterCfg.id, new ChapterInfo());
@@ -197,7 +196,7 @@ public class ChapterMgr : Singleton<ChapterMgr>
 
     /// <summary>
     /// Chapters the server sends that are not in config are ignored. INIT_FINISH fires even when
-    /// msg.infos is empty.
+    /// msg.info is empty.
     /// </summary>
     private void OnSChapterInfo(SChapterInfo msg)
     {
@@ -276,12 +275,12 @@ public class ChapterMgr : Singleton<ChapterMgr>
             SweepResult sweepResult = resultList[i];
             // The chapter lookup happens before the null check, so a null entry in resultList
             // throws here rather than being skipped.
-            Chapter chapter = mDicChapter[(int) sweepResult.ChapterID];
+            Chapter chapter = mDicChapter[sweepResult.ChapterID];
             if (sweepResult != null)
             {
                 if (sweepResult.Win != null)
                 {
-                    OnSSweepChapter_stage(chapter, chapter.stages[(int)sweepResult.StageID],
+                    OnSSweepChapter_stage(chapter, chapter.stages[sweepResult.StageID],
                         sweepResult.SweepCount);
                 }
                 ChapterEvent.Trigger(ChapterEvent.SHOW_SWEEP_PAIGE, sweepResult);

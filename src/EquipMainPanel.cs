@@ -423,11 +423,11 @@ public class EquipMainPanel : View
         DoCompose(equipTypeId);
     }
 
-    private void DoCompose(int equipId)
+    private void DoCompose(int equipTypeId)
     {
         mComposing = true;
-        mComposeEquipTypeId = equipId;
-        EquipmentMgr.Instance.ComposeEquipment(new Dictionary<int, int> { { equipId, 1 } });
+        mComposeEquipTypeId = equipTypeId;
+        EquipmentMgr.Instance.ComposeEquipment(new Dictionary<int, int> { { equipTypeId, 1 } });
     }
 
     private void OnClickDecomposeSingle(GameObject go)
@@ -513,10 +513,6 @@ public class EquipMainPanel : View
     //装备界面分页
     public enum Function
     {
-        /// <summary>
-        /// The numeric values are kept explicit because the page flag is compared and stored as an
-        /// int.
-        /// </summary>
         equip = 0,
         frag = 1,
     }
