@@ -16,7 +16,7 @@ public class JunTuanShiftTuanZhangPanel : View {
 	// References
 	private long memberId;
 
-	// UIScrollPanel
+	// UIScrollPanel2
 	private UIScrollPanel2 uiScrollPanel2;
 
 	// References

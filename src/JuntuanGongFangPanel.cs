@@ -4,7 +4,7 @@ using UnityEngine;
 
 public class JuntuanGongFangPanel : View {
 
-    // UIScrollPanel
+    // UIScrollPanel2
     UIScrollPanel2 mScrollPanel;
     SGetJuntuanzhanGongfang mGongFang;
 

@@ -1,9 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-/// <summary>
-/// Named UpdateSignVisible though the file is ActivityLockWidget.cs, so search by the class name.
-/// </summary>
 public class UpdateSignVisible : MonoBehaviour
 {
     void Awake()
