@@ -19,9 +19,6 @@ public class PackagePanel : View
 
 	// special item ids
 	const int JIANCAI_ID = 15;
-	/// <summary>
-	/// Special item ids that are handled apart from the generic use flow.
-	/// </summary>
 	const int XINGYUNCAO_ID = 16;
 
 	UIScrollPanel mUiScrollPanel;

@@ -44,7 +44,7 @@ public class UpgradeSkillPanel : View {
 	}
 
     /// <summary>
-    /// The result codes below are all 0, so they cannot be told apart from one another.
+    /// The result codes above are all 0, so they cannot be told apart from one another.
     /// </summary>
     protected override void onInit()
     {
