@@ -260,8 +260,7 @@ public class SaodangPanel : View
 
     private void OnClick(GameObject go)
     {
-        string gos = go.name;
-        if (string.Compare(gos, "btn_back") == 0)
+        if (string.Compare(go.name, "btn_back") == 0)
         {
             PopView();
         }
@@ -512,8 +511,7 @@ public class SaodangPanel : View
                     break;
             }
 
-            Transform parent = gBattleResultRewardGrid.transform;
-            Bind(parent.gameObject, OnClickRewardGrid);
+            Bind(gBattleResultRewardGrid.gameObject, OnClickRewardGrid);
 
             gBattleResultRewardGrid.txt_reward_num.GetComponent<UILabel>().text = num.ToString();
         }

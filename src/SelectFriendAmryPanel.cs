@@ -191,8 +191,7 @@ public class SelectFriendAmryPanel : View
         {
             lastSelectedCell.SetShow(true);
         }
-        var param = go.GetComponent<AttachHandler>().attachObj;
-        AttachObj attachObj = (AttachObj)param;
+        AttachObj attachObj = (AttachObj)go.GetComponent<AttachHandler>().attachObj;
         attachObj.gFriendArmy.SetShow(false);
         lastSelectedCell = attachObj.gFriendArmy;
         friendRoleId = attachObj.friendId;
