@@ -43,7 +43,7 @@ public class UIScrollPanel : MonoBehaviour
     public T createChild<T>(string name, UIEventListener.VoidDelegate onClick) where T : Component
     {
         Transform template = transform.Find(name);
-        GameObject go = template != null ? (GameObject)Instantiate(template.gameObject) : new GameObject(name);
+        GameObject go = template != null ? Instantiate(template.gameObject) : new GameObject(name);
         go.name = name;
         go.transform.SetParent(transform, false);
         go.SetActive(true);
