@@ -15,8 +15,8 @@ using System.Collections.Generic;
 public class SaodangPanel : View
 {
     /// <summary>
-    /// These multipliers are declared but not read; PackagingItem uses a literal 5 for exp and
-    /// money.
+    /// PackagingItem multiplies exp and money by the first two; the hunli and wood ones are not
+    /// read.
     /// </summary>
     private const int EXP_INCREASE_TIMES = 5;
     private const int MONEY_INCREASE_TIMES = 5;
@@ -378,7 +378,7 @@ public class SaodangPanel : View
         {
             Drop drop = new Drop();
             drop.id = 1;
-            drop.num = exp * 5;
+            drop.num = exp * EXP_INCREASE_TIMES;
             drop.type = 2;
             listItem.Add(new DropItem(drop.id, drop.num, drop.type));
         }
@@ -386,7 +386,7 @@ public class SaodangPanel : View
         {
             Drop drop = new Drop();
             drop.id = 2;
-            drop.num = money * 5;
+            drop.num = money * MONEY_INCREASE_TIMES;
             drop.type = 2;
             listItem.Add(new DropItem(drop.id, drop.num, drop.type));
         }

@@ -41,8 +41,7 @@ public class UpgradeIntroFlowController : IntroFlowController
         {
             return;
         }
-        // Equal to ENTER_UPGRADE.
-        index = 5;
+        index = ENTER_UPGRADE;
         // The status is read now, before the 0.2 s delay, so a change during the wait is not seen.
         int mainPanelStatus = TopUI.Instance.MainPanelStatus;
         UnityUtils.DelayCall(() => {
@@ -89,9 +88,9 @@ public class UpgradeIntroFlowController : IntroFlowController
     {
         ReceiveEventDispatcher.removeEventListener(ReceiveEventDispatcher.ReceiveEventType.ON_HIDE_HERO_PRACTICE_PANEL, OnHideHeroPracticePanel);
         ReceiveEventDispatcher.addEventListener(ReceiveEventDispatcher.ReceiveEventType.ON_HIDE_HERO_RESULT_PANEL, OnHideHeroResultPanel);
-        // Equal to FINISH_UPGRADE. The result panel listener is added before this, so a result
+        // The result panel listener is added before this, so a result
         // panel closing now is caught.
-        index = 10;
+        index = FINISH_UPGRADE;
     }
 
     private void OnHideHeroResultPanel(System.Type type)
