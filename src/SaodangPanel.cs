@@ -15,8 +15,8 @@ using System.Collections.Generic;
 public class SaodangPanel : View
 {
     /// <summary>
-    /// These multipliers are declared but not read; PackagingItem uses a literal 5 for exp and
-    /// money.
+    /// PackagingItem multiplies exp and money by the first two; the hunli and wood ones are not
+    /// read.
     /// </summary>
     private const int EXP_INCREASE_TIMES = 5;
     private const int MONEY_INCREASE_TIMES = 5;
@@ -260,8 +260,7 @@ public class SaodangPanel : View
 
     private void OnClick(GameObject go)
     {
-        string gos = go.name;
-        if (string.Compare(gos, "btn_back") == 0)
+        if (string.Compare(go.name, "btn_back") == 0)
         {
             PopView();
         }
@@ -379,7 +378,7 @@ public class SaodangPanel : View
         {
             Drop drop = new Drop();
             drop.id = 1;
-            drop.num = exp * 5;
+            drop.num = exp * EXP_INCREASE_TIMES;
             drop.type = 2;
             listItem.Add(new DropItem(drop.id, drop.num, drop.type));
         }
@@ -387,7 +386,7 @@ public class SaodangPanel : View
         {
             Drop drop = new Drop();
             drop.id = 2;
-            drop.num = money * 5;
+            drop.num = money * MONEY_INCREASE_TIMES;
             drop.type = 2;
             listItem.Add(new DropItem(drop.id, drop.num, drop.type));
         }
@@ -512,8 +511,7 @@ public class SaodangPanel : View
                     break;
             }
 
-            Transform parent = gBattleResultRewardGrid.transform;
-            Bind(parent.gameObject, OnClickRewardGrid);
+            Bind(gBattleResultRewardGrid.gameObject, OnClickRewardGrid);
 
             gBattleResultRewardGrid.txt_reward_num.GetComponent<UILabel>().text = num.ToString();
         }
