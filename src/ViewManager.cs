@@ -140,8 +140,8 @@ public sealed partial class ViewManager
 
     void onPrefabLoaded (object sender, EventArgs arg)
 	{
-		LoadContext loadContext = (LoadContext)(object)arg;
-		PrefabLoader loader = loaders [loadContext] as PrefabLoader;
+		LoadContext loadContext = (LoadContext)arg;
+		PrefabLoader loader = loaders [loadContext];
 		
 		GameObject prefabObj = loader.ExportedObject as GameObject;
         View view = prefabObj.GetComponentInChildren(loader.type) as View;

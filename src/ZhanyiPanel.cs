@@ -350,7 +350,7 @@ public class ZhanyiPanel : View
 		for (int i = 0; i < ChapterCfg.GetAll().Count; i++)
 		{
 			Transform found = parent.Find("chapter_" + i);
-			GameObject cell = found != null ? found.gameObject : i == 0 ? m_cell_0.gameObject : (GameObject)Instantiate(m_cell_0.gameObject);
+			GameObject cell = found != null ? found.gameObject : i == 0 ? m_cell_0.gameObject : Instantiate(m_cell_0.gameObject);
 			if (found == null)
 			{
 				cell.name = "chapter_" + i;
@@ -411,7 +411,7 @@ public class ZhanyiPanel : View
 		GameObject cell = found != null ? found.gameObject : null;
 		if (cell == null)
 		{
-			cell = idx == 0 ? m_cell.gameObject : (GameObject)Instantiate(m_cell.gameObject);
+			cell = idx == 0 ? m_cell.gameObject : Instantiate(m_cell.gameObject);
 			cell.name = "rate_reward_" + idx;
 			cell.transform.SetParent(parent, false);
 			GameObject btn = cell.transform.Find("btn_get_reward").gameObject;

@@ -17,7 +17,7 @@ public static class NGUITools
 
     public static GameObject AddChild(GameObject parent, GameObject prefab)
     {
-        return Attach(parent, prefab != null ? (GameObject)Object.Instantiate(prefab) : new GameObject("GameObject"));
+        return Attach(parent, prefab != null ? Object.Instantiate(prefab) : new GameObject("GameObject"));
     }
 
     public static T AddChild<T>(GameObject parent) where T : Component
