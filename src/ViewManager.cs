@@ -241,10 +241,9 @@ public sealed partial class ViewManager
 
     public void ShowChildView<T>(Type parentType, int layer = -1, object param = null, bool modal = false)
     {
-        Type view_type = typeof(T);
         //有时候子界面会在父界面的父界面创建（比如内容生成在ScrollView上）因此layer应该保留
 
-        ShowChildView(view_type, parentType, layer, param, modal);
+        ShowChildView(typeof(T), parentType, layer, param, modal);
     }
 
     public void ShowChildView(Type selfType, Type parentType, int layer = -1, object param = null, bool modal = false)
