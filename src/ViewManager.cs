@@ -154,7 +154,6 @@ public sealed partial class ViewManager
 	}
     /// <summary>
     /// 显示界面
-    /// 根据名字
     /// </summary>
     /// <param name="viewType"></param>
 	public void ShowView(Type viewType, int layer = -1, object param = null, bool modal= false)
@@ -169,7 +168,7 @@ public sealed partial class ViewManager
     public void ShowView(string viewName, int layer = -1, object param = null, bool modal = false)
     {
         // Type.GetType returns null for a name it cannot resolve in this assembly or mscorlib.
-        // viewType.ToString() in DoShowView then throws.
+        // viewType.ToString() in LoadView then throws.
         Type viewType = Type.GetType(viewName);
         DoShowView(viewType, null, layer, param, modal);
     }
@@ -267,9 +266,6 @@ public sealed partial class ViewManager
         View view = null;
         if (m_viewPool.TryGetValue(viewType, out view))
         {
-            //例如，显示过一次UIBase界面，然后从该界面进入到UICattle界面
-			//此时标记点击“游戏圈子”而来，UIBase也会显示圈子按钮，但是该心跳函数里面自动隐藏所有模块不能忽略该量
-			//依然要对”游戏圈子”进行隐藏
             if(!m_forbidChains.Contains(viewType))
                 PushInShowChain(viewType);
 
@@ -310,7 +306,7 @@ public sealed partial class ViewManager
 
     /// <summary>
     /// Hides only active, non-resident views whose object name contains "Panel". UIMessageBox,
-    /// UIChatView and UIRandomName are excluded.
+    /// ChatPanel and CreateRolePanel are excluded.
     /// </summary>
     public void HideAll()
     {
