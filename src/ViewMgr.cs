@@ -164,9 +164,9 @@ public class LoginMgr : Singleton<LoginMgr>
             LoginEvent.OnUpdateFailed();
     }
 
-    private void OnRemoteVersionLoaded(string strpath, object ab, object context)
+    private void OnRemoteVersionLoaded(string strpath, object data, object context)
     {
-        mRemoteVersions = parseVersions(ab);
+        mRemoteVersions = parseVersions(data);
         mRemoteClientVersion = get(mRemoteVersions, "client");
         mRemoteServerListVersion = get(mRemoteVersions, "serverlist");
         versionCompare();
@@ -204,9 +204,9 @@ public class LoginMgr : Singleton<LoginMgr>
         mServerListUpdateFinished = false;
         load(mUpdateServerPath + SERVER_LIST_REMOTE, LoadTask.ResType.URLBinary, LoadTask.LoadFrom.Auto, OnServerListLoaded, OnRemoteVersionLoadError);
     }
-    private void OnServerListLoaded(string strpath, object ab, object context)
+    private void OnServerListLoaded(string strpath, object data, object context)
     {
-        mServerListData = (byte[])ab;
+        mServerListData = (byte[])data;
         ServerMgr.Instance.Load(mServerListData);
         mServerListUpdateFinished = true;
         saveInfo();
@@ -255,14 +255,14 @@ public class LoginMgr : Singleton<LoginMgr>
 
 
    
-    private void OnOutsideLocalVersionLoaded(string strpath, object ab, object context)
+    private void OnOutsideLocalVersionLoaded(string strpath, object data, object context)
     {
-        mOutsideVersions = parseVersions(ab);
+        mOutsideVersions = parseVersions(data);
         load(VERSION_PATH_LOCAL, LoadTask.ResType.Text, LoadTask.LoadFrom.Inside, OnInsideLocalVersionLoaded, null);
     }
-    private void OnInsideLocalVersionLoaded(string strpath, object ab, object context)
+    private void OnInsideLocalVersionLoaded(string strpath, object data, object context)
     {
-        mLocalVersions = parseVersions(ab);
+        mLocalVersions = parseVersions(data);
         // The outside file wins, unless a newly installed client left its updates behind.
         if (mOutsideVersions != null && get(mOutsideVersions, "client") == get(mLocalVersions, "client"))
             mLocalVersions = mOutsideVersions;
