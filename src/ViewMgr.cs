@@ -10,8 +10,8 @@ using juntuan.msg;
 
 
 /// <summary>
-/// Static hooks that LoginMgr raises to tell screens about update and login progress. Callers
-/// subscribe and unsubscribe.
+/// Static hooks that LoginMgr (OnAuthSucc: PlatformMgr) raises to tell screens about update and
+/// login progress. Callers subscribe and unsubscribe.
 /// </summary>
 public class LoginEvent
 {
