@@ -140,8 +140,8 @@ public sealed partial class ViewManager
 
     void onPrefabLoaded (object sender, EventArgs arg)
 	{
-		LoadContext loadContext = (LoadContext)(object)arg;
-		PrefabLoader loader = loaders [loadContext] as PrefabLoader;
+		LoadContext loadContext = (LoadContext)arg;
+		PrefabLoader loader = loaders [loadContext];
 		
 		GameObject prefabObj = loader.ExportedObject as GameObject;
         View view = prefabObj.GetComponentInChildren(loader.type) as View;
@@ -154,7 +154,6 @@ public sealed partial class ViewManager
 	}
     /// <summary>
     /// 显示界面
-    /// 根据名字
     /// </summary>
     /// <param name="viewType"></param>
 	public void ShowView(Type viewType, int layer = -1, object param = null, bool modal= false)
@@ -169,7 +168,7 @@ public sealed partial class ViewManager
     public void ShowView(string viewName, int layer = -1, object param = null, bool modal = false)
     {
         // Type.GetType returns null for a name it cannot resolve in this assembly or mscorlib.
-        // viewType.ToString() in DoShowView then throws.
+        // viewType.ToString() in LoadView then throws.
         Type viewType = Type.GetType(viewName);
         DoShowView(viewType, null, layer, param, modal);
     }
@@ -241,10 +240,9 @@ public sealed partial class ViewManager
 
     public void ShowChildView<T>(Type parentType, int layer = -1, object param = null, bool modal = false)
     {
-        Type view_type = typeof(T);
         //有时候子界面会在父界面的父界面创建（比如内容生成在ScrollView上）因此layer应该保留
 
-        ShowChildView(view_type, parentType, layer, param, modal);
+        ShowChildView(typeof(T), parentType, layer, param, modal);
     }
 
     public void ShowChildView(Type selfType, Type parentType, int layer = -1, object param = null, bool modal = false)
@@ -268,9 +266,6 @@ public sealed partial class ViewManager
         View view = null;
         if (m_viewPool.TryGetValue(viewType, out view))
         {
-            //例如，显示过一次UIBase界面，然后从该界面进入到UICattle界面
-			//此时标记点击“游戏圈子”而来，UIBase也会显示圈子按钮，但是该心跳函数里面自动隐藏所有模块不能忽略该量
-			//依然要对”游戏圈子”进行隐藏
             if(!m_forbidChains.Contains(viewType))
                 PushInShowChain(viewType);
 
@@ -311,7 +306,7 @@ public sealed partial class ViewManager
 
     /// <summary>
     /// Hides only active, non-resident views whose object name contains "Panel". UIMessageBox,
-    /// UIChatView and UIRandomName are excluded.
+    /// ChatPanel and CreateRolePanel are excluded.
     /// </summary>
     public void HideAll()
     {
