@@ -266,6 +266,9 @@ public sealed partial class ViewManager
         View view = null;
         if (m_viewPool.TryGetValue(viewType, out view))
         {
+            //例如，显示过一次UIBase界面，然后从该界面进入到UICattle界面
+			//此时标记点击“游戏圈子”而来，UIBase也会显示圈子按钮，但是该心跳函数里面自动隐藏所有模块不能忽略该量
+			//依然要对”游戏圈子”进行隐藏
             if(!m_forbidChains.Contains(viewType))
                 PushInShowChain(viewType);
 
