@@ -12,8 +12,8 @@ public abstract class IntroFlowController
     protected bool isInit = false;
     protected int bgr = 0;
     /// <summary>
-    /// One string per dialog page. BattleFailFlowController fills it by splitting a language entry
-    /// on '|'.
+    /// One string per dialog page. BattleFailFlowController fills it with the texts of its
+    /// BattleFailCfg row's text ids.
     /// </summary>
     protected List<string> dialogs;
 
