@@ -74,7 +74,7 @@ public class JunTuanApplyConditionPanel : View
 	}
 
 	/// <summary>
-	/// Server confirmation of the new conditions; shows the SET_SUCC_TXT_ID text.
+	/// Server confirmation of the new conditions.
 	/// </summary>
 	void OnSetAutoApply()
 	{
