@@ -146,7 +146,6 @@ public class JunTuanPanel : View {
         // Three things happen on every show, in this order: the guild info request goes out
         // first, then the applicant list is requested, then the info tab is selected.
         JunTuanMgr.Instance.ReviewMembers();
-        // 请求军团信息
         JunTuanMgr.Instance.ReviewApplyInfo();
 		// The info tab is always the first tab selected on show, whichever tab was open when the
 		// panel was last hidden.
