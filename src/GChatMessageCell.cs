@@ -25,8 +25,7 @@ public class GChatMessageCell : MonoBehaviour {
 	public GameObject m_rectangle_head;
 	
 	/// <summary>
-	/// Unlike its neighbours this field has no description. Like them, it is an Inspector-assigned
-	/// GameObject that is null until wired.
+	/// Inspector-assigned GameObject; it is null until wired.
 	/// </summary>
 	public GameObject m_vip_ico;
 	
