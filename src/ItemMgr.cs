@@ -31,7 +31,7 @@ public partial class ItemMgr : Singleton<ItemMgr>
 	}
 
 	/// <summary>
-	/// Flag set from outside the normal use path; it is public and not reset by the shown code.
+	/// Copied from the server's SUseItem reply; it is public and not reset by the shown code.
 	/// </summary>
 	public bool special_useItem_success = false;
 
