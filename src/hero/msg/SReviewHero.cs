@@ -4,7 +4,7 @@ using Share;
 namespace hero.msg
 {
 	/// <summary>
-	/// heroes is a HashSet of ints, not longs as heroIds are elsewhere.
+	/// heroes is a HashSet of hero type ids (the reviewed ones), not of heroIds.
 	/// </summary>
 	public class SReviewHero : Net.Message
 	{
