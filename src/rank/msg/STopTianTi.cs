@@ -5,7 +5,7 @@ using Share;
 namespace rank.msg
 {
 	/// <summary>
-	/// Tianti leaderboard; unlike the others it carries no own-rank field.
+	/// Tianti leaderboard; unlike the other player leaderboards it carries no own-rank field.
 	/// </summary>
 	public class STopTianTi : Message
 	{
