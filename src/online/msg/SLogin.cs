@@ -3,9 +3,6 @@ using Share;
 
 namespace online.msg
 {
-	/// <summary>
-	/// 客户端忽略 , 即使playerlist里有角色信息
-	/// </summary>
 	public class SLogin : Message
 	{
 		/// <summary>
