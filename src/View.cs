@@ -639,6 +639,8 @@ public abstract partial class View : MonoBehaviour
 
     public void SetUIDropItem(UIDropItem item, ItemMgr.ItemDescInfo info, string itemNumFormat, Utils.DataDelegate<UIDropItem> func)
     {
+        item.SetUI(info, itemNumFormat);
+
         // 点击事件
         if (func == null)
             Bind(item.gameObject, delegate (GameObject go) { UIDropItem_OnClick(info); });
