@@ -63,7 +63,7 @@ public sealed partial class ViewManager
 			if (loadContext.callback != null)
 				loadContext.callback();
 			else if(loadContext.aim == LoadContext.Aim.show)
-				m_viewPool[viewType].DoShow(null, loadContext.showLayer, loadContext.param, loadContext.modal);
+				m_viewPool[viewType].DoShow(loadContext.childView, loadContext.showLayer, loadContext.param, loadContext.modal);
 			else
 				m_viewPool[viewType].DoPrepare(loadContext.param);
 			return;
@@ -79,7 +79,7 @@ public sealed partial class ViewManager
 			loadContext.callback();
 		}
 		else if(loadContext.aim == LoadContext.Aim.show)
-			view.DoShow(null, loadContext.showLayer, loadContext.param, loadContext.modal);
+			view.DoShow(loadContext.childView, loadContext.showLayer, loadContext.param, loadContext.modal);
 		else
 			view.DoPrepare(loadContext.param);
 
@@ -455,10 +455,7 @@ public sealed partial class ViewManager
             //因为显示时，存在相同的事件
             UIEvents[viewType].ShowEvents.RemoveAll(delegate (Utils.TypeDelegate e)
             {
-                // Matches by method signature text, not by target. Handlers of every instance
-                // using that method, and any other method with the same signature, are all
-                // removed.
-                return e.Method.ToString() == func.Method.ToString();
+                return e == func;
             });
         }
     }
@@ -521,6 +518,7 @@ public sealed partial class ViewManager
     private sealed class LoadContext : EventArgs
     {
         public Utils.VoidDelegate callback;
+        public Type childView;
         public int showLayer;
         public object param;
         public bool modal;
@@ -528,6 +526,7 @@ public sealed partial class ViewManager
 
         public LoadContext(Type childView, int showLayer, Type viewType, object param, bool modal)
         {
+            this.childView = childView;
             this.showLayer = showLayer;
             this.param = param;
             this.modal = modal;
